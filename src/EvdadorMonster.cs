@@ -1,0 +1,19 @@
+using UnityEngine;
+using ZenvoNor.Card;
+
+/// <summary>
+/// Empty component with no behaviour.
+/// </summary>
+public class EvdadorMonster : MonoBehaviour
+{
+    void Start()
+    {
+     
+    }
+    void Update()
+    {
+       
+    }
+  
+
+}

@@ -1,0 +1,76 @@
+/*生成代码,请勿手工修改*/
+using GARVOLIX.Net.Velravex.Sms;
+using GARVOLIX.Net;
+
+namespace GARVOLIX.Net.Velravex.Sms.WX_SHOP
+{
+    /// 编号: 1111 -开启物品返回
+    [CommandAttribute]
+    public class Smgp_gc_ret_usechest : Command
+    {
+		/// 命令
+		public const int ID = 1111;
+		public override int Id
+        {
+            get 
+            {
+                return ID;
+            }
+		}
+		public const ushort cmdid = 265;
+		public override uint Cmdid
+        {
+            get 
+            {
+                return cmdid;
+            }
+		}
+        ///序列ID
+        public uint Sequence_Id;
+        ///命令ID，类型：Ushort
+        public ushort Command_Id = 265;
+        ///购买类型 
+        public byte m_type;
+        ///结果状态
+        public sbyte iStatus;
+
+
+
+
+
+        /// <summary>
+        /// iStatus is 0 until it is decoded.
+        /// </summary>
+        public Smgp_gc_ret_usechest()
+        {
+        }
+
+        public void InitCommand()
+        {
+			Command_Id = 265;
+        Sequence_Id=GARVOLIX.Net.Velravex.Sms.Smgp.Defparam.SetSequence();
+        }
+
+        /// <summary>
+        /// Reply layout: command id (ushort), type byte, signed status byte. It has the same cmdid,
+        /// 265, as the show-chest reply.
+        /// </summary>
+        public override void FromBinary(BinaryReaderEx reader)
+        {
+            //序列ID
+            /// 命令ID，类型：Ushort
+
+            Command_Id = reader.ReadUInt16();
+            //购买类型 
+
+            m_type = reader.ReadByte();
+            //结果状态
+
+            iStatus = reader.ReadSByte();
+        }
+
+        public override void ToBinary(BinaryWriterEx writer)
+        {
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using GARVOLIX.Net.Velravex.Sms.DataManage;
+using GARVOLIX.Net.Velravex.Sms.Smgp;
+
+namespace GARVOLIX.Net.Velravex.Sms.WX_SYNC
+{
+	/// <summary>
+	/// Request to move to another map. It is only sent.
+	/// </summary>
+	[CommandAttribute]
+	public class Smgp_cg_ask_scenes_change : Command
+	{
+		public const int ID = 2045;
+		public override int Id { get { return ID; } }
+		public const ushort cmdid = 69;
+		public override uint Cmdid { get { return 69; } }
+		public uint Sequence_Id;
+		public byte m_type;
+		public ushort Command_Id = 69;
+		public void InitCommand() { Command_Id = 69; Sequence_Id = Defparam.SetSequence(); }
+		public short	iMap;	//地图ID
+		public override void FromBinary( BinaryReaderEx reader ){}
+		
+		/// <summary>
+		/// Layout: ushort 69, sub type byte, then the map id as a short. That is 5 bytes.
+		/// </summary>
+		public override void ToBinary( BinaryWriterEx writer )
+		{
+			 writer.Write((ushort)69);
+			 writer.Write(m_type);
+			 writer.Write(iMap);
+		}
+	}
+}
