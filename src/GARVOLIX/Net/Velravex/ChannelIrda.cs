@@ -18,8 +18,8 @@ namespace GARVOLIX.Net.Velravex
 		public const int Port = 9911;
 		private static Formater defaultFormater = null; // 默认的报文格式解析类
         private Formater formater; // 报文格式解释类
-        private Socket socket;
-		private IPEndPoint serverhost;
+        protected Socket socket;
+		protected IPEndPoint serverhost;
 		private IPEndPoint remoteEndPoint;
         private AsyncCallback receiveHeaderCallback;
         private AsyncCallback receiveBodyCallback;
@@ -44,7 +44,7 @@ namespace GARVOLIX.Net.Velravex
         /// callbacks exist before any receive starts. The header buffer is sized once from
         /// HeaderSize and reused for every frame.
         /// </summary>
-        private ChannelIrda(Formater formater)
+        protected ChannelIrda(Formater formater)
         {
             this.formater = formater;
             this.headerBuf = new byte[this.formater.HeaderSize];

@@ -23,9 +23,8 @@ namespace GARVOLIX.Net.Velravex
         /// <param name="commandDelegate">处理的函数</param>
         public void RegistCommand(int commandID, CommandDelegate commandDelegate)
         {
-            // This accepts 4096, but the array holds indices 0 to 4095, so registering id 4096
-            // throws IndexOutOfRangeException.
-            if ((commandID <= 0) || (commandID > 4096))
+            // The array holds indices 0 to 4095, so ids outside 1 to 4095 are ignored.
+            if ((commandID <= 0) || (commandID >= 4096))
             {
                 //无效的消息类型
                 return;

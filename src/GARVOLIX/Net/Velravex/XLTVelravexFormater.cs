@@ -1,7 +1,6 @@
 using System;
 using GARVOLIX.Net;
 using GARVOLIX.Net.Velravex.Sms;
-using GARVOLIX.Net.Coder;
 using GARVOLIX.Net.Velravex.Sms.Smgp;       
 namespace GARVOLIX.Net.Velravex
 {

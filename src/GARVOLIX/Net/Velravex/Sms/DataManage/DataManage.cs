@@ -165,4 +165,104 @@ namespace GARVOLIX.Net.Velravex.Sms.DataManage
 
         }
     }
+    //NPC状态 (npcid,npcstatus)
+    public class NPCList
+    {
+        public uint npcid;
+        public byte npcstatus;
+
+        public NPCList() { }
+
+        //[反序列化]
+        public void FromBinary(BinaryReaderEx reader)
+        {
+            npcid = reader.ReadUInt32();
+            npcstatus = reader.ReadByte();
+        }
+    }
+
+    //背包整理: 一个格子的道具
+    public class BagInfo
+    {
+        public ItemInfo iteminfo;
+
+        public BagInfo() { }
+
+        //[反序列化] the whole item record of the slot
+        public void FromBinaryItemTidy(BinaryReaderEx reader)
+        {
+            iteminfo = new ItemInfo();
+            iteminfo.FromBinary(reader);
+        }
+    }
+
+    //技能
+    public class SkillInfo
+    {
+        public ushort SkillID;
+        public byte SkillLevel;
+
+        public SkillInfo() { }
+
+        //[反序列化]
+        public void FromBinary(BinaryReaderEx reader)
+        {
+            SkillID = reader.ReadUInt16();
+            SkillLevel = reader.ReadByte();
+        }
+    }
+
+    //场景中的角色
+    public class UserInfo
+    {
+        public uint oguid;
+        public string Model_id = string.Empty;
+        public short Pos_x;
+        public short Pos_z;
+
+        public UserInfo() { }
+
+        //[反序列化]
+        public void FromBinary(BinaryReaderEx reader)
+        {
+            oguid = reader.ReadUInt32();
+            Model_id = reader.ReadUTF8String();
+            Pos_x = reader.ReadInt16();
+            Pos_z = reader.ReadInt16();
+        }
+    }
+
+    //宝石属性
+    public class GemAttrbInfo
+    {
+        public uint gem_id;
+        public byte attrib_type;
+        public int attrib_value;
+
+        public GemAttrbInfo() { }
+
+        //[反序列化]
+        public void FromBinary(BinaryReaderEx reader)
+        {
+            gem_id = reader.ReadUInt32();
+            attrib_type = reader.ReadByte();
+            attrib_value = reader.ReadInt32();
+        }
+    }
+
+    //道具属性
+    public class AttribInfo
+    {
+        public byte attrib_type;
+        public int attrib_value;
+
+        public AttribInfo() { }
+
+        //[反序列化]
+        public void FromBinary(BinaryReaderEx reader)
+        {
+            attrib_type = reader.ReadByte();
+            attrib_value = reader.ReadInt32();
+        }
+    }
 }

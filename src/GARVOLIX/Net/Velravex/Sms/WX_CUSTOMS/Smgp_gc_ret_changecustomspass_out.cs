@@ -1,0 +1,25 @@
+namespace GARVOLIX.Net.Velravex.Sms.WX_CUSTOMS
+{
+    /// 编号: 304
+    [CommandAttribute]
+    public class Smgp_gc_ret_changecustomspass_out : Command
+    {
+		public const int ID = 304;
+		public override int Id { get { return ID; } }
+		/// wire id: XLTVelravexFormater.CMD_GC_RET_CHANGECUSTOMSPASS_OUT
+		public const ushort cmdid = 0x2b;
+		public override uint Cmdid { get { return cmdid; } }
+		///命令ID
+		public ushort Command_Id = cmdid;
+
+		public override void FromBinary(BinaryReaderEx reader)
+		{
+			Command_Id = reader.ReadUInt16();
+		}
+
+		public override void ToBinary(BinaryWriterEx writer)
+		{
+			writer.Write(cmdid);
+		}
+	}
+}

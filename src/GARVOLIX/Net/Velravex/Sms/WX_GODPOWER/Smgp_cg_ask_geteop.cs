@@ -1,0 +1,25 @@
+namespace GARVOLIX.Net.Velravex.Sms.WX_GODPOWER
+{
+    /// 编号: 802
+    [CommandAttribute]
+    public class Smgp_cg_ask_geteop : Command
+    {
+		public const int ID = 802;
+		public override int Id { get { return ID; } }
+		/// wire id: XLTVelravexFormater.CMD_CG_ASK_GETEOP
+		public const ushort cmdid = 0x95;
+		public override uint Cmdid { get { return cmdid; } }
+		///命令ID
+		public ushort Command_Id = cmdid;
+
+		public override void FromBinary(BinaryReaderEx reader)
+		{
+			Command_Id = reader.ReadUInt16();
+		}
+
+		public override void ToBinary(BinaryWriterEx writer)
+		{
+			writer.Write(cmdid);
+		}
+	}
+}

@@ -1,0 +1,25 @@
+namespace GARVOLIX.Net.Velravex.Sms.WX_GODPOWER
+{
+    /// 编号: 813
+    [CommandAttribute]
+    public class Smgp_gc_ret_tempgodlist : Command
+    {
+		public const int ID = 813;
+		public override int Id { get { return ID; } }
+		/// wire id: XLTVelravexFormater.CMD_GC_RET_TEMPGODLIST
+		public const ushort cmdid = 0x92;
+		public override uint Cmdid { get { return cmdid; } }
+		///命令ID
+		public ushort Command_Id = cmdid;
+
+		public override void FromBinary(BinaryReaderEx reader)
+		{
+			Command_Id = reader.ReadUInt16();
+		}
+
+		public override void ToBinary(BinaryWriterEx writer)
+		{
+			writer.Write(cmdid);
+		}
+	}
+}

@@ -1,0 +1,25 @@
+namespace GARVOLIX.Net.Velravex.Sms.WX_NOTICE
+{
+    /// 编号: 960
+    [CommandAttribute]
+    public class Smgp_gc_ret_notice_roll : Command
+    {
+		public const int ID = 960;
+		public override int Id { get { return ID; } }
+		/// wire id: XLTVelravexFormater.CMD_SMGP_CG_RET_NOTICE_ROLL
+		public const ushort cmdid = 0x56;
+		public override uint Cmdid { get { return cmdid; } }
+		///命令ID
+		public ushort Command_Id = cmdid;
+
+		public override void FromBinary(BinaryReaderEx reader)
+		{
+			Command_Id = reader.ReadUInt16();
+		}
+
+		public override void ToBinary(BinaryWriterEx writer)
+		{
+			writer.Write(cmdid);
+		}
+	}
+}

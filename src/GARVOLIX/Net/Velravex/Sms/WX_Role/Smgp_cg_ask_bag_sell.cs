@@ -1,0 +1,25 @@
+namespace GARVOLIX.Net.Velravex.Sms.WX_Role
+{
+    /// 编号: 1652
+    [CommandAttribute]
+    public class Smgp_cg_ask_bag_sell : Command
+    {
+		public const int ID = 1652;
+		public override int Id { get { return ID; } }
+		/// wire id: XLTVelravexFormater.CMD_CG_ASK_BAG_SELL
+		public const ushort cmdid = 0x1b;
+		public override uint Cmdid { get { return cmdid; } }
+		///命令ID
+		public ushort Command_Id = cmdid;
+
+		public override void FromBinary(BinaryReaderEx reader)
+		{
+			Command_Id = reader.ReadUInt16();
+		}
+
+		public override void ToBinary(BinaryWriterEx writer)
+		{
+			writer.Write(cmdid);
+		}
+	}
+}

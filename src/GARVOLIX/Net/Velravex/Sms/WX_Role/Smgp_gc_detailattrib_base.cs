@@ -1,0 +1,25 @@
+namespace GARVOLIX.Net.Velravex.Sms.WX_Role
+{
+    /// 编号: 1662
+    [CommandAttribute]
+    public class Smgp_gc_detailattrib_base : Command
+    {
+		public const int ID = 1662;
+		public override int Id { get { return ID; } }
+		/// wire id: XLTVelravexFormater.CMD_GC_DETAILATTRIB_BASE
+		public const ushort cmdid = 0x6;
+		public override uint Cmdid { get { return cmdid; } }
+		///命令ID
+		public ushort Command_Id = cmdid;
+
+		public override void FromBinary(BinaryReaderEx reader)
+		{
+			Command_Id = reader.ReadUInt16();
+		}
+
+		public override void ToBinary(BinaryWriterEx writer)
+		{
+			writer.Write(cmdid);
+		}
+	}
+}
