@@ -1,5 +1,4 @@
 using UnityEngine;
-using ZenvoNor.Card;
 
 /// <summary>
 /// Empty component with no behaviour.

@@ -1,0 +1,130 @@
+// The host's part: does what the Unity player would. It builds the scene that is asked for from
+// scenes/<name>.json, runs frames in real time, and turns typed commands into the player's input.
+// It holds no game logic.
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using UnityEngine;
+
+public static class Player
+{
+	/// <summary>Real time that one frame takes, so that replies from the server can arrive.</summary>
+	public static int FrameMilliseconds = 20;
+
+	public static string ScenesFolder
+	{
+		get
+		{
+			for (var d = new DirectoryInfo(AppContext.BaseDirectory); d != null; d = d.Parent)
+			{
+				string candidate = Path.Combine(d.FullName, "examples", "Player", "scenes");
+				if (Directory.Exists(candidate))
+				{
+					return candidate;
+				}
+			}
+			return Path.Combine(AppContext.BaseDirectory, "scenes");
+		}
+	}
+
+	/// <summary>Empties the world and loads the first scene.</summary>
+	public static void Start(string scene)
+	{
+		Engine.Reset();
+		Engine.SceneBuilder = name => Prefab.Read(Path.Combine(ScenesFolder, name + ".json"), false);
+		Engine.LoadLevel(scene);
+	}
+
+	/// <summary>Runs one typed command and returns what it prints.</summary>
+	public static string Run(string line)
+	{
+		string[] words = line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+		if (words.Length == 0)
+		{
+			return "";
+		}
+		string arg = words.Length > 1 ? words[1] : null;
+		GameObject target = arg == null ? null : FindObject(arg);
+		if (arg != null && target == null && words[0] != "frames")
+		{
+			return "no object " + arg + "\n";
+		}
+		switch (words[0])
+		{
+			case "type":
+				target.GetComponent<UIInput>().text = words.Length > 2 ? words[2] : "";
+				return "";
+			case "click":
+				target.SendMessage("OnClick");
+				return "";
+			case "send":
+				target.SendMessage(words[2]);
+				return "";
+			case "frames":
+				for (int i = 0; i < int.Parse(arg); i++)
+				{
+					Engine.Frame();
+					Thread.Sleep(FrameMilliseconds);
+				}
+				return "";
+			case "show":
+				var sb = new StringBuilder();
+				foreach (GameObject root in target != null ? new[] { target } : Roots())
+				{
+					Show(root.transform, 0, sb);
+				}
+				return sb.ToString();
+			default:
+				return "commands: type <object> <text>, click <object>, send <object> <method>, frames <n>, show [<object>], quit\n";
+		}
+	}
+
+	static GameObject[] Roots()
+	{
+		return Engine.AllObjects().Where(o => o.transform.parent == null && o.activeSelf).ToArray();
+	}
+
+	/// <summary>An active object by its path ("UI Root/gLogin/Button"), or by the end of its path ("gLogin/Button").</summary>
+	public static GameObject FindObject(string name)
+	{
+		GameObject[] active = Engine.AllObjects().Where(o => o.activeInHierarchy).ToArray();
+		return active.FirstOrDefault(o => PathOf(o) == name) ?? active.FirstOrDefault(o => ("/" + PathOf(o)).EndsWith("/" + name));
+	}
+
+	static string PathOf(GameObject o)
+	{
+		return o.transform.parent == null ? o.name : PathOf(o.transform.parent.gameObject) + "/" + o.name;
+	}
+
+	static void Show(Transform t, int depth, StringBuilder sb)
+	{
+		if (!t.gameObject.activeSelf)
+		{
+			return;
+		}
+		sb.Append(new string(' ', depth * 2)).Append(t.gameObject.name);
+		foreach (UILabel label in t.gameObject.GetComponents<UILabel>())
+		{
+			sb.Append(" label=\"").Append(label.text).Append('"');
+		}
+		foreach (UISprite sprite in t.gameObject.GetComponents<UISprite>())
+		{
+			sb.Append(" sprite=").Append(sprite.spriteName);
+		}
+		foreach (UISlider slider in t.gameObject.GetComponents<UISlider>())
+		{
+			sb.Append(" slider=").Append(slider.sliderValue.ToString("0.00"));
+		}
+		foreach (AudioSource audio in t.gameObject.GetComponents<AudioSource>())
+		{
+			sb.Append(" audio=").Append(audio.clip?.name).Append(audio.isPlaying ? " playing" : "");
+		}
+		sb.Append('\n');
+		for (int i = 0; i < t.childCount; i++)
+		{
+			Show(t.GetChild(i), depth + 1, sb);
+		}
+	}
+}

@@ -1,0 +1,26 @@
+// Replacement for NGUI: the widgets hold what they show; nothing is drawn.
+using UnityEngine;
+
+public class UIWidget : MonoBehaviour
+{
+}
+
+public class UILabel : UIWidget
+{
+	public string text = "";
+}
+
+public class UISprite : UIWidget
+{
+	public string spriteName = "";
+}
+
+public class UISlider : MonoBehaviour
+{
+	public float sliderValue;
+}
+
+public class UIInput : MonoBehaviour
+{
+	public string text = "";
+}

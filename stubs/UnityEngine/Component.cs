@@ -1,0 +1,88 @@
+// Stand-in for Unity: components and the scripts' base class, MonoBehaviour, with Invoke by name.
+using System;
+
+namespace UnityEngine
+{
+	public class Component : Object
+	{
+		internal GameObject gameObjectValue;
+
+		public GameObject gameObject { get { return gameObjectValue; } }
+		public Transform transform { get { return gameObjectValue.transform; } }
+
+		public override string name
+		{
+			get { return gameObjectValue.name; }
+			set { gameObjectValue.name = value; }
+		}
+
+		public string tag
+		{
+			get { return gameObjectValue.tag; }
+			set { gameObjectValue.tag = value; }
+		}
+
+		public Component GetComponent(Type type) { return gameObjectValue.GetComponent(type); }
+		public T GetComponent<T>() where T : Component { return gameObjectValue.GetComponent<T>(); }
+		public Component GetComponent(string type) { return gameObjectValue.GetComponent(type); }
+		public T[] GetComponents<T>() where T : Component { return gameObjectValue.GetComponents<T>(); }
+		public T GetComponentInChildren<T>() where T : Component { return gameObjectValue.GetComponentInChildren<T>(); }
+		public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : Component { return gameObjectValue.GetComponentsInChildren<T>(includeInactive); }
+		public void SendMessage(string methodName) { gameObjectValue.SendMessage(methodName); }
+		public void SendMessage(string methodName, object value) { gameObjectValue.SendMessage(methodName, value); }
+	}
+
+	public class Behaviour : Component
+	{
+		private bool enabledValue = true;
+
+		public bool enabled
+		{
+			get { return enabledValue; }
+			set
+			{
+				if (enabledValue != value)
+				{
+					enabledValue = value;
+					Engine.EnabledChanged(this);
+				}
+			}
+		}
+	}
+
+	public class MonoBehaviour : Behaviour
+	{
+		internal bool awoken;
+		internal bool started;
+
+		public void Invoke(string methodName, float time)
+		{
+			Engine.AddInvoke(this, methodName, time, -1f);
+		}
+
+		public void InvokeRepeating(string methodName, float time, float repeatRate)
+		{
+			Engine.AddInvoke(this, methodName, time, repeatRate);
+		}
+
+		public void CancelInvoke()
+		{
+			Engine.CancelInvoke(this, null);
+		}
+
+		public void CancelInvoke(string methodName)
+		{
+			Engine.CancelInvoke(this, methodName);
+		}
+
+		public bool IsInvoking(string methodName)
+		{
+			return Engine.IsInvoking(this, methodName);
+		}
+
+		public static void print(object message)
+		{
+			Debug.Log(message);
+		}
+	}
+}
