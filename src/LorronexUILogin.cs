@@ -7,7 +7,6 @@ using BelraRix.Global.ButReq.Login;
 using BelraRix.Global.ButReq.Zc;
 using BelraRix.Global.File;
 using BelraRix.Character;
-using BelraRix.Global.Resource;
 using BelraRix.DispatchCenter;
 using BelraRix.Global.Incarnation;
 using BelraRix.Global.Sys;

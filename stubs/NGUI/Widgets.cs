@@ -22,5 +22,11 @@ public class UISlider : MonoBehaviour
 
 public class UIInput : MonoBehaviour
 {
-	public string text = "";
+	public string value = "";
+
+	public string text
+	{
+		get { return value; }
+		set { this.value = value; }
+	}
 }

@@ -22,6 +22,8 @@ namespace UnityEngine
 			set { gameObjectValue.tag = value; }
 		}
 
+		public Renderer renderer { get { return GetComponent<Renderer>(); } }
+
 		public Component GetComponent(Type type) { return gameObjectValue.GetComponent(type); }
 		public T GetComponent<T>() where T : Component { return gameObjectValue.GetComponent<T>(); }
 		public Component GetComponent(string type) { return gameObjectValue.GetComponent(type); }
@@ -48,6 +50,12 @@ namespace UnityEngine
 				}
 			}
 		}
+	}
+
+	/// <summary>What draws an object; nothing is drawn here.</summary>
+	public class Renderer : Component
+	{
+		public bool enabled { get; set; } = true;
 	}
 
 	public class MonoBehaviour : Behaviour

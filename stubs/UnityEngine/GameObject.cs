@@ -166,7 +166,9 @@ namespace UnityEngine
 
 		public static GameObject CreatePrimitive(PrimitiveType type)
 		{
-			return new GameObject(type.ToString());
+			GameObject go = new GameObject(type.ToString());
+			go.AddComponent<Renderer>();
+			return go;
 		}
 	}
 

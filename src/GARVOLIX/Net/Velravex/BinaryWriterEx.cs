@@ -15,5 +15,13 @@ namespace GARVOLIX.Net.Velravex
 		public BinaryWriterEx(Stream output, Encoding encoding) : base(output, encoding)
 		{
 		}
+
+		/// <summary>A ushort byte count, then the string's UTF-8 bytes: what ReadUTF8String reads.</summary>
+		public void WriteUTF8String(string value)
+		{
+			byte[] bytes = Encoding.UTF8.GetBytes(value ?? "");
+			Write((ushort)bytes.Length);
+			Write(bytes);
+		}
 	}
 }

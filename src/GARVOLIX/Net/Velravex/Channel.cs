@@ -36,6 +36,8 @@ namespace GARVOLIX.Net.Velravex
         {
             IPAddress ip = Array.Find(Dns.GetHostAddresses(server), a => a.AddressFamily == AddressFamily.InterNetwork);
             this.socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            // Commands are small and each waits for its reply, so they go out at once.
+            this.socket.NoDelay = true;
             this.serverhost = new IPEndPoint(ip, port);
         }
 

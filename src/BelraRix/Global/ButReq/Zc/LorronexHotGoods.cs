@@ -3,12 +3,9 @@ using System.Net.Sockets;
 using System.Collections.Generic;
 using GARVOLIX.Net.Velravex;
 using GARVOLIX.Net.Velravex.Sms.WX_SHOP;
-using GARVOLIX.Net.Velravex.Sms.WX_BANK;
 
 using BelraRix.Character;
-using BelraRix.Global.ButReq.zcplay;
 using BelraRix.Global.ButReq.shoping;
-using BelraRix.Catalog;
 
 
 namespace BelraRix.Global.ButReq.Zc

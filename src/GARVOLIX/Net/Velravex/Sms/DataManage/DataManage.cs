@@ -165,11 +165,13 @@ namespace GARVOLIX.Net.Velravex.Sms.DataManage
 
         }
     }
-    //NPC状态 (npcid,npcstatus)
+    //NPC状态 (npcid,npcstatus) 及其任务
     public class NPCList
     {
         public uint npcid;
         public byte npcstatus;
+        public byte missionNum;
+        public MissionList[] missionList;
 
         public NPCList() { }
 
@@ -178,6 +180,13 @@ namespace GARVOLIX.Net.Velravex.Sms.DataManage
         {
             npcid = reader.ReadUInt32();
             npcstatus = reader.ReadByte();
+            missionNum = reader.ReadByte();
+            missionList = new MissionList[missionNum];
+            for (int i = 0; i < missionNum; i++)
+            {
+                missionList[i] = new MissionList();
+                missionList[i].FromBinary(reader);
+            }
         }
     }
 
@@ -263,6 +272,46 @@ namespace GARVOLIX.Net.Velravex.Sms.DataManage
         {
             attrib_type = reader.ReadByte();
             attrib_value = reader.ReadInt32();
+        }
+    }
+
+    //服务区
+    public class RealmInfo
+    {
+        public byte realmid;
+        public string name = string.Empty;
+        public sbyte state;     //小于0 不能进入
+
+        public RealmInfo() { }
+
+        //[反序列化]
+        public void FromBinary(BinaryReaderEx reader)
+        {
+            realmid = reader.ReadByte();
+            name = reader.ReadUTF8String();
+            state = reader.ReadSByte();
+        }
+    }
+
+    //帐号的角色
+    public class CharacterInfo
+    {
+        public uint guid;
+        public string name = string.Empty;
+        public byte job;
+        public ushort level;
+        public string model = string.Empty;
+
+        public CharacterInfo() { }
+
+        //[反序列化]
+        public void FromBinary(BinaryReaderEx reader)
+        {
+            guid = reader.ReadUInt32();
+            name = reader.ReadUTF8String();
+            job = reader.ReadByte();
+            level = reader.ReadUInt16();
+            model = reader.ReadUTF8String();
         }
     }
 }

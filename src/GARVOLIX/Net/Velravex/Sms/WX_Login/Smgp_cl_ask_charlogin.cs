@@ -11,6 +11,8 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_Login
 		public override uint Cmdid { get { return cmdid; } }
 		///命令ID
 		public ushort Command_Id = cmdid;
+		public byte realm;	//服务区
+		public uint guid;	//角色
 
 		public override void FromBinary(BinaryReaderEx reader)
 		{
@@ -20,6 +22,8 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_Login
 		public override void ToBinary(BinaryWriterEx writer)
 		{
 			writer.Write(cmdid);
+			writer.Write(realm);
+			writer.Write(guid);
 		}
 	}
 }

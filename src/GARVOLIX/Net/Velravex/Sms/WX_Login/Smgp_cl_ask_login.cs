@@ -11,6 +11,8 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_Login
 		public override uint Cmdid { get { return cmdid; } }
 		///命令ID
 		public ushort Command_Id = cmdid;
+		public string Account = "";	//帐号
+		public string Password = "";	//密码
 
 		public override void FromBinary(BinaryReaderEx reader)
 		{
@@ -20,6 +22,8 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_Login
 		public override void ToBinary(BinaryWriterEx writer)
 		{
 			writer.Write(cmdid);
+			writer.WriteUTF8String(Account);
+			writer.WriteUTF8String(Password);
 		}
 	}
 }

@@ -11,10 +11,20 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_Login
 		public override uint Cmdid { get { return cmdid; } }
 		///命令ID
 		public ushort Command_Id = cmdid;
+		public byte result;	//0 成功
+		public string ip = "";	//游戏服务器地址
+		public ushort port;	//游戏服务器端口
 
 		public override void FromBinary(BinaryReaderEx reader)
 		{
 			Command_Id = reader.ReadUInt16();
+			result = reader.ReadByte();
+			// The game server's address follows only on success.
+			if (result == 0)
+			{
+				ip = reader.ReadUTF8String();
+				port = reader.ReadUInt16();
+			}
 		}
 
 		public override void ToBinary(BinaryWriterEx writer)

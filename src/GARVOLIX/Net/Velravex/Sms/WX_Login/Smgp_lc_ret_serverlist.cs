@@ -1,3 +1,5 @@
+using GARVOLIX.Net.Velravex.Sms.DataManage;
+
 namespace GARVOLIX.Net.Velravex.Sms.WX_Login
 {
     /// 编号: 922
@@ -11,10 +13,21 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_Login
 		public override uint Cmdid { get { return cmdid; } }
 		///命令ID
 		public ushort Command_Id = cmdid;
+		public byte PreLoginServerReaml;	//上次登录的服务区
+		public byte RealmNum;	//服务区数量
+		public RealmInfo[] realmInfo;	//服务区信息
 
 		public override void FromBinary(BinaryReaderEx reader)
 		{
 			Command_Id = reader.ReadUInt16();
+			PreLoginServerReaml = reader.ReadByte();
+			RealmNum = reader.ReadByte();
+			realmInfo = new RealmInfo[RealmNum];
+			for (int i = 0; i < RealmNum; i++)
+			{
+				realmInfo[i] = new RealmInfo();
+				realmInfo[i].FromBinary(reader);
+			}
 		}
 
 		public override void ToBinary(BinaryWriterEx writer)

@@ -1,0 +1,59 @@
+using BelraRix.Global.ButReq;
+using UnityEngine;
+
+namespace BelraRix.Global.Incarnation
+{
+    public enum E_Job
+    {
+        E_Job_Slasher = 1,
+        E_Job_Magician = 2,
+    }
+
+    /// <summary>
+    /// A character's model in the scene: Init names the model and its place, Update loads it and
+    /// reports through DelegateHandler once it stands there.
+    /// </summary>
+    public class LorronexIncarnationBase
+    {
+        protected ResponseHandler gDelegateHandler;
+        protected Vector3 gPosition;
+        protected string gModel;
+        private bool gLoading;
+
+        public GameObject Character;
+        public Transform CharacterTran;
+
+        public ResponseHandler DelegateHandler
+        {
+            set { gDelegateHandler = value; }
+        }
+
+        public void LorronexIncarnationInit(Vector3 position, string model)
+        {
+            gPosition = position;
+            gModel = model;
+            gLoading = true;
+        }
+
+        public virtual void Update()
+        {
+            if (!gLoading)
+            {
+                return;
+            }
+            gLoading = false;
+            Character = Object.Instantiate(Resources.Load("LORRONEX/Prefabs/Model/" + gModel, typeof(GameObject))) as GameObject;
+            CharacterTran = Character.transform;
+            CharacterTran.position = gPosition;
+            LorronexIncarnationLoaded();
+            if (gDelegateHandler != null)
+            {
+                gDelegateHandler(true);
+            }
+        }
+
+        protected virtual void LorronexIncarnationLoaded()
+        {
+        }
+    }
+}

@@ -1,0 +1,101 @@
+using System.Collections.Generic;
+using GARVOLIX.Net.Velravex;
+using GARVOLIX.Net.Velravex.Sms.WX_TASK;
+using BelraRix.Global.ButReq;
+
+namespace BelraRix.Global.Mission
+{
+    /// <summary>
+    /// The player's missions as the game server sends them: each NPC of the map with its missions,
+    /// and the daily missions.
+    /// </summary>
+    public class LorronexMission
+    {
+        public struct S_Mission
+        {
+            public uint mID;
+            public sbyte state;     // 0 can be accepted, 1 accepted, 2 finished
+            public short proce;
+        }
+
+        public struct S_Npc
+        {
+            public uint npcID;
+            public uint missionNum;
+            public List<S_Mission> missionList;
+        }
+
+        private static LorronexMission gInstance;
+        private List<S_Mission> gEveryDayList = new List<S_Mission>();
+
+        public bool HasMission;
+        public uint NpcNums;
+        public List<S_Npc> NpcList = new List<S_Npc>();
+        public uint CurMid;
+        public uint CurMapId;
+
+        public static LorronexMission Instance()
+        {
+            if (gInstance == null)
+            {
+                gInstance = new LorronexMission();
+            }
+            return gInstance;
+        }
+
+        /// <summary>
+        /// The game server sends the mission data after the game login, unasked.
+        /// </summary>
+        private LorronexMission()
+        {
+            CommandProcessor processor = LorronexServer.Inctance().CommandPro;
+            processor.RegistCommand(Smgp_gc_ret_mission_everyday.ID, LorronexMissionEveryDayCb);
+            processor.RegistCommand(Smgp_gc_changemap_mission.ID, LorronexMissionNpcCb);
+        }
+
+        private void LorronexMissionEveryDayCb(Channel channel, ReceivedEventArgs e)
+        {
+            Smgp_gc_ret_mission_everyday ret = e.Command as Smgp_gc_ret_mission_everyday;
+            S_Mission mission = new S_Mission();
+            mission.mID = ret.iMID;
+            mission.proce = (short)ret.dayNums;
+            gEveryDayList.RemoveAll(m => m.mID == ret.iMID);
+            gEveryDayList.Add(mission);
+        }
+
+        private void LorronexMissionNpcCb(Channel channel, ReceivedEventArgs e)
+        {
+            Smgp_gc_changemap_mission ret = e.Command as Smgp_gc_changemap_mission;
+            List<S_Npc> npcList = new List<S_Npc>();
+            for (int i = 0; i < ret.iNpcNums; i++)
+            {
+                S_Npc npc = new S_Npc();
+                npc.npcID = ret.m_NPCList[i].npcid;
+                npc.missionNum = ret.m_NPCList[i].missionNum;
+                npc.missionList = new List<S_Mission>();
+                for (int j = 0; j < npc.missionNum; j++)
+                {
+                    S_Mission mission = new S_Mission();
+                    mission.mID = ret.m_NPCList[i].missionList[j].iMID;
+                    mission.state = ret.m_NPCList[i].missionList[j].iStatus;
+                    mission.proce = ret.m_NPCList[i].missionList[j].Proce;
+                    npc.missionList.Add(mission);
+                }
+                npcList.Add(npc);
+            }
+            NpcList = npcList;
+            NpcNums = ret.iNpcNums;
+            HasMission = true;
+        }
+
+        public int LorronexMissionEveryDayCount()
+        {
+            return gEveryDayList.Count;
+        }
+
+        public S_Mission LorronexMissionEveryDayInfo(int index)
+        {
+            return gEveryDayList[index];
+        }
+    }
+}

@@ -1,0 +1,112 @@
+// Stand-in for the game server: its state for one run, seeded from seed.json (accounts, realms,
+// characters) and read from the game's data tables.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.Json;
+
+namespace GameServer
+{
+	public class State
+	{
+		public class Realm
+		{
+			public string Name { get; set; }
+			public int State { get; set; }
+		}
+
+		public class Character
+		{
+			public uint Guid { get; set; }
+			public int Realm { get; set; }
+			public string Name { get; set; }
+			public int Job { get; set; }
+			public int Level { get; set; }
+			public string Model { get; set; }
+			public int Map { get; set; }
+			public uint Exp { get; set; }
+			public uint Money { get; set; }
+			public uint Diamond { get; set; }
+			public uint PvpId { get; set; }
+			public int GuideStep { get; set; }
+			public int Ph { get; set; }
+			public int Attak_p { get; set; }
+			public int Attack_m { get; set; }
+			public int Defense_p { get; set; }
+			public int Defense_m { get; set; }
+			public int Hit_db { get; set; }
+			public int Block { get; set; }
+			public int Tenacity { get; set; }
+			public int Penetrate { get; set; }
+			public List<ushort> Skills { get; set; } = new List<ushort>();
+		}
+
+		public class Account
+		{
+			public string Name { get; set; }
+			public string Password { get; set; }
+			public int LastRealm { get; set; }
+			public List<Character> Characters { get; set; } = new List<Character>();
+		}
+
+		public class Good
+		{
+			public uint Id { get; set; }
+			public byte Type { get; set; }
+		}
+
+		public List<Realm> Realms { get; set; } = new List<Realm>();
+		public List<Account> Accounts { get; set; } = new List<Account>();
+		public List<Good> HotGoods { get; set; } = new List<Good>();
+		/// <summary>"account/guid" of characters let in by character login, not yet in the game.</summary>
+		public HashSet<string> Entering = new HashSet<string>();
+
+		static readonly JsonSerializerOptions options = new JsonSerializerOptions { PropertyNameCaseInsensitive = true };
+
+		public static string DefaultSeed
+		{
+			get { return Path.Combine(AppContext.BaseDirectory, "seed.json"); }
+		}
+
+		public static State Load(string seedFile)
+		{
+			return JsonSerializer.Deserialize<State>(File.ReadAllText(seedFile), options);
+		}
+
+		/// <summary>The folder Assets/Resources, found above the program's folder.</summary>
+		public static string Resources
+		{
+			get
+			{
+				foreach (string start in new[] { AppContext.BaseDirectory, Directory.GetCurrentDirectory() })
+				{
+					for (var d = new DirectoryInfo(start); d != null; d = d.Parent)
+					{
+						string candidate = Path.Combine(d.FullName, "Assets", "Resources");
+						if (Directory.Exists(candidate))
+						{
+							return candidate;
+						}
+					}
+				}
+				throw new DirectoryNotFoundException("Assets/Resources");
+			}
+		}
+
+		/// <summary>The client's own setting of the server's port.</summary>
+		public static int SettingPort()
+		{
+			string line = File.ReadAllLines(Path.Combine(Resources, "LORRONEX", "Config", "server.txt")).First(l => l.StartsWith("port "));
+			return int.Parse(line.Substring(5));
+		}
+
+		/// <summary>A game data table: rows by id, each a column-to-value map, in the file's order.</summary>
+		public static List<Dictionary<string, string>> Table(string name)
+		{
+			string[] lines = File.ReadAllLines(Path.Combine(Resources, "LORRONEX", "Data", name + ".txt")).Where(l => l.Length > 0).ToArray();
+			string[] header = lines[0].Split('\t');
+			return lines.Skip(1).Select(l => header.Zip(l.Split('\t')).ToDictionary(p => p.First, p => p.Second)).ToList();
+		}
+	}
+}
