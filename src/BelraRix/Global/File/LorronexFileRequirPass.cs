@@ -17,7 +17,7 @@ namespace BelraRix.Global.File
             return gInstance;
         }
 
-        /// <summary>The stage's point id.</summary>
+        /// <summary>The stage's point id. "pk" missions have a row too, as the quest list reads their stage here.</summary>
         public uint LorronexFileRequirPassGetId(uint missionId)
         {
             return (uint)gTable.GetInt((int)missionId, "point_id");
