@@ -2,7 +2,6 @@ using UnityEngine;
 using BelraRix;
 
 using BelraRix.Character;
-using BelraRix.Scene;
 
 /// <summary>
 /// Attach to a clickable NGUI object; NGUI sends OnClick to it.

@@ -199,12 +199,12 @@ public class LorronexUILogin : MonoBehaviour
             case E_Step.E_Step_LoginMain:
                 gLogin.SetActive(false);
                 gDistrict.SetActive(true);
+                step = E_Step.E_Step_NULL;
 
                 LorronexCharacterListReq req = new LorronexCharacterListReq();
                 req.LorronexSetServerRealmIndex(LorronexAccount.PreLoginServerReaml);
                 req.DelegateHandler = LorronexCharacterListCb;
                 req.Done();
-                step = E_Step.E_Step_NULL;
                 break;
             case E_Step.E_Step_ChangeDataInfo:
                 if (LorronexAccount.LorronexAccountCharacterCount() > 0)
@@ -340,15 +340,15 @@ public class LorronexUILogin : MonoBehaviour
             LorronexLog.Log("指定服务区的角色列表已经获取到了");
 
             upDateDistrict = true;
-            // This step is overwritten just below when characters exist, so the name label is only
+            // The step is set once: Update may read it at any moment. The name label is only
             // refreshed for an empty list.
-            step = E_Step.E_Step_ChangeDataInfo;
             if (LorronexAccount.LorronexAccountCharacterCount() > 0)
             {
                 step = E_Step.E_Step_Incarnation;
             }
             else
             {
+                step = E_Step.E_Step_ChangeDataInfo;
                 LorronexUIIncarnationCb(true);
             }
 

@@ -85,9 +85,11 @@ public class EngineSceneTests
     }
 
     [Fact]
-    public void SignUpButtonReplacesTheDailyAwardWindow()
+    public void OpenButtonsSpawnTheirWindows()
     {
         Scene.Start("ui");
+        Scene.Run("click DailyAwardButton", "frames 1");
+        Assert.NotNull(Scene.Find("DailyAwardWindow(Clone)"));
         Scene.Run("click SignUpButton", "frames 1");
         Assert.NotNull(Scene.Find("SignUpWindow(Clone)"));
         Assert.Null(Scene.Find("DailyAwardWindow"));

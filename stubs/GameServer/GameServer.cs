@@ -45,7 +45,7 @@ namespace GameServer
 					new Thread(new Session(this, socket).Run) { IsBackground = true }.Start();
 				}
 			}
-			catch (SocketException)
+			catch (Exception e) when (e is SocketException || e is InvalidOperationException)
 			{
 				// stopped
 			}

@@ -67,11 +67,13 @@ namespace GameServer
 					}
 				}
 			}
-			catch (IOException)
+			catch (Exception e) when (!(e is IOException || e is ObjectDisposedException))
 			{
+				Console.WriteLine("game server stand-in: " + e);
 			}
-			catch (ObjectDisposedException)
+			catch (Exception)
 			{
+				// the client went away
 			}
 		}
 

@@ -16,6 +16,13 @@ namespace GameServer
 			public int State { get; set; }
 		}
 
+		public class MissionState
+		{
+			public int State { get; set; }
+			public short Proce { get; set; }
+			public bool Claimed { get; set; }
+		}
+
 		public class Character
 		{
 			public uint Guid { get; set; }
@@ -40,6 +47,8 @@ namespace GameServer
 			public int Tenacity { get; set; }
 			public int Penetrate { get; set; }
 			public List<ushort> Skills { get; set; } = new List<ushort>();
+			/// <summary>By mission id; a mission not listed can be accepted.</summary>
+			public Dictionary<string, MissionState> Missions { get; set; } = new Dictionary<string, MissionState>();
 		}
 
 		public class Account

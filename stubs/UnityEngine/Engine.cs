@@ -303,7 +303,7 @@ namespace UnityEngine
 			return invokes.Any(i => i.target == (object)target && i.method == method);
 		}
 
-		/// <summary>Copies an object tree with its components' field values; references inside the tree point at the copy.</summary>
+		/// <summary>Copies an object tree with its components' public field values; references inside the tree point at the copy.</summary>
 		internal static Object Clone(Object original, Transform parent, Vector3? position, Quaternion? rotation)
 		{
 			GameObject source = original as GameObject ?? (original as Component)?.gameObject;
@@ -390,7 +390,9 @@ namespace UnityEngine
 			}
 			for (Type t = from.GetType(); t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
 			{
-				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				// As Unity, only the inspector's (public) fields are copied; the others keep what
+				// the new instance's own initialisers gave them.
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
 				{
 					f.SetValue(to, Remap(f.GetValue(from), map));
 				}
