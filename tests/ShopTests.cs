@@ -1,0 +1,100 @@
+using System.Collections.Concurrent;
+using System.Linq;
+using BelraRix.Global.ButReq.Zc;
+using UnityEngine;
+using Xunit;
+
+public class ShopTests
+{
+    static GameServer.State.Character EnterCityAndOpenShop()
+    {
+        GameServer.State server = Game.Start();
+        Game.Login("hero", "123456");
+        Scene.Run("send Login LorronexUILoginOk");
+        Game.Until(() => Application.loadedLevelName == "A001_zhucheng");
+        Scene.Run("click ShopButton", "frames 1");
+        return server.Accounts[0].Characters[0];
+    }
+
+    static string Text(string path)
+    {
+        return Scene.Get<UILabel>(path).text;
+    }
+
+    static string Sprite(string path)
+    {
+        return Scene.Get<UISprite>(path).spriteName;
+    }
+
+    [Fact]
+    public void ShopOpensOnGemsAndTheGoldTabSwitches()
+    {
+        EnterCityAndOpenShop();
+        Assert.Equal("战神剑", Text("info/EquipName"));
+        Assert.Equal("gem", Sprite("info/Moneysprite"));
+        Assert.Equal("20", Text("items/12/value"));
+        Assert.Equal(1.2f, Scene.Find("Shopping(Clone)/rmbButtom").transform.localScale.x);
+        Scene.Run("click Shopping(Clone)/moneyButtom");
+        Assert.Equal("铁剑", Text("info/EquipName"));
+        Assert.Equal("zb_zijingpao", Sprite("items/12/Icon"));
+        Assert.Equal("gold", Sprite("items/12/MoneySprite"));
+        Assert.Equal(1.2f, Scene.Find("Shopping(Clone)/moneyButtom").transform.localScale.x);
+        Assert.Equal(1f, Scene.Find("Shopping(Clone)/rmbButtom").transform.localScale.x);
+        Scene.Run("click items/3", "click Shopping(Clone)/moneyButtom");
+        Assert.Equal("精钢剑", Text("info/EquipName"));
+    }
+
+    [Fact]
+    public void ChoosingASlotShowsItsDetails()
+    {
+        EnterCityAndOpenShop();
+        Scene.Run("click items/2");
+        Assert.Equal(new[] { "战神甲", "30", "防御", "80", "0 %", "6 %", "4 %", "0 %", "60" },
+            new[] { "EquipName", "EquipLevel", "EquipAttr", "EquipAttrValue", "EquipAttrbaoji", "EquipAttrrenxing", "EquipAttrgedang", "EquipAttrchuantou", "value" }
+                .Select(n => Text("info/" + n)));
+        Assert.Equal(new[] { "pz_zi", "zb_zhanshenjia", "gem" }, new[] { "Equipbutton", "EquipIcon", "Moneysprite" }.Select(n => Sprite("info/" + n)));
+    }
+
+    [Fact]
+    public void BuyingChargesTheCurrencyOrIsRefusedWhenShort()
+    {
+        GameServer.State.Character hero = EnterCityAndOpenShop();
+        Scene.Run("click BuyButton");
+        Game.Until(() => hero.Diamond == 150);
+        hero.Diamond = 10;
+        Scene.Run("click BuyButton", "click Shopping(Clone)/moneyButtom", "click items/3", "click BuyButton");
+        Game.Until(() => hero.Money == 4500);
+        Assert.Equal(10u, hero.Diamond);
+    }
+
+    [Fact]
+    public void ClosingDestroysTheShopAndShowsTheMenu()
+    {
+        EnterCityAndOpenShop();
+        Assert.Null(Scene.Find("MainMenu"));
+        Scene.Run("click CloseButton", "frames 1");
+        Assert.Null(Scene.Find("Shopping(Clone)"));
+        Assert.NotNull(Scene.Find("MainMenu"));
+        Scene.Run("click ShopButton", "frames 1", "click items/5");
+        Assert.Equal("小还丹", Text("info/EquipName"));
+        Assert.Null(Scene.Find("MainMenu"));
+    }
+
+    [Fact]
+    public void PurchaseReplyTellsAcceptedFromRefused()
+    {
+        GameServer.State.Character hero = EnterCityAndOpenShop();
+        var results = new ConcurrentQueue<bool>();
+        foreach (uint diamond in new uint[] { 1, 0 })
+        {
+            hero.Diamond = diamond;
+            LorronexBuyGood buy = new LorronexBuyGood();
+            buy.DelegateHandler = ret => results.Enqueue(ret);
+            buy.ShopSetSelected(20003);
+            buy.ShopSetSelectedNum(2);
+            buy.Done();
+            Game.Until(() => results.Count == 2 - diamond);
+        }
+        Assert.Equal(new[] { true, false }, results);
+    }
+}
