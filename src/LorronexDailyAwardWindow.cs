@@ -3,7 +3,6 @@ using BelraRix;
 
 using BelraRix.Character;
 using System;
-using BelraRix.Scene;
 using BelraRix.Global.ButReq;
 using BelraRix.Global.ButReq.Zc.PVP;
 

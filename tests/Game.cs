@@ -44,6 +44,13 @@ static class Game
 
     static System.Collections.Generic.Dictionary<FieldInfo, object> initial;
 
+    /// <summary>Takes the start values as the tests load, before any test touches the client.</summary>
+    [System.Runtime.CompilerServices.ModuleInitializer]
+    internal static void TakeStartValues()
+    {
+        RestartClient();
+    }
+
     /// <summary>Every static of the game code (the protocol layer aside) back to its start value.</summary>
     static void RestartClient()
     {

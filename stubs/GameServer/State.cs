@@ -49,6 +49,10 @@ namespace GameServer
 			public List<ushort> Skills { get; set; } = new List<ushort>();
 			/// <summary>By mission id; a mission not listed can be accepted.</summary>
 			public Dictionary<string, MissionState> Missions { get; set; } = new Dictionary<string, MissionState>();
+			/// <summary>The day (yyyy-MM-dd) of the last arena reward and of the last sign-up, and the days signed in that month.</summary>
+			public string PvpRewardDay { get; set; } = "";
+			public string SignDay { get; set; } = "";
+			public int SignNum { get; set; }
 		}
 
 		public class Account

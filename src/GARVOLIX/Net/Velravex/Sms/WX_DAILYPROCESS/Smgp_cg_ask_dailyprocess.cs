@@ -11,6 +11,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_DAILYPROCESS
 		public override uint Cmdid { get { return cmdid; } }
 		///命令ID
 		public ushort Command_Id = cmdid;
+		public byte mode;	//0 签到
 
 		public override void FromBinary(BinaryReaderEx reader)
 		{
@@ -20,6 +21,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_DAILYPROCESS
 		public override void ToBinary(BinaryWriterEx writer)
 		{
 			writer.Write(cmdid);
+			writer.Write(mode);
 		}
 	}
 }

@@ -11,10 +11,14 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_DAILYPROCESS
 		public override uint Cmdid { get { return cmdid; } }
 		///命令ID
 		public ushort Command_Id = cmdid;
+		public byte result;	//0 成功
+		public byte signnum;	//已签到天数
 
 		public override void FromBinary(BinaryReaderEx reader)
 		{
 			Command_Id = reader.ReadUInt16();
+			result = reader.ReadByte();
+			signnum = reader.ReadByte();
 		}
 
 		public override void ToBinary(BinaryWriterEx writer)
