@@ -62,6 +62,17 @@ public static class Player
 			case "send":
 				target.SendMessage(words[2]);
 				return "";
+			case "drag":
+				// NGUI's drag: the item is taken, then released over the target.
+				GameObject over = FindObject(words[2]);
+				if (over == null)
+				{
+					return "no object " + words[2] + "\n";
+				}
+				target.SendMessage("OnDragStart");
+				UICamera.hoveredObject = over;
+				target.SendMessage("OnDragEnd");
+				return "";
 			case "frames":
 				for (int i = 0; i < int.Parse(arg); i++)
 				{
@@ -77,7 +88,7 @@ public static class Player
 				}
 				return sb.ToString();
 			default:
-				return "commands: type <object> <text>, click <object>, send <object> <method>, frames <n>, show [<object>], quit\n";
+				return "commands: type <object> <text>, click <object>, send <object> <method>, drag <item> <target>, frames <n>, show [<object>], quit\n";
 		}
 	}
 

@@ -102,6 +102,7 @@ namespace GameServer
 		void AskPlayerInfo(BinaryReader r)
 		{
 			State.Character c = character;
+			SendGodPowers();
 			Reply(0x4A, w =>
 			{
 				WriteStr(w, c.Name);

@@ -49,6 +49,9 @@ namespace GameServer
 			public List<ushort> Skills { get; set; } = new List<ushort>();
 			/// <summary>By mission id; a mission not listed can be accepted.</summary>
 			public Dictionary<string, MissionState> Missions { get; set; } = new Dictionary<string, MissionState>();
+			public int GodBagNums { get; set; } = 9;
+			/// <summary>The bag holds those with Pos -1, in this order.</summary>
+			public List<GodPower> GodPowers { get; set; } = new List<GodPower>();
 		}
 
 		public class Account
@@ -116,6 +119,17 @@ namespace GameServer
 			string[] lines = File.ReadAllLines(Path.Combine(Resources, "LORRONEX", "Data", name + ".txt")).Where(l => l.Length > 0).ToArray();
 			string[] header = lines[0].Split('\t');
 			return lines.Skip(1).Select(l => header.Zip(l.Split('\t')).ToDictionary(p => p.First, p => p.Second)).ToList();
+		}
+
+		/// <summary>A god power (a bag item's id): Pos -1 in the bag, else its equipped slot; Type 1 locked.</summary>
+		public class GodPower
+		{
+			public uint Idx { get; set; }
+			public uint Id { get; set; }
+			public int Level { get; set; } = 1;
+			public int Exp { get; set; }
+			public int Pos { get; set; } = -1;
+			public int Type { get; set; }
 		}
 	}
 }

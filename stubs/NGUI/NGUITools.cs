@@ -15,6 +15,11 @@ public static class NGUITools
 	{
 		if (obj)
 		{
+			// As NGUI: the object leaves its parent now, so that lookups no longer find it.
+			if (obj is GameObject go)
+			{
+				go.transform.parent = null;
+			}
 			Object.Destroy(obj);
 		}
 	}

@@ -13,6 +13,7 @@ public class UILabel : UIWidget
 public class UISprite : UIWidget
 {
 	public string spriteName = "";
+	public UIAtlas atlas;
 }
 
 public class UISlider : MonoBehaviour

@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using GARVOLIX.Net.Velravex;
 using GARVOLIX.Net.Velravex.Sms.WX_Role;
+using GARVOLIX.Net.Velravex.Sms.WX_GODPOWER;
 using BelraRix.Character;
 using BelraRix.Global.Mission;
 using BelraRix.Global.Sys;
@@ -51,8 +53,40 @@ namespace BelraRix.Global.ButReq.Zc
             gDelegateHandler.Invoke(true);
         }
 
+        /// <summary>
+        /// The god powers come with the player's data, and again before the reply to each change.
+        /// </summary>
+        private void LorronexGodPowerListCb(Channel channel, ReceivedEventArgs e)
+        {
+            Smgp_gc_ret_godpowerlist ret = e.Command as Smgp_gc_ret_godpowerlist;
+            LorronexGodPower godPower = LorronexGodPower.PlayerInstance();
+            List<LorronexGodPower.S_ShenLiInfo> bag = new List<LorronexGodPower.S_ShenLiInfo>();
+            List<LorronexGodPower.S_ShenLiInfo> equipped = new List<LorronexGodPower.S_ShenLiInfo>();
+            for (int i = 0; i < ret.GodNum; i++)
+            {
+                LorronexGodPower.S_ShenLiInfo info = new LorronexGodPower.S_ShenLiInfo();
+                info.gp_idx = ret.godPowerInfo[i].gp_idx;
+                info.gp_id = ret.godPowerInfo[i].gp_id;
+                info.gp_level = ret.godPowerInfo[i].gp_level;
+                info.gp_pos = ret.godPowerInfo[i].gp_pos;
+                info.gp_type = ret.godPowerInfo[i].gp_type;
+                if (info.gp_pos == 0xFF)
+                {
+                    bag.Add(info);
+                }
+                else
+                {
+                    equipped.Add(info);
+                }
+            }
+            godPower.godBagNums = ret.BagNums;
+            godPower.BagList = bag;
+            godPower.PlayerList = equipped;
+        }
+
         public override void Done()
         {
+            gServer.CommandPro.RegistCommand(Smgp_gc_ret_godpowerlist.ID, LorronexGodPowerListCb);
             gServer.CommandPro.RegistCommand(Smgp_gc_ret_char_detailattrib.ID, LorronexPlayerInfoCb);
             gServer.channel.Send(new Smgp_cg_ask_char_detailattrib());
         }

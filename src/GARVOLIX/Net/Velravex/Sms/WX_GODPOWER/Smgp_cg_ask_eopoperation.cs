@@ -11,6 +11,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_GODPOWER
 		public override uint Cmdid { get { return cmdid; } }
 		///命令ID
 		public ushort Command_Id = cmdid;
+		public byte OpId;	//3 一键吞噬 4 购买背包格
 
 		public override void FromBinary(BinaryReaderEx reader)
 		{
@@ -20,6 +21,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_GODPOWER
 		public override void ToBinary(BinaryWriterEx writer)
 		{
 			writer.Write(cmdid);
+			writer.Write(OpId);
 		}
 	}
 }

@@ -11,6 +11,9 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_GODPOWER
 		public override uint Cmdid { get { return cmdid; } }
 		///命令ID
 		public ushort Command_Id = cmdid;
+		public byte Op;	//0 穿戴 1 卸下
+		public uint gp_idx;	//神力编号
+		public byte gp_pos;	//装备位置
 
 		public override void FromBinary(BinaryReaderEx reader)
 		{
@@ -20,6 +23,9 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_GODPOWER
 		public override void ToBinary(BinaryWriterEx writer)
 		{
 			writer.Write(cmdid);
+			writer.Write(Op);
+			writer.Write(gp_idx);
+			writer.Write(gp_pos);
 		}
 	}
 }

@@ -11,6 +11,8 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_GODPOWER
 		public override uint Cmdid { get { return cmdid; } }
 		///命令ID
 		public ushort Command_Id = cmdid;
+		public uint gp_des_idx;	//吞噬的神力
+		public uint gp_src_idx;	//被吞噬的神力
 
 		public override void FromBinary(BinaryReaderEx reader)
 		{
@@ -20,6 +22,8 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_GODPOWER
 		public override void ToBinary(BinaryWriterEx writer)
 		{
 			writer.Write(cmdid);
+			writer.Write(gp_des_idx);
+			writer.Write(gp_src_idx);
 		}
 	}
 }

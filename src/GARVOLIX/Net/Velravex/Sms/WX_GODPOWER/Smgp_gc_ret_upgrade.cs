@@ -11,10 +11,12 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_GODPOWER
 		public override uint Cmdid { get { return cmdid; } }
 		///命令ID
 		public ushort Command_Id = cmdid;
+		public byte Result;	//0 成功
 
 		public override void FromBinary(BinaryReaderEx reader)
 		{
 			Command_Id = reader.ReadUInt16();
+			Result = reader.ReadByte();
 		}
 
 		public override void ToBinary(BinaryWriterEx writer)

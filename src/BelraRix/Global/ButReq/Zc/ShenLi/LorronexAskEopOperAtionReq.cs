@@ -1,0 +1,37 @@
+using GARVOLIX.Net.Velravex;
+using GARVOLIX.Net.Velravex.Sms.WX_GODPOWER;
+
+namespace BelraRix.Global.ButReq.Zc.ShenLi
+{
+    /// <summary>
+    /// An operation on the god power bag: 3 merges all, 4 buys a slot.
+    /// </summary>
+    public class LorronexAskEopOperAtionReq : LorronexRequest
+    {
+        private ResponseHandler gDelegateHandler;
+        private LorronexServer gServer = LorronexServer.Inctance();
+        private Smgp_cg_ask_eopoperation gAsk = new Smgp_cg_ask_eopoperation();
+
+        public override ResponseHandler DelegateHandler
+        {
+            set { gDelegateHandler = value; }
+        }
+
+        public void SetOpId(byte opId)
+        {
+            gAsk.OpId = opId;
+        }
+
+        private void LorronexAskEopOperAtionCb(Channel channel, ReceivedEventArgs e)
+        {
+            Smgp_gc_ret_eopoperation ret = e.Command as Smgp_gc_ret_eopoperation;
+            gDelegateHandler.Invoke(ret.Result == 0);
+        }
+
+        public override void Done()
+        {
+            gServer.CommandPro.RegistCommand(Smgp_gc_ret_eopoperation.ID, LorronexAskEopOperAtionCb);
+            gServer.channel.Send(gAsk);
+        }
+    }
+}
