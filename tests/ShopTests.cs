@@ -59,10 +59,10 @@ public class ShopTests
     public void BuyingChargesTheCurrencyOrIsRefusedWhenShort()
     {
         GameServer.State.Character hero = EnterCityAndOpenShop();
-        Scene.Run("click BuyButton");
+        Scene.Run("click Shopping(Clone)/BuyButton");
         Game.Until(() => hero.Diamond == 150);
         hero.Diamond = 10;
-        Scene.Run("click BuyButton", "click Shopping(Clone)/moneyButtom", "click items/3", "click BuyButton");
+        Scene.Run("click Shopping(Clone)/BuyButton", "click Shopping(Clone)/moneyButtom", "click items/3", "click Shopping(Clone)/BuyButton");
         Game.Until(() => hero.Money == 4500);
         Assert.Equal(10u, hero.Diamond);
     }
@@ -72,7 +72,7 @@ public class ShopTests
     {
         EnterCityAndOpenShop();
         Assert.Null(Scene.Find("MainMenu"));
-        Scene.Run("click CloseButton", "frames 1");
+        Scene.Run("click Shopping(Clone)/CloseButton", "frames 1");
         Assert.Null(Scene.Find("Shopping(Clone)"));
         Assert.NotNull(Scene.Find("MainMenu"));
         Scene.Run("click ShopButton", "frames 1", "click items/5");

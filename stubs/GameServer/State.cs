@@ -53,6 +53,9 @@ namespace GameServer
 			public string PvpRewardDay { get; set; } = "";
 			public string SignDay { get; set; } = "";
 			public int SignNum { get; set; }
+			public int GodBagNums { get; set; } = 9;
+			/// <summary>The bag holds those with Pos -1, in this order.</summary>
+			public List<GodPower> GodPowers { get; set; } = new List<GodPower>();
 		}
 
 		public class Account
@@ -120,6 +123,17 @@ namespace GameServer
 			string[] lines = File.ReadAllLines(Path.Combine(Resources, "LORRONEX", "Data", name + ".txt")).Where(l => l.Length > 0).ToArray();
 			string[] header = lines[0].Split('\t');
 			return lines.Skip(1).Select(l => header.Zip(l.Split('\t')).ToDictionary(p => p.First, p => p.Second)).ToList();
+		}
+
+		/// <summary>A god power (a bag item's id): Pos -1 in the bag, else its equipped slot; Type 1 locked.</summary>
+		public class GodPower
+		{
+			public uint Idx { get; set; }
+			public uint Id { get; set; }
+			public int Level { get; set; } = 1;
+			public int Exp { get; set; }
+			public int Pos { get; set; } = -1;
+			public int Type { get; set; }
 		}
 	}
 }

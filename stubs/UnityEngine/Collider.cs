@@ -1,4 +1,4 @@
-// Stand-in for Unity: colliders; with no physics they only hold whether they are enabled.
+// Stand-in for Unity: colliders and raycast hits. No physics runs; the host delivers the events.
 namespace UnityEngine
 {
 	public class Collider : Component
@@ -8,5 +8,10 @@ namespace UnityEngine
 
 	public class BoxCollider : Collider
 	{
+	}
+
+	public struct RaycastHit
+	{
+		public Vector3 normal;
 	}
 }
