@@ -2,7 +2,6 @@ using UnityEngine;
 
 using BelraRix.DispatchCenter;
 using BelraRix.Global;
-using BelraRix.Global.DBC;
 using BelraRix.Global.File;
 using BelraRix.Global.Nav;
 using BelraRix.Global.Sys;
@@ -194,9 +193,7 @@ public class NavButton : MonoBehaviour {
         }
 
         
-        // tempMid holds the last id scanned, which equals the chosen mission only when the scan
-        // ended on it.
-        if (uMission.MainMissonId == tempMid &&
+        if (uMission.MainMissonId == mission.mID &&
             uMission.MainMissonState == mission.state && !gEnforce)
         {
             return;
@@ -211,7 +208,7 @@ public class NavButton : MonoBehaviour {
 
         // States 0 and 2 and talk missions show the NPC; other cases show the mission target
         // point, or clear the label if none is found.
-        if (mission.state == 0 || mission.state == 2 || fileMisson.LorronexFileMisGetType(tempMid) == "talk")
+        if (mission.state == 0 || mission.state == 2 || fileMisson.LorronexFileMisGetType(mission.mID) == "talk")
         {
             gNavName.text = fileNpc.LorronexFileNpcGetName(missNpcId);
             gNavImage.spriteName = fileNpc.LorronexFileNpcGetIcon(missNpcId);
@@ -223,7 +220,7 @@ public class NavButton : MonoBehaviour {
             gNavImage.spriteName = "gkdt_dqzz";
             if (fileMisson.LorronexFileMisGetType(mission.mID) == "object")
             {
-                pointId = LorronexFileRequirObj.Instance().LorronexFileRequirObjGetId(tempMid);
+                pointId = LorronexFileRequirObj.Instance().LorronexFileRequirObjGetId(mission.mID);
             }
             else if (fileMisson.LorronexFileMisGetType(mission.mID) == "pk")
             {

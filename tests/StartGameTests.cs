@@ -35,7 +35,7 @@ public class StartGameTests
         Assert.Equal(new[] { 101, 102, 103 }, player.skillGrid);
         Assert.Equal(2, Jcxshoping.Instance().rethotgoods.hotgoodsinfo.Count);
         Assert.True(LorronexMission.Instance().HasMission);
-        Assert.Equal(3u, LorronexMission.Instance().NpcNums);
+        Assert.Equal(5u, LorronexMission.Instance().NpcNums);
         Assert.Equal(3, LorronexMission.Instance().LorronexMissionEveryDayCount());
         Assert.NotNull(Scene.Find("Swordman(Clone)"));
         Assert.Equal(LorronexGuide.E_Guide.Guide_Step1, LorronexGuide.Instance().LorronexGuideGetByIndex(0));

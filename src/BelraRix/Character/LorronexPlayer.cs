@@ -37,7 +37,7 @@ namespace BelraRix.Character
         {
             public string Name = "";
             public int Job;
-            public int Level;
+            public ushort Level;
             public uint Exp;
             public uint Money;      // 金币
             public uint Diamond;    // 钻石

@@ -1,3 +1,4 @@
+using BelraRix.Global;
 using BelraRix.Global.ButReq;
 
 namespace BelraRix.DispatchCenter
@@ -13,6 +14,7 @@ namespace BelraRix.DispatchCenter
 
         public ResponseHandler CharaterInfoHandler;
         public StartGameDelegate StartGameHandler;
+        private uint gNpcId;
 
         public static LorronexDcUI Instance()
         {
@@ -21,6 +23,22 @@ namespace BelraRix.DispatchCenter
                 gInstance = new LorronexDcUI();
             }
             return gInstance;
+        }
+    
+        /// <summary>
+        /// The NPC that navigation walks to.
+        /// </summary>
+        public void LorronexDcUISetNpcId(uint npcId)
+        {
+            gNpcId = npcId;
+        }
+
+        /// <summary>
+        /// Ends the novice guide's pointer on navigation; no guide screen is in the game yet.
+        /// </summary>
+        public void LorronexDcUIDestroyGuide()
+        {
+            LorronexLog.Log("LorronexDcUIDestroyGuide");
         }
     }
 }

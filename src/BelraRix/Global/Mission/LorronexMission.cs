@@ -33,6 +33,8 @@ namespace BelraRix.Global.Mission
         public List<S_Npc> NpcList = new List<S_Npc>();
         public uint CurMid;
         public uint CurMapId;
+        public int MainMissonId;
+        public sbyte MainMissonState;
 
         public static LorronexMission Instance()
         {
@@ -51,6 +53,7 @@ namespace BelraRix.Global.Mission
             CommandProcessor processor = LorronexServer.Inctance().CommandPro;
             processor.RegistCommand(Smgp_gc_ret_mission_everyday.ID, LorronexMissionEveryDayCb);
             processor.RegistCommand(Smgp_gc_changemap_mission.ID, LorronexMissionNpcCb);
+            processor.RegistCommand(Smgp_gc_mission_ret_complete.ID, LorronexMissionCompleteCb);
         }
 
         private void LorronexMissionEveryDayCb(Channel channel, ReceivedEventArgs e)
@@ -58,6 +61,7 @@ namespace BelraRix.Global.Mission
             Smgp_gc_ret_mission_everyday ret = e.Command as Smgp_gc_ret_mission_everyday;
             S_Mission mission = new S_Mission();
             mission.mID = ret.iMID;
+            mission.state = (sbyte)ret.m_b;
             mission.proce = (short)ret.dayNums;
             gEveryDayList.RemoveAll(m => m.mID == ret.iMID);
             gEveryDayList.Add(mission);
@@ -96,6 +100,59 @@ namespace BelraRix.Global.Mission
         public S_Mission LorronexMissionEveryDayInfo(int index)
         {
             return gEveryDayList[index];
+        }
+    
+        /// <summary>
+        /// The game server says a mission is done, unasked.
+        /// </summary>
+        private void LorronexMissionCompleteCb(Channel channel, ReceivedEventArgs e)
+        {
+            Smgp_gc_mission_ret_complete ret = e.Command as Smgp_gc_mission_ret_complete;
+            LorronexMissionSetState(ret.iMID, ret.iStatus, ret.Proce);
+        }
+
+        /// <summary>
+        /// Sets a listed mission's state, and its progress unless proce is negative (not a count).
+        /// </summary>
+        public void LorronexMissionSetState(uint mid, sbyte state, short proce)
+        {
+            List<List<S_Mission>> lists = new List<List<S_Mission>>();
+            lists.Add(gEveryDayList);
+            foreach (S_Npc npc in NpcList)
+            {
+                lists.Add(npc.missionList);
+            }
+            foreach (List<S_Mission> list in lists)
+            {
+                int i = list.FindIndex(m => m.mID == mid);
+                if (i >= 0)
+                {
+                    S_Mission mission = list[i];
+                    mission.state = state;
+                    if (proce >= 0)
+                    {
+                        mission.proce = proce;
+                    }
+                    list[i] = mission;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Drops a mission whose reward is claimed; the lists are replaced, not changed in place.
+        /// </summary>
+        public void LorronexMissionRemove(uint mid)
+        {
+            gEveryDayList = gEveryDayList.FindAll(m => m.mID != mid);
+            List<S_Npc> npcList = new List<S_Npc>();
+            foreach (S_Npc old in NpcList)
+            {
+                S_Npc npc = old;
+                npc.missionList = old.missionList.FindAll(m => m.mID != mid);
+                npc.missionNum = (uint)npc.missionList.Count;
+                npcList.Add(npc);
+            }
+            NpcList = npcList;
         }
     }
 }

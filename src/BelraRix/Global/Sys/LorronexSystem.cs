@@ -1,4 +1,7 @@
 using UnityEngine;
+using BelraRix.Character;
+using BelraRix.Global.File;
+using BelraRix.Global.Mission;
 
 namespace BelraRix.Global.Sys
 {
@@ -19,6 +22,51 @@ namespace BelraRix.Global.Sys
         {
             LorronexLog.Log("LorronexSysLoadLevel " + sceneName);
             Application.LoadLevel(sceneName);
+        }
+    
+        /// <summary>
+        /// Loads the scene of the map MapId.
+        /// </summary>
+        public static void LorronexSysLoadMap()
+        {
+            LorronexSysLoadLevel(LorronexFileMap.Instance().LorronexFileMapGetSceneName(MapId), false);
+        }
+
+        /// <summary>
+        /// Walks to the NPC's scene object "NPC" + id.
+        /// </summary>
+        public static void LorronexSysFindNpc(uint npcId)
+        {
+            LorronexSysWalkTo("NPC" + npcId);
+        }
+
+        /// <summary>
+        /// Walks to this city's portal to the places of an accepted mission.
+        /// </summary>
+        public static void LorronexSysFindChuanSongMen1(uint mid)
+        {
+            LorronexLog.Log("LorronexSysFindChuanSongMen1 mid = " + mid);
+            LorronexSysWalkTo("ChuanSongMen1");
+        }
+
+        /// <summary>
+        /// Walks to the portal to the other city and through it to map mapId.
+        /// </summary>
+        public static void LorronexSysFindChuanSongMen2(uint mid, uint mapId)
+        {
+            LorronexLog.Log("LorronexSysFindChuanSongMen2 mid = " + mid + " , map = " + mapId);
+            LorronexSysWalkTo("ChuanSongMen2");
+            MapId = (int)mapId;
+            LorronexMission.Instance().CurMapId = mapId;
+            LorronexSysLoadMap();
+        }
+
+        /// <summary>
+        /// No navigation mesh: the player's character stands at the target at once.
+        /// </summary>
+        private static void LorronexSysWalkTo(string target)
+        {
+            LorronexPlayer.Instance().gPlayerTransform.position = GameObject.Find(target).transform.position;
         }
     }
 }

@@ -5,7 +5,6 @@ using BelraRix.Global.Mission;
 using BelraRix.Global.Sys;
 using BelraRix.Global.ButReq;
 using BelraRix.Global.ButReq.Zc;
-using LORRONEX.BelraRix.Global.ButReq.Zc;
 
 namespace BelraRix.UI.mission
 {
