@@ -55,7 +55,7 @@ namespace GameServer
 				}
 			});
 		}
-	
+
 		/// <summary>A mission of the tables not yet claimed, or null.</summary>
 		Dictionary<string, string> Open(uint mid)
 		{
