@@ -24,7 +24,7 @@ namespace BelraRix.DispatchCenter
             }
             return gInstance;
         }
-    
+
         /// <summary>
         /// The NPC that navigation walks to.
         /// </summary>

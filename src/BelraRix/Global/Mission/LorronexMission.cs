@@ -101,7 +101,7 @@ namespace BelraRix.Global.Mission
         {
             return gEveryDayList[index];
         }
-    
+
         /// <summary>
         /// The game server says a mission is done, unasked.
         /// </summary>

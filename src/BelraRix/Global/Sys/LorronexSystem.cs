@@ -23,7 +23,7 @@ namespace BelraRix.Global.Sys
             LorronexLog.Log("LorronexSysLoadLevel " + sceneName);
             Application.LoadLevel(sceneName);
         }
-    
+
         /// <summary>
         /// Loads the scene of the map MapId.
         /// </summary>
