@@ -1,4 +1,4 @@
-// Replacement for NGUI: a button; the game only moves and scales it through its transform.
+// Replacement for NGUI: the button widget; the host delivers its clicks, so it holds nothing.
 using UnityEngine;
 
 public class UIButton : MonoBehaviour
