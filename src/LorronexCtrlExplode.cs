@@ -4,11 +4,7 @@ using UnityEngine;
 
 using BelraRix.Global.Action;
 using BelraRix.Character;
-using BelraRix.UI.GameGui;
 using BelraRix.Global.File;
-using BelraRix.Global.ResMag;
-using BelraRix.UI.GameGui.Dialogs;
-using BelraRix.UI.Effect;
 
 
 /// <summary>

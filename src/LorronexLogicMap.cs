@@ -2,16 +2,11 @@ using UnityEngine;
 using System;
 using ICSharpCode.SharpZipLib.Zip;
 using BelraRix.Global.File;
-using BelraRix.Tool.UI;
-using BelraRix.Tool.FileTreatment;
 using BelraRix.Global.ButReq;
-using BelraRix.ReqBut;
 using BelraRix.UI;
 using BelraRix.Character;
 using BelraRix.Global.Incarnation;
-using BelraRix.UI.PublicPanel;
 using BelraRix.Global.Action;
-using BelraRix.UI.GameLogic;
 
 /// <summary>
 /// Frees assets on map start so the memory from the previous scene is released.

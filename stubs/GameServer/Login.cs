@@ -120,6 +120,7 @@ namespace GameServer
 				w.Write((byte)c.Skills.Count);
 				c.Skills.ForEach(w.Write);
 			});
+			SendSkills(0, c);
 		}
 
 		[Handles(0x100)]

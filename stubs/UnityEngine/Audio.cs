@@ -17,6 +17,12 @@ namespace UnityEngine
 			isPlaying = clip != null;
 		}
 
+		/// <summary>Plays the clip once at volumeScale, leaving the source's clip and volume.</summary>
+		public void PlayOneShot(AudioClip clip, float volumeScale)
+		{
+			isPlaying = clip != null;
+		}
+
 		public void Stop()
 		{
 			isPlaying = false;

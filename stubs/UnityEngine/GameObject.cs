@@ -39,6 +39,7 @@ namespace UnityEngine
 		public GameObject gameObject { get { return this; } }
 		public string tag { get; set; } = "Untagged";
 		public int layer { get; set; }
+		public Animation animation { get { return GetComponent<Animation>(); } }
 
 		public bool activeSelf { get { return activeSelfValue; } }
 

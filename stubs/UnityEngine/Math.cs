@@ -125,6 +125,18 @@ namespace UnityEngine
 		public static int Clamp(int v, int min, int max) { return v < min ? min : v > max ? max : v; }
 		public static float Clamp01(float v) { return Clamp(v, 0f, 1f); }
 		public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
+		/// <summary>One step of a critically damped spring toward target over Time.deltaTime.</summary>
+		public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime)
+		{
+			smoothTime = Max(0.0001f, smoothTime);
+			float omega = 2f / smoothTime;
+			float x = omega * Time.deltaTime;
+			float exp = 1f / (1f + x + 0.48f * x * x + 0.235f * x * x * x);
+			float change = current - target;
+			float temp = (currentVelocity + omega * change) * Time.deltaTime;
+			currentVelocity = (currentVelocity - omega * temp) * exp;
+			return target + (change + temp) * exp;
+		}
 		public static float Repeat(float t, float length) { return t - (float)Math.Floor(t / length) * length; }
 		public static int RoundToInt(float f) { return (int)Math.Round(f, MidpointRounding.ToEven); }
 		public static int FloorToInt(float f) { return (int)Math.Floor(f); }

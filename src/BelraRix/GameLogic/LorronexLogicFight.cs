@@ -1,24 +1,17 @@
 using UnityEngine;
 using ICSharpCode.SharpZipLib.Zip;
 using BelraRix.Global.File;
-using BelraRix.Tool.UI;
-using BelraRix.Tool.FileTreatment;
 using BelraRix.Global.ButReq;
-using BelraRix.ReqBut;
 using BelraRix.UI;
 using BelraRix.Character;
 using BelraRix.Global.Incarnation;
-using BelraRix.UI.PublicPanel;
 using BelraRix.Global.Action;
-using BelraRix.Charater.Skills;
 using BelraRix.DispatchCenter;
 using BelraRix.Character.Skills;
 using BelraRix.Character.ColosseumPlayerCtrl;
 using BelraRix.Character.PlayerAction;
 using BelraRix.UI.showTopInfo;
-using BelraRix.UI.GameLogic;
 using BelraRix.Global;
-using BelraRix.Global.Action.support;
 using BelraRix.AI;
 using BelraRix.Effect;
 

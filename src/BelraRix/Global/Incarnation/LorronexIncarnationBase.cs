@@ -1,4 +1,3 @@
-using BelraRix.Global.ButReq;
 using UnityEngine;
 
 namespace BelraRix.Global.Incarnation
@@ -15,15 +14,17 @@ namespace BelraRix.Global.Incarnation
     /// </summary>
     public class LorronexIncarnationBase
     {
-        protected ResponseHandler gDelegateHandler;
+        protected IncarnationHandler gDelegateHandler;
         protected Vector3 gPosition;
         protected string gModel;
         private bool gLoading;
+        private bool gKeep;
+        private bool gShow = true;
 
         public GameObject Character;
         public Transform CharacterTran;
 
-        public ResponseHandler DelegateHandler
+        public IncarnationHandler DelegateHandler
         {
             set { gDelegateHandler = value; }
         }
@@ -33,6 +34,17 @@ namespace BelraRix.Global.Incarnation
             gPosition = position;
             gModel = model;
             gLoading = true;
+        }
+
+        /// <summary>
+        /// As above, for a character that is kept across scene loads or not, and shown once loaded
+        /// or not (the arena rival: not kept, shown).
+        /// </summary>
+        public void LorronexIncarnationInit(Vector3 position, string model, bool keep, bool show)
+        {
+            LorronexIncarnationInit(position, model);
+            gKeep = keep;
+            gShow = show;
         }
 
         public virtual void Update()
@@ -45,6 +57,11 @@ namespace BelraRix.Global.Incarnation
             Character = Object.Instantiate(Resources.Load("LORRONEX/Prefabs/Model/" + gModel, typeof(GameObject))) as GameObject;
             CharacterTran = Character.transform;
             CharacterTran.position = gPosition;
+            if (gKeep)
+            {
+                Object.DontDestroyOnLoad(Character);
+            }
+            Character.SetActive(gShow);
             LorronexIncarnationLoaded();
             if (gDelegateHandler != null)
             {

@@ -21,7 +21,7 @@ namespace BelraRix.Global.Incarnation
         {
             LorronexIncarnation incarnation = LorronexIncarnation.Instance();
             incarnation.gIsComplete = false;
-            incarnation.DelegateHandler = gDelegateHandler;
+            incarnation.DelegateHandler = new IncarnationHandler(gDelegateHandler);
             incarnation.LorronexIncarnationInit(Vector3.zero, LorronexAccount.LorronexAccountCharacterGet(LorronexAccount.SelCharacterIndex).Model);
         }
     }

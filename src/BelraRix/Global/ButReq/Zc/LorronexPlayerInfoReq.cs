@@ -1,5 +1,6 @@
 using GARVOLIX.Net.Velravex;
 using GARVOLIX.Net.Velravex.Sms.WX_Role;
+using GARVOLIX.Net.Velravex.Sms.WX_SKILL;
 using BelraRix.Character;
 using BelraRix.Global.Mission;
 using BelraRix.Global.Sys;
@@ -54,6 +55,7 @@ namespace BelraRix.Global.ButReq.Zc
         public override void Done()
         {
             gServer.CommandPro.RegistCommand(Smgp_gc_ret_char_detailattrib.ID, LorronexPlayerInfoCb);
+            gServer.CommandPro.RegistCommand(Smgp_gc_ret_skill.ID, LorronexSkillInfo.Instance().LorronexSkillInfoCb);
             gServer.channel.Send(new Smgp_cg_ask_char_detailattrib());
         }
     }

@@ -11,6 +11,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_PVP
 		public override uint Cmdid { get { return cmdid; } }
 		///命令ID
 		public ushort Command_Id = cmdid;
+		public byte Index;	//挑战的对手序号
 
 		public override void FromBinary(BinaryReaderEx reader)
 		{
@@ -20,6 +21,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_PVP
 		public override void ToBinary(BinaryWriterEx writer)
 		{
 			writer.Write(cmdid);
+			writer.Write(Index);
 		}
 	}
 }
