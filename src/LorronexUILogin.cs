@@ -443,10 +443,9 @@ public class LorronexUILogin : MonoBehaviour
         {
             // On failure the bar is removed and the click guard cleared so the player can log in
             // again.
+            gIsOnClickLogin = false;
             gIsDestroyLoadProgress = true;
             LorronexLog.Log("LorronexUILoginCb fail");
-
-            gIsOnClickLogin = false;
         }
     }
 
