@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using GARVOLIX.Net.Velravex;
 using GARVOLIX.Net.Velravex.Sms.WX_Role;
 using GARVOLIX.Net.Velravex.Sms.WX_GODPOWER;
+using GARVOLIX.Net.Velravex.Sms.WX_SKILL;
 using BelraRix.Character;
 using BelraRix.Global.Mission;
 using BelraRix.Global.Sys;
@@ -88,6 +89,7 @@ namespace BelraRix.Global.ButReq.Zc
         {
             gServer.CommandPro.RegistCommand(Smgp_gc_ret_godpowerlist.ID, LorronexGodPowerListCb);
             gServer.CommandPro.RegistCommand(Smgp_gc_ret_char_detailattrib.ID, LorronexPlayerInfoCb);
+            gServer.CommandPro.RegistCommand(Smgp_gc_ret_skill.ID, LorronexSkillInfo.Instance().LorronexSkillInfoCb);
             gServer.channel.Send(new Smgp_cg_ask_char_detailattrib());
         }
     }
