@@ -47,7 +47,7 @@ public static class Player
 		}
 		string arg = words.Length > 1 ? words[1] : null;
 		GameObject target = arg == null ? null : FindObject(arg);
-		if (arg != null && target == null && words[0] != "frames")
+		if (arg != null && target == null && words[0] != "frames" && words[0] != "load")
 		{
 			return "no object " + arg + "\n";
 		}
@@ -73,6 +73,20 @@ public static class Player
 				UICamera.hoveredObject = over;
 				target.SendMessage("OnDragEnd");
 				return "";
+			case "trigger":
+			case "leave":
+				// No physics: the other object's collider enters (or leaves) the object's trigger.
+				GameObject other = FindObject(words[2]);
+				if (other == null)
+				{
+					return "no object " + words[2] + "\n";
+				}
+				target.SendMessage(words[0] == "trigger" ? "OnTriggerEnter" : "OnTriggerExit", other.GetComponent<Collider>());
+				return "";
+			case "load":
+				// A scene that nothing in the game leads to yet (the dungeon), loaded as the game loads one.
+				Application.LoadLevel(arg);
+				return "";
 			case "frames":
 				for (int i = 0; i < int.Parse(arg); i++)
 				{
@@ -88,7 +102,7 @@ public static class Player
 				}
 				return sb.ToString();
 			default:
-				return "commands: type <object> <text>, click <object>, send <object> <method>, drag <item> <target>, frames <n>, show [<object>], quit\n";
+				return "commands: type <object> <text>, click <object>, send <object> <method>, drag <item> <target>, trigger|leave <object> <other>, load <scene>, frames <n>, show [<object>], quit\n";
 		}
 	}
 

@@ -5,5 +5,6 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public bool useGravity { get; set; } = true;
+		public Vector3 velocity { get; set; }
 	}
 }

@@ -137,18 +137,27 @@ namespace ZenvoNor.Player {
 		}
 
 		/// <summary>
-		/// Only the state is recorded here; the skill itself starts in the next Update through
-		/// EvdadorPlayerAIS1Done.
+		/// Only the state is recorded here, and not for a dead or winning hero; the skill itself
+		/// starts in the next Update through EvdadorPlayerAIS1Done.
 		/// </summary>
 		private void EvdadorPlayerAIS1(){
+			if( gPlayer.State == LorronexPlayer.E_Player_State.Dead || gPlayer.State == LorronexPlayer.E_Player_State.Win){
+				return;
+			}
 			gPlayer.State = LorronexPlayer.E_Player_State.S1;
 		}
 
 		private void EvdadorPlayerAIS2(){
+			if( gPlayer.State == LorronexPlayer.E_Player_State.Dead || gPlayer.State == LorronexPlayer.E_Player_State.Win){
+				return;
+			}
 			gPlayer.State = LorronexPlayer.E_Player_State.S2;
 		}
 
 		private void EvdadorPlayerAIS3(){
+			if( gPlayer.State == LorronexPlayer.E_Player_State.Dead || gPlayer.State == LorronexPlayer.E_Player_State.Win){
+				return;
+			}
 			EvdadorLog.FightLog("EvdadorPlayerAIS3");
 			gPlayer.State = LorronexPlayer.E_Player_State.S3;
 		}
@@ -285,7 +294,9 @@ namespace ZenvoNor.Player {
 			//--------------------
 			// 播放技能状态
 			//--------------------
-			if( gPlayer.State == LorronexPlayer.E_Player_State.S1 ||
+			if( gPlayer.State == LorronexPlayer.E_Player_State.Dead ||
+			   gPlayer.State == LorronexPlayer.E_Player_State.Win ||
+			   gPlayer.State == LorronexPlayer.E_Player_State.S1 ||
 			   gPlayer.State == LorronexPlayer.E_Player_State.S1ing||
 			   gPlayer.State == LorronexPlayer.E_Player_State.S2 ||
 			   gPlayer.State == LorronexPlayer.E_Player_State.S2ing||

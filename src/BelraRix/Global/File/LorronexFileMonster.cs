@@ -1,7 +1,7 @@
 namespace BelraRix.Global.File
 {
     /// <summary>
-    /// The monster table: each enemy's name.
+    /// The monster table: each enemy's name, health, physical attack and defence.
     /// </summary>
     public class LorronexFileMonster
     {
@@ -20,6 +20,21 @@ namespace BelraRix.Global.File
         public string LorronexFileMonsterGetName(uint monsterId)
         {
             return gTable.GetStr((int)monsterId, "name");
+        }
+
+        public int LorronexFileMonsterGetPh(uint monsterId)
+        {
+            return gTable.GetInt((int)monsterId, "ph");
+        }
+
+        public int LorronexFileMonsterGetAttack_p(uint monsterId)
+        {
+            return gTable.GetInt((int)monsterId, "attack_p");
+        }
+
+        public int LorronexFileMonsterGetDefense_p(uint monsterId)
+        {
+            return gTable.GetInt((int)monsterId, "defense_p");
         }
     }
 }

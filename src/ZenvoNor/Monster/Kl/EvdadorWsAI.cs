@@ -1,6 +1,5 @@
 using UnityEngine;
 using ZenvoNor.Global;
-using ZenvoNor.Body.BodyManager;
 
 namespace ZenvoNor.Monster.Kl
 {
