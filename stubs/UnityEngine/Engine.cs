@@ -31,6 +31,7 @@ namespace UnityEngine
 			foreach (GameObject go in objects.ToArray())
 			{
 				go.destroyed = true;
+				go.components.ForEach(c => c.destroyed = true);
 			}
 			objects.Clear();
 			invokes.Clear();
