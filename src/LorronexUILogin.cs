@@ -503,15 +503,16 @@ public class LorronexUILogin : MonoBehaviour
 
         // Kept in gLoadProgress so Update can destroy it when the flow ends.
         gLoadProgress = Instantiate(Resources.Load("LORRONEX/Prefabs/NGUI/loadProgress", typeof(GameObject))) as GameObject;
-        // login
-        LorronexAcountLoginReq acountReq = new LorronexAcountLoginReq();
-        acountReq.DelegateHandler = LorronexAccountLoginCb;
-        acountReq.Done();
-
+        // Set before the request: its reply may come back before Done returns.
         gIsOnClickLogin = true;
 
         gDlProgress.TotalSize = 100;
         gDlProgress.CurDlSize = 20;
+
+        // login
+        LorronexAcountLoginReq acountReq = new LorronexAcountLoginReq();
+        acountReq.DelegateHandler = LorronexAccountLoginCb;
+        acountReq.Done();
     }
 
     private void LorronexUILoginOk()
