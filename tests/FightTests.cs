@@ -58,7 +58,9 @@ public class FightTests
     public void EnteringADungeonSetsUpTheFightOnce()
     {
         EnterCity();
-        LoadMap(101);
+        // The pass mission's portal leads into its dungeon.
+        LorronexSystem.LorronexSysFindChuanSongMen1(140003);
+        Game.Until(() => Application.loadedLevelName == "B101_dongxue");
         Scene.Run("frames 5");
         LorronexPlayer player = LorronexPlayer.Instance();
         GameObject hero = LorronexIncarnation.Instance().Character;

@@ -21,5 +21,10 @@ namespace BelraRix.Global.File
         {
             return gTable.GetStr((int)pointId, "name");
         }
+
+        public uint LorronexFilePointsGetMapId(uint pointId)
+        {
+            return (uint)gTable.GetInt((int)pointId, "map_id");
+        }
     }
 }

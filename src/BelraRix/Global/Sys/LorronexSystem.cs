@@ -41,12 +41,19 @@ namespace BelraRix.Global.Sys
         }
 
         /// <summary>
-        /// Walks to this city's portal to the places of an accepted mission.
+        /// Walks to this city's portal to the places of an accepted mission; a pass mission's
+        /// portal leads into the dungeon of its point.
         /// </summary>
         public static void LorronexSysFindChuanSongMen1(uint mid)
         {
             LorronexLog.Log("LorronexSysFindChuanSongMen1 mid = " + mid);
             LorronexSysWalkTo("ChuanSongMen1");
+            if (LorronexFileMission.Instance().LorronexFileMisGetType(mid) == "pass")
+            {
+                uint pointId = LorronexFileRequirPass.Instance().LorronexFileRequirPassGetId(mid);
+                MapId = (int)LorronexFilePoints.Instance().LorronexFilePointsGetMapId(pointId);
+                LorronexSysLoadMap();
+            }
         }
 
         /// <summary>
