@@ -117,12 +117,22 @@ namespace GameServer
 			return int.Parse(line.Substring(5));
 		}
 
-		/// <summary>A game data table: rows by id, each a column-to-value map, in the file's order.</summary>
+		static readonly Dictionary<string, List<Dictionary<string, string>>> tables = new Dictionary<string, List<Dictionary<string, string>>>();
+
+		/// <summary>A game data table, read once: rows by id, each a column-to-value map, in the file's order.</summary>
 		public static List<Dictionary<string, string>> Table(string name)
 		{
-			string[] lines = File.ReadAllLines(Path.Combine(Resources, "LORRONEX", "Data", name + ".txt")).Where(l => l.Length > 0).ToArray();
-			string[] header = lines[0].Split('\t');
-			return lines.Skip(1).Select(l => header.Zip(l.Split('\t')).ToDictionary(p => p.First, p => p.Second)).ToList();
+			lock (tables)
+			{
+				if (!tables.TryGetValue(name, out var rows))
+				{
+					string[] lines = File.ReadAllLines(Path.Combine(Resources, "LORRONEX", "Data", name + ".txt")).Where(l => l.Length > 0).ToArray();
+					string[] header = lines[0].Split('\t');
+					rows = lines.Skip(1).Select(l => header.Zip(l.Split('\t')).ToDictionary(p => p.First, p => p.Second)).ToList();
+					tables[name] = rows;
+				}
+				return rows;
+			}
 		}
 
 		/// <summary>A god power (a bag item's id): Pos -1 in the bag, else its equipped slot; Type 1 locked.</summary>
