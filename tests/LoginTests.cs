@@ -9,9 +9,12 @@ public class LoginTests
     public void GoodAccountShowsRealmsAndCharacterPreviews()
     {
         Game.Start();
-        Game.Login("hero", "123456");
+        Scene.Run("type Username hero", "type Password 123456", "send Login LorronexUILoginOnClick", "frames 1");
+        Assert.InRange(Scene.Get<UISlider>("loadProgress(Clone)").sliderValue, 0.1f, 1f);
+        Game.Until(() => Scene.Find("loadProgress(Clone)") == null);
         Assert.Null(Scene.Find("gLogin"));
-        Assert.Equal("龙腾一区\n龙腾二区 [维护]", Scene.Get<UILabel>("gDistrict/ServerList").text);
+        Assert.Equal(new[] { "龙腾一区", "龙腾二区 [维护]" }, Scene.Find("gDistrict/ServerList").transform.Cast<Transform>().Select(t => t.GetComponent<UILabel>().text));
+        Assert.Equal("龙腾一区", Scene.Get<UILabel>("gDistrict/CurServer").text);
         Transform center = Scene.Find("PlayerCenter").transform;
         Assert.Equal(new[] { "Swordman(Clone)", "Magician(Clone)", "Swordman(Clone)" }, center.Cast<Transform>().Select(t => t.name));
         foreach (Transform preview in center)

@@ -51,12 +51,14 @@ public class StartGameTests
 
         Game.Start();
         Game.Login("hero", "123456");
-        LorronexAccount.SelRealmIndex = 1;
-        Scene.Run("send Login LorronexUILoginOk", "frames 3");
+        Scene.Run("click 龙腾二区", "send Login LorronexUILoginOk", "frames 3");
+        Assert.Equal("龙腾二区", Scene.Get<UILabel>("gDistrict/CurServer").text);
         Assert.Equal(LorronexTip.LorronexTipGetStr(LorronexTip.E_Tip.E_Tip_SerRemleUnInto), Scene.Get<UILabel>("BoxTipSingleButton(Clone)/Label").text);
         Scene.Run("frames 20");
         Assert.Equal("login", Application.loadedLevelName);
         Assert.Null(Scene.Find("loadProgress(Clone)"));
+        Scene.Run("click 龙腾一区", "send Login LorronexUILoginOk");
+        Game.Until(() => Application.loadedLevelName == "A001_zhucheng");
     }
 
     [Fact]

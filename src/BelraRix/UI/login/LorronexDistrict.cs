@@ -4,12 +4,13 @@ using UnityEngine;
 namespace BelraRix.UI.login
 {
     /// <summary>
-    /// The district (realm) panel: UpdateServer refreshes the realm list, UpDateFlag the realm that
-    /// the characters come from.
+    /// The district (realm) panel: UpdateServer lays out one entry per realm under gServerList,
+    /// UpDateFlag shows the chosen realm; a click on an entry chooses that realm.
     /// </summary>
     public class LorronexDistrict : MonoBehaviour
     {
-        public UILabel gServerList;
+        public GameObject gServerList;
+        public GameObject gRealmEntry;  // the entry copied for each realm
         public UILabel gCurServer;
         public bool UpdateServer;
         public bool UpDateFlag;
@@ -18,23 +19,38 @@ namespace BelraRix.UI.login
         {
             if (UpdateServer)
             {
-                string text = "";
                 for (int i = 0; i < LorronexAccount.RealmList.Count; i++)
                 {
                     LorronexAccount.S_Realm realm = LorronexAccount.LorronexAccountRealmGet(i);
-                    text += (i > 0 ? "\n" : "") + realm.name + (realm.state < 0 ? " [维护]" : "");
+                    GameObject entry = NGUITools.AddChild(gServerList, gRealmEntry);
+                    entry.name = realm.name;
+                    entry.SetActive(true);
+                    entry.GetComponent<UILabel>().text = realm.name + (realm.state < 0 ? " [维护]" : "");
+                    UIEventListener.Get(entry).onClick = LorronexDistrictChoose;
                 }
-                gServerList.text = text;
                 UpdateServer = false;
             }
             if (UpDateFlag)
             {
-                if (LorronexAccount.PreLoginServerReaml < LorronexAccount.RealmList.Count)
+                if (LorronexAccount.SelRealmIndex < LorronexAccount.RealmList.Count)
                 {
-                    gCurServer.text = LorronexAccount.LorronexAccountRealmGet(LorronexAccount.PreLoginServerReaml).name;
+                    gCurServer.text = LorronexAccount.LorronexAccountRealmGet(LorronexAccount.SelRealmIndex).name;
                 }
                 UpDateFlag = false;
             }
+        }
+
+        /// <summary>The entries stand in the realm list's order.</summary>
+        private void LorronexDistrictChoose(GameObject entry)
+        {
+            for (int i = 0; i < gServerList.transform.childCount; i++)
+            {
+                if (gServerList.transform.GetChild(i).gameObject == entry)
+                {
+                    LorronexAccount.SelRealmIndex = i;
+                }
+            }
+            UpDateFlag = true;
         }
     }
 }

@@ -37,7 +37,7 @@ namespace BelraRix.Global.ButReq.Login
         {
             gServer.CommandPro.RegistCommand(Smgp_lc_ret_charlogin.ID, LorronexCharacterLoginCb);
             Smgp_cl_ask_charlogin ask = new Smgp_cl_ask_charlogin();
-            ask.realm = (byte)LorronexAccount.PreLoginServerReaml;
+            ask.realm = (byte)LorronexAccount.SelRealmIndex;
             ask.guid = LorronexAccount.LorronexAccountCharacterGet(LorronexAccount.SelCharacterIndex).guid;
             gServer.channel.Send(ask);
         }

@@ -5,7 +5,7 @@ using BelraRix.Global.Sys;
 namespace BelraRix.Global.ButReq.Login
 {
     /// <summary>
-    /// The realm list and the realm last logged into, kept in LorronexAccount.
+    /// The realm list and the realm last logged into, kept in LorronexAccount as the chosen realm.
     /// </summary>
     public class LorronexServerListReq : LorronexRequest
     {
@@ -30,6 +30,8 @@ namespace BelraRix.Global.ButReq.Login
                 LorronexAccount.RealmList.Add(realm);
             }
             LorronexAccount.PreLoginServerReaml = ret.PreLoginServerReaml;
+            // The realm last logged into stays chosen until the player clicks another.
+            LorronexAccount.SelRealmIndex = ret.PreLoginServerReaml;
             gDelegateHandler.Invoke(true);
         }
 
