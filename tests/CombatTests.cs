@@ -20,7 +20,7 @@ public class CombatTests
     {
         Game.Start();
         Game.Login("hero", "123456");
-        Scene.Run("send Login LorronexUILoginOk");
+        Scene.Run("click OkButton");
         Game.Until(() => Application.loadedLevelName == "A001_zhucheng");
         LorronexSystem.LorronexSysLoadLevel(LorronexFileMap.Instance().LorronexFileMapGetSceneName(101), false);
         Game.Until(() => Application.loadedLevelName == "B101_dongxue");

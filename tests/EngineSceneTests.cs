@@ -26,7 +26,7 @@ public class EngineSceneTests
         tip.ComstomTipUpdate = true;
         Scene.Run("frames 2");
         Assert.Contains("BoxTipSingleButton(Clone)\n  Label label=\"hello\"", Scene.Run("show"));
-        Scene.Run("send BoxTipSingleButton(Clone) LorronexConfirm", "frames 1");
+        Scene.Run("click BoxTipSingleButton(Clone)/Button", "frames 1");
         Assert.Null(Scene.Find("BoxTipSingleButton(Clone)"));
 
         tip.TipDelegateHandler = null;
@@ -36,14 +36,14 @@ public class EngineSceneTests
         Scene.Run("frames 2");
         tip.TipDelegateHandler = (go, i) => calls.Add(i);
         Assert.Equal(LorronexTip.LorronexTipGetStr(LorronexTip.E_Tip.E_Tip_SerRemleUnInto), Scene.Get<UILabel>("BoxTipSingleButton(Clone)/Label").text);
-        Scene.Run("send BoxTipSingleButton(Clone) LorronexConfirm", "send BoxTipSingleButton(Clone) LorronexConfirm");
+        Scene.Run("click BoxTipSingleButton(Clone)/Button", "click BoxTipSingleButton(Clone)/Button");
         Assert.Equal(new[] { 0 }, calls);
         Assert.Null(tip.TipDelegateHandler);
 
         tip.TipDelegateHandler = (go, i) => calls.Add(i);
-        Scene.Run("send TipDouble ExitGameButton", "send TipDouble ExitGameButton");
+        Scene.Run("click TipDouble/ExitButton", "click TipDouble/ExitButton");
         tip.TipDelegateHandler = (go, i) => calls.Add(i);
-        Scene.Run("send TipDouble CancelButton", "send TipDouble CancelButton");
+        Scene.Run("click TipDouble/CancelButton", "click TipDouble/CancelButton");
         Assert.Equal(new[] { 0, 0, 1 }, calls);
     }
 
@@ -80,7 +80,7 @@ public class EngineSceneTests
         Scene.Run("click TaskButton");
         Assert.True(Scene.Find("Task/HaveTheTask").activeInHierarchy);
         Assert.False(Scene.Find("Task").transform.FindChild("CanMeetTheTask").gameObject.activeSelf);
-        Scene.Run("send TaskButton closeTheTask");
+        Scene.Run("click Task/CloseButton");
         Assert.Null(Scene.Find("Task"));
     }
 

@@ -27,7 +27,7 @@ static class Game
     /// <summary>Logs in and waits until the character previews stand.</summary>
     public static void Login(string account, string password)
     {
-        Scene.Run("type Username " + account, "type Password " + password, "send Login LorronexUILoginOnClick");
+        Scene.Run("type Username " + account, "type Password " + password, "click LoginButton");
         Until(() => Scene.Find("loadProgress(Clone)") == null);
     }
 

@@ -9,7 +9,7 @@ public class LoginTests
     public void GoodAccountShowsRealmsAndCharacterPreviews()
     {
         Game.Start();
-        Scene.Run("type Username hero", "type Password 123456", "send Login LorronexUILoginOnClick", "frames 1");
+        Scene.Run("type Username hero", "type Password 123456", "click LoginButton", "frames 1");
         Assert.InRange(Scene.Get<UISlider>("loadProgress(Clone)").sliderValue, 0.1f, 1f);
         Game.Until(() => Scene.Find("loadProgress(Clone)") == null);
         Assert.Null(Scene.Find("gLogin"));
@@ -48,7 +48,7 @@ public class LoginTests
     public void EnrollButtonShowsTheEnrollLayer()
     {
         Game.Start();
-        Scene.Run("send Login enrollAccount");
+        Scene.Run("click EnrollButton");
         Assert.NotNull(Scene.Find("enrollAccountLayer"));
     }
 }

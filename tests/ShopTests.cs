@@ -10,7 +10,7 @@ public class ShopTests
     {
         GameServer.State server = Game.Start();
         Game.Login("hero", "123456");
-        Scene.Run("send Login LorronexUILoginOk");
+        Scene.Run("click OkButton");
         Game.Until(() => Application.loadedLevelName == "A001_zhucheng");
         Scene.Run("click ShopButton", "frames 1");
         return server.Accounts[0].Characters[0];

@@ -16,7 +16,7 @@ public class StartGameTests
         Game.Start();
         Game.Login("hero", "123456");
         var bar = new List<float>();
-        Scene.Run("send Login LorronexUILoginOk");
+        Scene.Run("click OkButton");
         Game.Until(() =>
         {
             float now = LorronexDlProgress.Instance().CurDlSize;
@@ -46,18 +46,18 @@ public class StartGameTests
     {
         GameServer.State server = Game.Start();
         Game.Login("newbie", "abc");
-        Scene.Run("send Login LorronexUILoginOk", "frames 3");
+        Scene.Run("click OkButton", "frames 3");
         Assert.Equal("您没有角色信息，不能进入游戏", Scene.Get<UILabel>("BoxTipSingleButton(Clone)/Label").text);
 
         Game.Start();
         Game.Login("hero", "123456");
-        Scene.Run("click 龙腾二区", "send Login LorronexUILoginOk", "frames 3");
+        Scene.Run("click 龙腾二区", "click OkButton", "frames 3");
         Assert.Equal("龙腾二区", Scene.Get<UILabel>("gDistrict/CurServer").text);
         Assert.Equal(LorronexTip.LorronexTipGetStr(LorronexTip.E_Tip.E_Tip_SerRemleUnInto), Scene.Get<UILabel>("BoxTipSingleButton(Clone)/Label").text);
         Scene.Run("frames 20");
         Assert.Equal("login", Application.loadedLevelName);
         Assert.Null(Scene.Find("loadProgress(Clone)"));
-        Scene.Run("click 龙腾一区", "send Login LorronexUILoginOk");
+        Scene.Run("click 龙腾一区", "click OkButton");
         Game.Until(() => Application.loadedLevelName == "A001_zhucheng");
     }
 
