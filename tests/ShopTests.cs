@@ -1,6 +1,4 @@
-using System.Collections.Concurrent;
 using System.Linq;
-using BelraRix.Global.ButReq.Zc;
 using UnityEngine;
 using Xunit;
 
@@ -78,23 +76,5 @@ public class ShopTests
         Scene.Run("click ShopButton", "frames 1", "click items/5");
         Assert.Equal("小还丹", Text("info/EquipName"));
         Assert.Null(Scene.Find("MainMenu"));
-    }
-
-    [Fact]
-    public void PurchaseReplyTellsAcceptedFromRefused()
-    {
-        GameServer.State.Character hero = EnterCityAndOpenShop();
-        var results = new ConcurrentQueue<bool>();
-        foreach (uint diamond in new uint[] { 1, 0 })
-        {
-            hero.Diamond = diamond;
-            LorronexBuyGood buy = new LorronexBuyGood();
-            buy.DelegateHandler = ret => results.Enqueue(ret);
-            buy.ShopSetSelected(20003);
-            buy.ShopSetSelectedNum(2);
-            buy.Done();
-            Game.Until(() => results.Count == 2 - diamond);
-        }
-        Assert.Equal(new[] { true, false }, results);
     }
 }

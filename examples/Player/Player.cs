@@ -25,7 +25,7 @@ public static class Player
 					return candidate;
 				}
 			}
-			return Path.Combine(AppContext.BaseDirectory, "scenes");
+			throw new DirectoryNotFoundException("examples/Player/scenes");
 		}
 	}
 
@@ -84,7 +84,7 @@ public static class Player
 				target.SendMessage(words[0] == "trigger" ? "OnTriggerEnter" : "OnTriggerExit", other.GetComponent<Collider>());
 				return "";
 			case "load":
-				// A scene that nothing in the game leads to yet (the dungeon), loaded as the game loads one.
+				// A scene entered directly, as the game loads one (in play the dungeon is reached through a pass mission's portal).
 				Application.LoadLevel(arg);
 				return "";
 			case "frames":

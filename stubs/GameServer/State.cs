@@ -95,15 +95,12 @@ namespace GameServer
 		{
 			get
 			{
-				foreach (string start in new[] { AppContext.BaseDirectory, Directory.GetCurrentDirectory() })
+				for (var d = new DirectoryInfo(AppContext.BaseDirectory); d != null; d = d.Parent)
 				{
-					for (var d = new DirectoryInfo(start); d != null; d = d.Parent)
+					string candidate = Path.Combine(d.FullName, "Assets", "Resources");
+					if (Directory.Exists(candidate))
 					{
-						string candidate = Path.Combine(d.FullName, "Assets", "Resources");
-						if (Directory.Exists(candidate))
-						{
-							return candidate;
-						}
+						return candidate;
 					}
 				}
 				throw new DirectoryNotFoundException("Assets/Resources");

@@ -88,10 +88,5 @@ namespace UnityEngine
 		{
 			return Engine.IsInvoking(this, methodName);
 		}
-
-		public static void print(object message)
-		{
-			Debug.Log(message);
-		}
 	}
 }

@@ -91,13 +91,6 @@ namespace UnityEngine
 					Call(mb, "Update", null);
 				}
 			}
-			foreach (MonoBehaviour mb in Behaviours())
-			{
-				if (Runs(mb) && mb.started)
-				{
-					Call(mb, "LateUpdate", null);
-				}
-			}
 			foreach (Invocation inv in invokes.Where(i => i.time <= Time.time).ToArray())
 			{
 				if (inv.repeat >= 0f)
@@ -126,13 +119,6 @@ namespace UnityEngine
 			}
 		}
 
-		public static void Frames(int n)
-		{
-			for (int i = 0; i < n; i++)
-			{
-				Frame();
-			}
-		}
 
 		static MonoBehaviour[] Behaviours()
 		{
@@ -219,26 +205,15 @@ namespace UnityEngine
 					{
 						Wake(mb);
 					}
-					else if (mb.enabled)
-					{
-						Call(mb, "OnDisable", null);
-					}
 				}
 			}
 		}
 
 		internal static void EnabledChanged(Behaviour b)
 		{
-			if (b is MonoBehaviour mb && !b.gameObject.isAsset && b.gameObject.activeInHierarchy)
+			if (b is MonoBehaviour mb && !b.gameObject.isAsset && b.gameObject.activeInHierarchy && b.enabled)
 			{
-				if (b.enabled)
-				{
-					Wake(mb);
-				}
-				else
-				{
-					Call(mb, "OnDisable", null);
-				}
+				Wake(mb);
 			}
 		}
 
@@ -259,10 +234,9 @@ namespace UnityEngine
 				{
 					DestroyNow(child.gameObject);
 				}
-				bool active = go.activeInHierarchy;
 				foreach (Component c in go.components.ToArray())
 				{
-					DestroyComponent(c, active);
+					DestroyComponent(c);
 				}
 				go.transform.parent?.children.Remove(go.transform);
 				go.destroyed = true;
@@ -270,21 +244,13 @@ namespace UnityEngine
 			}
 			else if (obj is Component comp)
 			{
-				DestroyComponent(comp, comp.gameObject.activeInHierarchy);
+				DestroyComponent(comp);
 				comp.gameObject.components.Remove(comp);
 			}
 		}
 
-		static void DestroyComponent(Component c, bool active)
+		static void DestroyComponent(Component c)
 		{
-			if (c is MonoBehaviour mb && active && mb.enabled)
-			{
-				Call(mb, "OnDisable", null);
-			}
-			if (c is MonoBehaviour mb2 && mb2.awoken)
-			{
-				Call(mb2, "OnDestroy", null);
-			}
 			c.destroyed = true;
 			invokes.RemoveAll(i => i.target == (object)c);
 		}

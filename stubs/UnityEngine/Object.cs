@@ -93,26 +93,5 @@ namespace UnityEngine
 		{
 			return (T)Engine.Clone(original, null, null, null);
 		}
-
-		public static T FindObjectOfType<T>() where T : Object
-		{
-			return (T)FindObjectOfType(typeof(T));
-		}
-
-		public static Object FindObjectOfType(Type type)
-		{
-			foreach (GameObject go in Engine.SceneObjects())
-			{
-				if (go.activeInHierarchy)
-				{
-					Component c = go.GetComponent(type);
-					if (c != null)
-					{
-						return c;
-					}
-				}
-			}
-			return null;
-		}
 	}
 }

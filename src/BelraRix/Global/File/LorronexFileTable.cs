@@ -42,11 +42,6 @@ namespace BelraRix.Global.File
             get { return gIds; }
         }
 
-        public bool Has(int id)
-        {
-            return gRows.ContainsKey(id);
-        }
-
         public string GetStr(int id, string column)
         {
             return gRows[id][gColumns[column]];

@@ -63,7 +63,7 @@ namespace BelraRix.Global.Mission
             mission.mID = ret.iMID;
             mission.state = (sbyte)ret.m_b;
             mission.proce = (short)ret.dayNums;
-            gEveryDayList.RemoveAll(m => m.mID == ret.iMID);
+            gEveryDayList = LorronexMissionWithout(gEveryDayList, ret.iMID);
             gEveryDayList.Add(mission);
         }
 
@@ -124,16 +124,18 @@ namespace BelraRix.Global.Mission
             }
             foreach (List<S_Mission> list in lists)
             {
-                int i = list.FindIndex(m => m.mID == mid);
-                if (i >= 0)
+                for (int i = 0; i < list.Count; i++)
                 {
-                    S_Mission mission = list[i];
-                    mission.state = state;
-                    if (proce >= 0)
+                    if (list[i].mID == mid)
                     {
-                        mission.proce = proce;
+                        S_Mission mission = list[i];
+                        mission.state = state;
+                        if (proce >= 0)
+                        {
+                            mission.proce = proce;
+                        }
+                        list[i] = mission;
                     }
-                    list[i] = mission;
                 }
             }
         }
@@ -143,16 +145,30 @@ namespace BelraRix.Global.Mission
         /// </summary>
         public void LorronexMissionRemove(uint mid)
         {
-            gEveryDayList = gEveryDayList.FindAll(m => m.mID != mid);
+            gEveryDayList = LorronexMissionWithout(gEveryDayList, mid);
             List<S_Npc> npcList = new List<S_Npc>();
             foreach (S_Npc old in NpcList)
             {
                 S_Npc npc = old;
-                npc.missionList = old.missionList.FindAll(m => m.mID != mid);
+                npc.missionList = LorronexMissionWithout(old.missionList, mid);
                 npc.missionNum = (uint)npc.missionList.Count;
                 npcList.Add(npc);
             }
             NpcList = npcList;
+        }
+
+        /// <summary>A new list of the missions other than mid.</summary>
+        private List<S_Mission> LorronexMissionWithout(List<S_Mission> list, uint mid)
+        {
+            List<S_Mission> rest = new List<S_Mission>();
+            foreach (S_Mission mission in list)
+            {
+                if (mission.mID != mid)
+                {
+                    rest.Add(mission);
+                }
+            }
+            return rest;
         }
     }
 }

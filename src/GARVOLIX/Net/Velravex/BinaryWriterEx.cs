@@ -19,7 +19,11 @@ namespace GARVOLIX.Net.Velravex
 		/// <summary>A ushort byte count, then the string's UTF-8 bytes: what ReadUTF8String reads.</summary>
 		public void WriteUTF8String(string value)
 		{
-			byte[] bytes = Encoding.UTF8.GetBytes(value ?? "");
+			if (value == null)
+			{
+				value = "";
+			}
+			byte[] bytes = Encoding.UTF8.GetBytes(value);
 			Write((ushort)bytes.Length);
 			Write(bytes);
 		}

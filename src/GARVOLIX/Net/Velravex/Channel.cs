@@ -34,7 +34,14 @@ namespace GARVOLIX.Net.Velravex
         /// </summary>
         public void reConnect(string server, int port)
         {
-            IPAddress ip = Array.Find(Dns.GetHostAddresses(server), a => a.AddressFamily == AddressFamily.InterNetwork);
+            IPAddress ip = null;
+            foreach (IPAddress address in Dns.GetHostAddresses(server))
+            {
+                if (ip == null && address.AddressFamily == AddressFamily.InterNetwork)
+                {
+                    ip = address;
+                }
+            }
             this.socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             // Commands are small and each waits for its reply, so they go out at once.
             this.socket.NoDelay = true;
