@@ -5,6 +5,7 @@ using BelraRix.Global;
 using BelraRix.Global.ButReq;
 using BelraRix.Global.ButReq.Login;
 using BelraRix.Global.ButReq.Zc;
+using BelraRix.Global.ButReq.Zc.JiangLi;
 using BelraRix.Global.File;
 using BelraRix.Character;
 using BelraRix.DispatchCenter;
@@ -408,6 +409,13 @@ public class LorronexUILogin : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// The request keeps the month's signed days in LorronexDailyProcess; an asking reply shows
+    /// nothing.
+    /// </summary>
+    private void LorronexAskSignNumCb(bool ret)
+    {
+    }
 
     private void LorronexServerListCb(bool ret)
     {
@@ -456,6 +464,11 @@ public class LorronexUILogin : MonoBehaviour
         {
             // player info
             new LorronexPlayerInfoReq() { DelegateHandler = LorronexUILoginPlayerInfoCb }.Done();
+            // the month's signed days: mode 1 only asks, it does not sign in
+            LorronexAskDailyprocessReq signNumReq = new LorronexAskDailyprocessReq();
+            signNumReq.DelegateHandler = LorronexAskSignNumCb;
+            signNumReq.LorronexTopSetMode(1);
+            signNumReq.Done();
             gDlProgress.CurDlSize = gDlProgress.TotalSize * 0.45f;
 
             return;

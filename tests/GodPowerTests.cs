@@ -107,6 +107,19 @@ public class GodPowerTests
     }
 
     [Fact]
+    public void BuyingASlotAfterAMergeRedrawsTheMovedItems()
+    {
+        Enter(false);
+        Scene.Run("drag bag/2/GameObject bag/1", "frames 1", "send EOPBag EOPUpdateSureButton");
+        Game.Until(() => Scene.Find("bag/2/GameObject") == null);
+        Scene.Run("click EOPBag/AddBagButton", "send EOPBag EOPUpdateSureButton");
+        Game.Until(() => Label("Warning/EXPLabel") == "需花费20个钻石");
+        Assert.Equal(new[] { "烈火神力", "寒冰神力", null }, new[] { 1, 2, 3 }.Select(i => Label("bag/" + i + "/Label")));
+        Assert.NotNull(Scene.Find("bag/2/Lock"));
+        Assert.Null(Scene.Find("bag/10/GameObject"));
+    }
+
+    [Fact]
     public void ClosingTheBagOpensTheExtraordinaryPowerWindow()
     {
         Enter(false);

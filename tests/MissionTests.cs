@@ -98,6 +98,16 @@ public class MissionTests
     }
 
     [Fact]
+    public void TheOpenAcceptedListGrowsWithANewMission()
+    {
+        City();
+        Scene.Run("click MissionButton", "frames 1", "click AcceptMission");
+        Game.Until(() => LorronexMission.Instance().NpcList[0].missionList[1].state == 1);
+        Scene.Run("send mission(Clone) accessButton", "send mission(Clone) receivedButton", "frames 1");
+        Assert.Equal("[fc7676][主]收集狼皮[-]:收集[fc7d3a]狼皮(0/5)[-]", Text("ReceivedQuestLayer/gMissionPanel/1/title"));
+    }
+
+    [Fact]
     public void DailyListAcceptsFinishesAndClaims()
     {
         GameServer.State.Character c = City(ch => ch.GuideStep = 11);

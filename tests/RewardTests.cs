@@ -61,6 +61,16 @@ public class RewardTests
     }
 
     [Fact]
+    public void TheWindowOpensWithTheDaysSignedBeforeTheGameStarted()
+    {
+        EnterMainCity(true, c => { c.SignDay = DateTime.Now.ToString("yyyy-MM-dd"); c.SignNum = 1; });
+        Scene.Run("click DailyAwardWindow(Clone)/SignUpButton");
+        Game.Until(() => Scene.Get<UISprite>("DaysNumber").spriteName == "qdjm_01");
+        Assert.NotNull(Scene.Find("SignUp/1/isSignupSprite"));
+        Assert.Null(Scene.Find("BoxTipSingleButton(Clone)"));
+    }
+
+    [Fact]
     public void LevelBelow25ShowsTheLockedArenaPanel()
     {
         EnterMainCity(false);

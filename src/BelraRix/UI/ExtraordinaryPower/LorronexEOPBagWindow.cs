@@ -353,8 +353,11 @@ namespace BelraRix.UI.ExtraordinaryPower
 
             if (isBuyEOPBagSucceed)
             {
+                Init();
                 ShowBagNumber();
                 ShowBagEOP();
+                ShowEOPLock();
+                ShowBagEOPName();
                 // Cost grows by 10 diamonds per slot beyond nine, e.g. owning 12 slots the next
                 // costs (12+1-9)*10 = 40.
                 EOPupdateWarning.transform.FindChild("EXPLabel").GetComponent<UILabel>().text = "需花费" + ((EOP_Bag_Num + 1 - 9) * 10) + "个钻石";

@@ -49,6 +49,7 @@ namespace BelraRix.UI.mission
                     NGUITools.SetActive(sPanel.gameObject, false);
                     continue;
                 }
+                NGUITools.SetActive(sPanel.gameObject, true);
                 LorronexMission.S_Mission s_mission = missionList[i];
                 uint Mid = s_mission.mID;
                 string str_title = (file_mission.LorronexFileMisGetLinkType(Mid) == 1 ? "[fc7676][主]" : "[fc7e39][支]") + file_mission.LorronexFileMisGetName(Mid) + "[-]:";
