@@ -10,7 +10,7 @@ public class GodPowerTests
     {
         GameServer.State state = Game.Start();
         Game.Login("hero", "123456");
-        Scene.Run(magician ? "click PlayerCenter/Magician(Clone)" : "send Login LorronexUILoginOk");
+        Scene.Run(magician ? "click PlayerCenter/Magician(Clone)" : "click OkButton");
         Game.Until(() => Application.loadedLevelName == "A001_zhucheng");
         Scene.Run("frames 2");
         return state.Accounts[0].Characters[magician ? 1 : 0];
@@ -66,9 +66,9 @@ public class GodPowerTests
         Scene.Run("drag bag/3/GameObject bag/2", "frames 1");
         Assert.Equal("[fc53ff]3级【大地神力】[-]吞噬[fc53ff]1级【雷霆神力】[-]", Label("Warning/MessageLabel"));
         Assert.Equal("获得200点经验", Label("Warning/EXPLabel"));
-        Scene.Run("send EOPBag EOPUpdateCancelButton");
+        Scene.Run("click EOPBag/Warning/CancelButton");
         Assert.Null(Scene.Find("Warning"));
-        Scene.Run("drag bag/3/GameObject bag/2", "frames 1", "send EOPBag EOPUpdateSureButton");
+        Scene.Run("drag bag/3/GameObject bag/2", "frames 1", "click EOPBag/Warning/SureButton");
         Game.Until(() => Scene.Find("bag/3/GameObject") == null);
         Assert.Null(Power(c, 30003));
         Assert.Equal(200, Power(c, 30005).Exp);
@@ -78,7 +78,7 @@ public class GodPowerTests
     public void MergeAllRefreshesTheBag()
     {
         Enter(false);
-        Scene.Run("send EOPBag OnekeyEOPUpdate");
+        Scene.Run("click EOPBag/OnekeyButton");
         Game.Until(() => Label("bag/3/Label") == null);
         Assert.Equal(new[] { "烈火神力", "寒冰神力" }, new[] { Label("bag/1/Label"), Label("bag/2/Label") });
         Assert.NotNull(Scene.Find("bag/2/Lock"));
@@ -92,12 +92,12 @@ public class GodPowerTests
         c.Diamond = 179;
         Scene.Run("click EOPBag/AddBagButton");
         Assert.Equal(new[] { "购买1个背包", "需花费180个钻石" }, new[] { Label("Warning/MessageLabel"), Label("Warning/EXPLabel") });
-        Scene.Run("send EOPBag EOPUpdateSureButton");
+        Scene.Run("click EOPBag/Warning/SureButton");
         Game.Until(() => Label("BoxTipSingleButton(Clone)/Label") == "钻石不足");
-        Scene.Run("send BoxTipSingleButton(Clone) LorronexConfirm", "frames 1");
+        Scene.Run("click BoxTipSingleButton(Clone)/Button", "frames 1");
 
         c.Diamond = 1000;
-        Scene.Run("send EOPBag EOPUpdateSureButton");
+        Scene.Run("click EOPBag/Warning/SureButton");
         Game.Until(() => Label("Warning/EXPLabel") == "需花费190个钻石");
         Assert.Null(Scene.Find("bag/27/GameObject"));
         Assert.Equal(820u, c.Diamond);
@@ -110,9 +110,9 @@ public class GodPowerTests
     public void BuyingASlotAfterAMergeRedrawsTheMovedItems()
     {
         Enter(false);
-        Scene.Run("drag bag/2/GameObject bag/1", "frames 1", "send EOPBag EOPUpdateSureButton");
+        Scene.Run("drag bag/2/GameObject bag/1", "frames 1", "click EOPBag/Warning/SureButton");
         Game.Until(() => Scene.Find("bag/2/GameObject") == null);
-        Scene.Run("click EOPBag/AddBagButton", "send EOPBag EOPUpdateSureButton");
+        Scene.Run("click EOPBag/AddBagButton", "click EOPBag/Warning/SureButton");
         Game.Until(() => Label("Warning/EXPLabel") == "需花费20个钻石");
         Assert.Equal(new[] { "烈火神力", "寒冰神力", null }, new[] { 1, 2, 3 }.Select(i => Label("bag/" + i + "/Label")));
         Assert.NotNull(Scene.Find("bag/2/Lock"));
@@ -123,7 +123,7 @@ public class GodPowerTests
     public void ClosingTheBagOpensTheExtraordinaryPowerWindow()
     {
         Enter(false);
-        Scene.Run("send EOPBag BagClossButtonListener", "frames 1");
+        Scene.Run("click EOPBag/CloseButton", "frames 1");
         Assert.Null(Scene.Find("EOPBag"));
         Assert.NotNull(Scene.Find("ExtraordinaryPowerWindow(Clone)"));
     }

@@ -11,7 +11,7 @@ public class RewardTests
         GameServer.State server = Game.Start();
         seed?.Invoke(server.Accounts[0].Characters[magician ? 1 : 0]);
         Game.Login("hero", "123456");
-        Scene.Run(magician ? "click PlayerCenter/Magician(Clone)" : "send Login LorronexUILoginOk");
+        Scene.Run(magician ? "click PlayerCenter/Magician(Clone)" : "click OkButton");
         Game.Until(() => Application.loadedLevelName == "A001_zhucheng");
         Scene.Run("click DailyAwardButton", "frames 1");
         return server;
@@ -50,13 +50,13 @@ public class RewardTests
         Assert.Equal("3", Scene.Get<UILabel>("SignUp/4/Label").text);
         Assert.Equal("shenli_liehuo", Scene.Get<UISprite>("SignUp/7/Prize/PrizeSprite").spriteName);
         Assert.Equal("qdjm_00", Scene.Get<UISprite>("DaysNumber").spriteName);
-        Scene.Run("send SignUpWindow(Clone) SignUpButtonListener");
+        Scene.Run("click SignUpWindow(Clone)/SignUpButton");
         Game.Until(() => Scene.Find("SignUp/1/isSignupSprite") != null);
         Assert.Equal("qdjm_01", Scene.Get<UISprite>("DaysNumber").spriteName);
         Assert.Null(Scene.Find("SignUp/2/isSignupSprite"));
-        Scene.Run("send SignUpWindow(Clone) SignUpButtonListener");
+        Scene.Run("click SignUpWindow(Clone)/SignUpButton");
         Assert.Equal("已经签到", Tip());
-        Scene.Run("send SignUpWindow(Clone) CloseWindow", "frames 1");
+        Scene.Run("click SignUpWindow(Clone)/CloseButton", "frames 1");
         Assert.Null(Scene.Find("SignUpWindow(Clone)"));
     }
 
@@ -91,7 +91,7 @@ public class RewardTests
             c.SignNum = 3;
         });
         Scene.Run("click ArenaAward/Button", "click DailyAwardWindow(Clone)/SignUpButton", "frames 1");
-        Scene.Run("send SignUpWindow(Clone) SignUpButtonListener");
+        Scene.Run("click SignUpWindow(Clone)/SignUpButton");
         Game.Until(() => Scene.Find("SignUp/4/isSignupSprite") != null);
         Assert.NotNull(Scene.Find("SignUp/1/isSignupSprite"));
         Assert.Null(Scene.Find("SignUp/5/isSignupSprite"));
@@ -99,7 +99,7 @@ public class RewardTests
         Assert.Null(Scene.Find("BoxTipSingleButton(Clone)"));
 
         EnterMainCity(false, c => { c.SignDay = "2000-01-31"; c.SignNum = 31; });
-        Scene.Run("click DailyAwardWindow(Clone)/SignUpButton", "frames 1", "send SignUpWindow(Clone) SignUpButtonListener");
+        Scene.Run("click DailyAwardWindow(Clone)/SignUpButton", "frames 1", "click SignUpWindow(Clone)/SignUpButton");
         Game.Until(() => LorronexDailyProcess.DailyProcessInstance().gDailyProcess.signnum == 1);
     }
 }
