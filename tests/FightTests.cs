@@ -45,15 +45,6 @@ public class FightTests
         Scene.Start(name);
     }
 
-    static bool Ask(BelraRix.Global.ButReq.LorronexRequest req)
-    {
-        bool? result = null;
-        req.DelegateHandler = ok => result = ok;
-        req.Done();
-        Game.Until(() => result != null);
-        return result.Value;
-    }
-
     [Fact]
     public void EnteringADungeonSetsUpTheFightOnce()
     {
@@ -75,6 +66,7 @@ public class FightTests
         Assert.Single(Engine.AllObjects(), o => o.name == "SP_CH_As1(Clone)");
         Assert.Equal(5 * Time.deltaTime, LorronexSkillEffCal.Instance().gClock, 4);
         Assert.NotNull(Camera.mainCamera.GetComponent<ShakeCameraAndFlash>());
+        Assert.Equal("[fff992]幽暗洞穴一层[-]", Scene.Get<UILabel>("Boss/Name").text);
     }
 
     [Fact]
@@ -90,14 +82,12 @@ public class FightTests
     public void EnteringTheArenaScalesTheHeroAndLoadsTheChosenRival()
     {
         EnterCity();
-        Assert.True(Ask(new LorronexCgAskFightInfoReq()));
+        Scene.Run("click ArenaButton");
+        Game.Until(() => Application.loadedLevelName == "A000_jjc");
+        Scene.Run("frames 1");
         LorronexFightInfo info = LorronexFightInfo.FightInfoInstance();
         Assert.Equal("Magician", info.JcxptDuiShouGet(0).Model_id);
         Assert.Equal(2, info.JcxptDuiShouGet(0).Job);
-        info.CurDuiShouIndex = 0;
-        Assert.True(Ask(new LorronexCgAskPVPOperateReq()));
-        LoadMap(100);
-        Scene.Run("frames 1");
         GameObject hero = LorronexIncarnation.Instance().Character;
         Assert.False(hero.GetComponent<LorronexPlayerControler>().enabled);
         Assert.NotNull(hero.GetComponent<ColosseumWarrriorCtrl>());
@@ -277,13 +267,16 @@ public class FightTests
     public void AChallengeOfNoOpponentIsRefusedAndASwordsmanRivalGetsTheWarriorAI()
     {
         EnterCity("Magician(Clone)");
-        Assert.True(Ask(new LorronexCgAskFightInfoReq()));
-        LorronexFightInfo.FightInfoInstance().CurDuiShouIndex = 2;
-        Assert.False(Ask(new LorronexCgAskPVPOperateReq()));
+        LorronexFightInfo info = LorronexFightInfo.FightInfoInstance();
+        info.CurDuiShouIndex = 2;
+        Scene.Run("click ArenaButton");
+        Game.Until(() => info.jcxptduishou.Count == 2);
+        // the refusal takes a moment on the local stand-in
+        Scene.Run("frames 100");
+        Assert.Equal("A001_zhucheng", Application.loadedLevelName);
         Assert.Equal("", LorronexAIPlayer.Instance().Attr.BaseAttr.Name);
-        LorronexFightInfo.FightInfoInstance().CurDuiShouIndex = 1;
-        Assert.True(Ask(new LorronexCgAskPVPOperateReq()));
-        LoadMap(100);
+        info.CurDuiShouIndex = 1;
+        Scene.Run("click ArenaButton");
         Game.Until(() => Scene.Find("Rival") != null);
         GameObject hero = LorronexIncarnation.Instance().Character;
         Assert.NotNull(hero.GetComponent<ColosseumMagicianCtrl>());

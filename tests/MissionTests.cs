@@ -9,13 +9,13 @@ using MissionState = GameServer.State.MissionState;
 
 public class MissionTests
 {
-    /// <summary>青锋 in the main city; prepare changes the stand-in's character first.</summary>
-    static GameServer.State.Character City(Action<GameServer.State.Character> prepare = null)
+    /// <summary>青锋 (or the character entered so) in the main city; prepare changes the stand-in's 青锋 first.</summary>
+    static GameServer.State.Character City(Action<GameServer.State.Character> prepare = null, string enter = "send Login LorronexUILoginOk")
     {
         GameServer.State.Character c = Game.Start().Accounts[0].Characters[0];
         prepare?.Invoke(c);
         Game.Login("hero", "123456");
-        Scene.Run("send Login LorronexUILoginOk");
+        Scene.Run(enter);
         Game.Until(() => Application.loadedLevelName == "A001_zhucheng");
         Scene.Run("frames 1");
         return c;
@@ -95,6 +95,17 @@ public class MissionTests
         Assert.Null(Scene.Find("mission(Clone)"));
         Assert.Equal(Scene.Find("ChuanSongMen1").transform.position, PlayerAt);
         Game.Until(() => Text("NavButton/Name") == "城外树林");
+    }
+
+    [Fact]
+    public void ZiyansPassMissionLeadsThroughThePortalIntoItsDungeon()
+    {
+        City(null, "click PlayerCenter/Magician(Clone)");
+        Scene.Run("click MissionButton", "frames 1");
+        Assert.Equal("[fc7676][主]洞穴探路[-]:通关[fcbc32]幽暗洞穴一层 (1星)[-]", Text("ReceivedQuestLayer/gMissionPanel/1/title"));
+        Assert.Null(Scene.Find("ReceivedQuestLayer/gMissionPanel/2"));
+        Scene.Run("click ReceivedQuestLayer/gMissionPanel/1/Button");
+        Game.Until(() => Application.loadedLevelName == "B101_dongxue");
     }
 
     [Fact]

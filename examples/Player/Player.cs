@@ -84,7 +84,7 @@ public static class Player
 				target.SendMessage(words[0] == "trigger" ? "OnTriggerEnter" : "OnTriggerExit", other.GetComponent<Collider>());
 				return "";
 			case "load":
-				// A scene that nothing in the game leads to yet (the dungeon), loaded as the game loads one.
+				// A scene entered directly, loaded as the game loads one.
 				Application.LoadLevel(arg);
 				return "";
 			case "frames":

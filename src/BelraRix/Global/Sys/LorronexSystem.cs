@@ -2,6 +2,7 @@ using UnityEngine;
 using BelraRix.Character;
 using BelraRix.Global.File;
 using BelraRix.Global.Mission;
+using BelraRix.UI;
 
 namespace BelraRix.Global.Sys
 {
@@ -42,7 +43,7 @@ namespace BelraRix.Global.Sys
 
         /// <summary>
         /// Walks to this city's portal to the places of an accepted mission; a pass mission's
-        /// portal leads into the dungeon of its point.
+        /// portal leads into the dungeon of its point, named on the dungeon's banner.
         /// </summary>
         public static void LorronexSysFindChuanSongMen1(uint mid)
         {
@@ -52,6 +53,7 @@ namespace BelraRix.Global.Sys
             {
                 uint pointId = LorronexFileRequirPass.Instance().LorronexFileRequirPassGetId(mid);
                 MapId = (int)LorronexFilePoints.Instance().LorronexFilePointsGetMapId(pointId);
+                Jcxfittigger.Instance().EctypeName = LorronexFilePoints.Instance().LorronexFilePointsGetName(pointId);
                 LorronexSysLoadMap();
             }
         }
