@@ -2,6 +2,7 @@
 // scenes/<name>.json, runs frames in real time, and turns typed commands into the player's input.
 // It holds no game logic.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -29,9 +30,13 @@ public static class Player
 		}
 	}
 
+	/// <summary>The objects that the last frame showed: the player can only type into or point at those.</summary>
+	static HashSet<GameObject> shown = new HashSet<GameObject>();
+
 	/// <summary>Empties the world and loads the first scene.</summary>
 	public static void Start(string scene)
 	{
+		shown.Clear();
 		Engine.Reset();
 		Engine.SceneBuilder = name => Prefab.Read(Path.Combine(ScenesFolder, name + ".json"), false);
 		Engine.LoadLevel(scene);
@@ -54,9 +59,11 @@ public static class Player
 		switch (words[0])
 		{
 			case "type":
+				ShowFirst(target);
 				target.GetComponent<UIInput>().text = words.Length > 2 ? words[2] : "";
 				return "";
 			case "click":
+				ShowFirst(target);
 				target.SendMessage("OnClick");
 				return "";
 			case "send":
@@ -69,6 +76,7 @@ public static class Player
 				{
 					return "no object " + words[2] + "\n";
 				}
+				ShowFirst(target);
 				target.SendMessage("OnDragStart");
 				UICamera.hoveredObject = over;
 				target.SendMessage("OnDragEnd");
@@ -90,8 +98,7 @@ public static class Player
 			case "frames":
 				for (int i = 0; i < int.Parse(arg); i++)
 				{
-					Engine.Frame();
-					Thread.Sleep(FrameMilliseconds);
+					Frame();
 				}
 				return "";
 			case "show":
@@ -103,6 +110,22 @@ public static class Player
 				return sb.ToString();
 			default:
 				return "commands: type <object> <text>, click <object>, send <object> <method>, drag <item> <target>, trigger|leave <object> <other>, load <scene>, frames <n>, show [<object>], quit\n";
+		}
+	}
+
+	static void Frame()
+	{
+		Engine.Frame();
+		Thread.Sleep(FrameMilliseconds);
+		shown = new HashSet<GameObject>(Engine.AllObjects());
+	}
+
+	/// <summary>An object made since the last frame is seen only once a frame has drawn it.</summary>
+	static void ShowFirst(GameObject target)
+	{
+		if (!shown.Contains(target))
+		{
+			Frame();
 		}
 	}
 
