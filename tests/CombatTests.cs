@@ -18,10 +18,7 @@ public class CombatTests
     /// <summary>青锋 in the dungeon, without critical hits.</summary>
     static void Dungeon()
     {
-        Game.Start();
-        Game.Login("hero", "123456");
-        Scene.Run("click OkButton");
-        Game.Until(() => Application.loadedLevelName == "A001_zhucheng");
+        Game.EnterCity();
         LorronexSystem.LorronexSysLoadLevel(LorronexFileMap.Instance().LorronexFileMapGetSceneName(101), false);
         Game.Until(() => Application.loadedLevelName == "B101_dongxue");
         Scene.Run("frames 1");

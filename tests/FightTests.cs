@@ -21,15 +21,6 @@ using ZenvoNor.Monster.Kl;
 
 public class FightTests
 {
-    /// <summary>Into the main city with the first character, or with the preview clicked.</summary>
-    static void EnterCity(string preview = null)
-    {
-        Game.Start();
-        Game.Login("hero", "123456");
-        Scene.Run(preview == null ? "send Login LorronexUILoginOk" : "click PlayerCenter/" + preview);
-        Game.Until(() => Application.loadedLevelName == "A001_zhucheng");
-    }
-
     /// <summary>Loads a map's scene as the game does (LorronexUILogin, the mission portal).</summary>
     static void LoadMap(int mapId)
     {
@@ -48,7 +39,7 @@ public class FightTests
     [Fact]
     public void EnteringADungeonSetsUpTheFightOnce()
     {
-        EnterCity();
+        Game.EnterCity();
         // The pass mission's portal leads into its dungeon.
         LorronexSystem.LorronexSysFindChuanSongMen1(140003);
         Game.Until(() => Application.loadedLevelName == "B101_dongxue");
@@ -81,7 +72,7 @@ public class FightTests
     [Fact]
     public void EnteringTheArenaScalesTheHeroAndLoadsTheChosenRival()
     {
-        EnterCity();
+        Game.EnterCity();
         Scene.Run("click ArenaButton");
         Game.Until(() => Application.loadedLevelName == "A000_jjc");
         Scene.Run("frames 1");
@@ -246,7 +237,7 @@ public class FightTests
     [Fact]
     public void AMagicianDungeonKeepsTheAttackPrefabsAndRebuildsTheSkillsOnEachEntry()
     {
-        EnterCity("Magician(Clone)");
+        Game.EnterCity(true);
         LoadMap(101);
         LoadMap(1);
         LoadMap(101);
@@ -266,7 +257,7 @@ public class FightTests
     [Fact]
     public void AChallengeOfNoOpponentIsRefusedAndASwordsmanRivalGetsTheWarriorAI()
     {
-        EnterCity("Magician(Clone)");
+        Game.EnterCity(true);
         LorronexFightInfo info = LorronexFightInfo.FightInfoInstance();
         info.CurDuiShouIndex = 2;
         Scene.Run("click ArenaButton");

@@ -31,6 +31,30 @@ static class Game
         Until(() => Scene.Find("loadProgress(Clone)") == null);
     }
 
+    /// <summary>
+    /// A fresh game in the main city with hero's 青锋, or 紫烟 (magician); prepare changes the
+    /// stand-in's character first. Gives that character.
+    /// </summary>
+    public static GameServer.State.Character EnterCity(bool magician = false, Action<GameServer.State.Character> prepare = null)
+    {
+        GameServer.State.Character c = Start().Accounts[0].Characters[magician ? 1 : 0];
+        prepare?.Invoke(c);
+        Login("hero", "123456");
+        Scene.Run(magician ? "click PlayerCenter/Magician(Clone)" : "click OkButton");
+        Until(() => Application.loadedLevelName == "A001_zhucheng");
+        Scene.Run("frames 2");
+        return c;
+    }
+
+    /// <summary>Waits for the tip box, closes it and gives its text.</summary>
+    public static string Tip()
+    {
+        Until(() => Scene.Text("BoxTipSingleButton(Clone)/Label")?.Length > 0);
+        string text = Scene.Text("BoxTipSingleButton(Clone)/Label");
+        Scene.Run("click BoxTipSingleButton(Clone)/Button", "frames 1");
+        return text;
+    }
+
     /// <summary>Runs frames until done holds (replies take real time to arrive).</summary>
     public static void Until(Func<bool> done, int seconds = 10)
     {

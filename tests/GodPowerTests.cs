@@ -1,27 +1,9 @@
 using System.Linq;
 using BelraRix.Character;
-using UnityEngine;
 using Xunit;
 
 public class GodPowerTests
 {
-    /// <summary>Enters the main city, where the bag window stands, with 紫烟 (level 30) or 青锋 (level 1).</summary>
-    static GameServer.State.Character Enter(bool magician)
-    {
-        GameServer.State state = Game.Start();
-        Game.Login("hero", "123456");
-        Scene.Run(magician ? "click PlayerCenter/Magician(Clone)" : "click OkButton");
-        Game.Until(() => Application.loadedLevelName == "A001_zhucheng");
-        Scene.Run("frames 2");
-        return state.Accounts[0].Characters[magician ? 1 : 0];
-    }
-
-    /// <summary>A shown label's text; null when hidden.</summary>
-    static string Label(string path)
-    {
-        return Scene.Find(path)?.GetComponent<UILabel>().text;
-    }
-
     static GameServer.State.GodPower Power(GameServer.State.Character c, uint id)
     {
         return c.GodPowers.FirstOrDefault(p => p.Id == id);
@@ -36,13 +18,13 @@ public class GodPowerTests
     [Fact]
     public void TheWindowShowsOwnedSlotsEquippedSlotsByLevelLocksAndNames()
     {
-        Enter(true);
-        Assert.Equal(new[] { "烈火神力", "寒冰神力", "雷霆神力", null }, new[] { 1, 2, 3, 4 }.Select(i => Label("bag/" + i + "/Label")));
+        Game.EnterCity(true);
+        Assert.Equal(new[] { "烈火神力", "寒冰神力", "雷霆神力", null }, new[] { 1, 2, 3, 4 }.Select(i => Scene.Text("bag/" + i + "/Label")));
         Assert.NotNull(Scene.Find("bag/2/Lock"));
         Assert.Null(Scene.Find("bag/1/Lock"));
         Assert.Null(Scene.Find("bag/26/GameObject"));
         Assert.NotNull(Scene.Find("bag/27/GameObject"));
-        Assert.Equal("大地神力", Label("Selected/1/Label"));
+        Assert.Equal("大地神力", Scene.Text("Selected/1/Label"));
         Assert.Null(Scene.Find("Selected/2/SelectObj"));
         Assert.NotNull(Scene.Find("Selected/3/SelectObj"));
     }
@@ -50,22 +32,22 @@ public class GodPowerTests
     [Fact]
     public void DraggingSwapsEquipsAndMergesThroughThePrompt()
     {
-        GameServer.State.Character c = Enter(true);
+        GameServer.State.Character c = Game.EnterCity(true);
         Scene.Run("drag Selected/1/SelectObj bag/2", "frames 1");
         Game.Until(() => Equipped().FirstOrDefault().gp_id == 30002);
         Assert.Equal(new[] { 0, -1 }, new[] { Power(c, 30002).Pos, Power(c, 30005).Pos });
-        Assert.Equal(new[] { "寒冰神力", "大地神力" }, new[] { Label("Selected/1/Label"), Label("bag/2/Label") });
+        Assert.Equal(new[] { "寒冰神力", "大地神力" }, new[] { Scene.Text("Selected/1/Label"), Scene.Text("bag/2/Label") });
         Assert.Null(Scene.Find("bag/2/Lock"));
 
         Scene.Run("drag bag/1/GameObject Selected/2", "frames 1");
         Game.Until(() => Equipped().Count == 2);
         Assert.Equal(1, Power(c, 30001).Pos);
-        Assert.Equal("烈火神力", Label("Selected/2/Label"));
-        Assert.Null(Label("bag/1/Label"));
+        Assert.Equal("烈火神力", Scene.Text("Selected/2/Label"));
+        Assert.Null(Scene.Text("bag/1/Label"));
 
         Scene.Run("drag bag/3/GameObject bag/2", "frames 1");
-        Assert.Equal("[fc53ff]3级【大地神力】[-]吞噬[fc53ff]1级【雷霆神力】[-]", Label("Warning/MessageLabel"));
-        Assert.Equal("获得200点经验", Label("Warning/EXPLabel"));
+        Assert.Equal("[fc53ff]3级【大地神力】[-]吞噬[fc53ff]1级【雷霆神力】[-]", Scene.Text("Warning/MessageLabel"));
+        Assert.Equal("获得200点经验", Scene.Text("Warning/EXPLabel"));
         Scene.Run("click EOPBag/Warning/CancelButton");
         Assert.Null(Scene.Find("Warning"));
         Scene.Run("drag bag/3/GameObject bag/2", "frames 1", "click EOPBag/Warning/SureButton");
@@ -77,10 +59,10 @@ public class GodPowerTests
     [Fact]
     public void MergeAllRefreshesTheBag()
     {
-        Enter(false);
+        Game.EnterCity(false);
         Scene.Run("click EOPBag/OnekeyButton");
-        Game.Until(() => Label("bag/3/Label") == null);
-        Assert.Equal(new[] { "烈火神力", "寒冰神力" }, new[] { Label("bag/1/Label"), Label("bag/2/Label") });
+        Game.Until(() => Scene.Text("bag/3/Label") == null);
+        Assert.Equal(new[] { "烈火神力", "寒冰神力" }, new[] { Scene.Text("bag/1/Label"), Scene.Text("bag/2/Label") });
         Assert.NotNull(Scene.Find("bag/2/Lock"));
         Assert.Equal(2, LorronexGodPower.PlayerInstance().LorronexBagShenLiInfoGet(0).gp_level);
     }
@@ -88,33 +70,33 @@ public class GodPowerTests
     [Fact]
     public void BuyingASlotAsksItsPriceThenAddsItUntilFull()
     {
-        GameServer.State.Character c = Enter(true);
+        GameServer.State.Character c = Game.EnterCity(true);
         c.Diamond = 179;
         Scene.Run("click EOPBag/AddBagButton");
-        Assert.Equal(new[] { "购买1个背包", "需花费180个钻石" }, new[] { Label("Warning/MessageLabel"), Label("Warning/EXPLabel") });
+        Assert.Equal(new[] { "购买1个背包", "需花费180个钻石" }, new[] { Scene.Text("Warning/MessageLabel"), Scene.Text("Warning/EXPLabel") });
         Scene.Run("click EOPBag/Warning/SureButton");
-        Game.Until(() => Label("BoxTipSingleButton(Clone)/Label") == "钻石不足");
+        Game.Until(() => Scene.Text("BoxTipSingleButton(Clone)/Label") == "钻石不足");
         Scene.Run("click BoxTipSingleButton(Clone)/Button", "frames 1");
 
         c.Diamond = 1000;
         Scene.Run("click EOPBag/Warning/SureButton");
-        Game.Until(() => Label("Warning/EXPLabel") == "需花费190个钻石");
+        Game.Until(() => Scene.Text("Warning/EXPLabel") == "需花费190个钻石");
         Assert.Null(Scene.Find("bag/27/GameObject"));
         Assert.Equal(820u, c.Diamond);
         Scene.Run("click EOPBag/AddBagButton");
-        Game.Until(() => Label("BoxTipSingleButton(Clone)/Label") == "背包已满");
+        Game.Until(() => Scene.Text("BoxTipSingleButton(Clone)/Label") == "背包已满");
         Assert.Equal(27, c.GodBagNums);
     }
 
     [Fact]
     public void BuyingASlotAfterAMergeRedrawsTheMovedItems()
     {
-        Enter(false);
+        Game.EnterCity(false);
         Scene.Run("drag bag/2/GameObject bag/1", "frames 1", "click EOPBag/Warning/SureButton");
         Game.Until(() => Scene.Find("bag/2/GameObject") == null);
         Scene.Run("click EOPBag/AddBagButton", "click EOPBag/Warning/SureButton");
-        Game.Until(() => Label("Warning/EXPLabel") == "需花费20个钻石");
-        Assert.Equal(new[] { "烈火神力", "寒冰神力", null }, new[] { 1, 2, 3 }.Select(i => Label("bag/" + i + "/Label")));
+        Game.Until(() => Scene.Text("Warning/EXPLabel") == "需花费20个钻石");
+        Assert.Equal(new[] { "烈火神力", "寒冰神力", null }, new[] { 1, 2, 3 }.Select(i => Scene.Text("bag/" + i + "/Label")));
         Assert.NotNull(Scene.Find("bag/2/Lock"));
         Assert.Null(Scene.Find("bag/10/GameObject"));
     }
@@ -122,7 +104,7 @@ public class GodPowerTests
     [Fact]
     public void ClosingTheBagOpensTheExtraordinaryPowerWindow()
     {
-        Enter(false);
+        Game.EnterCity(false);
         Scene.Run("click EOPBag/CloseButton", "frames 1");
         Assert.Null(Scene.Find("EOPBag"));
         Assert.NotNull(Scene.Find("ExtraordinaryPowerWindow(Clone)"));
@@ -131,15 +113,15 @@ public class GodPowerTests
     [Fact]
     public void DropsOnNoSlotChangeNothingAndAnEmptyBagSlotTakesOff()
     {
-        GameServer.State.Character c = Enter(true);
+        GameServer.State.Character c = Game.EnterCity(true);
         Scene.Run("drag bag/1/GameObject Selected/3", "drag bag/1/GameObject AddBagButton", "drag Selected/1/SelectObj bag/27", "frames 5");
-        Assert.Equal(new[] { "烈火神力", "大地神力" }, new[] { Label("bag/1/Label"), Label("Selected/1/Label") });
+        Assert.Equal(new[] { "烈火神力", "大地神力" }, new[] { Scene.Text("bag/1/Label"), Scene.Text("Selected/1/Label") });
         Assert.Equal(new[] { -1, 0 }, new[] { Power(c, 30001).Pos, Power(c, 30005).Pos });
 
         Scene.Run("drag Selected/1/SelectObj bag/5", "frames 1");
         Game.Until(() => Equipped().Count == 0);
         Assert.Equal(-1, Power(c, 30005).Pos);
-        Assert.Equal("大地神力", Label("bag/5/Label"));
+        Assert.Equal("大地神力", Scene.Text("bag/5/Label"));
         Assert.Null(Scene.Find("Selected/1/SelectObj"));
         Scene.Run("drag bag/2/GameObject bag/6", "frames 2");
         Assert.NotNull(Scene.Find("bag/6/Lock"));

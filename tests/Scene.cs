@@ -27,4 +27,15 @@ static class Scene
     {
         return Find(name).GetComponent<T>();
     }
+
+    /// <summary>A shown label's text; null when hidden.</summary>
+    public static string Text(string name)
+    {
+        return Find(name)?.GetComponent<UILabel>().text;
+    }
+
+    public static string Sprite(string name)
+    {
+        return Get<UISprite>(name).spriteName;
+    }
 }

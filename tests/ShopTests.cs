@@ -1,45 +1,31 @@
 using System.Linq;
-using UnityEngine;
 using Xunit;
 
 public class ShopTests
 {
     static GameServer.State.Character EnterCityAndOpenShop()
     {
-        GameServer.State server = Game.Start();
-        Game.Login("hero", "123456");
-        Scene.Run("click OkButton");
-        Game.Until(() => Application.loadedLevelName == "A001_zhucheng");
+        GameServer.State.Character hero = Game.EnterCity();
         Scene.Run("click ShopButton", "frames 1");
-        return server.Accounts[0].Characters[0];
-    }
-
-    static string Text(string path)
-    {
-        return Scene.Get<UILabel>(path).text;
-    }
-
-    static string Sprite(string path)
-    {
-        return Scene.Get<UISprite>(path).spriteName;
+        return hero;
     }
 
     [Fact]
     public void ShopOpensOnGemsAndTheGoldTabSwitches()
     {
         EnterCityAndOpenShop();
-        Assert.Equal("战神剑", Text("info/EquipName"));
-        Assert.Equal("gem", Sprite("info/Moneysprite"));
-        Assert.Equal("20", Text("items/12/value"));
+        Assert.Equal("战神剑", Scene.Text("info/EquipName"));
+        Assert.Equal("gem", Scene.Sprite("info/Moneysprite"));
+        Assert.Equal("20", Scene.Text("items/12/value"));
         Assert.Equal(1.2f, Scene.Find("Shopping(Clone)/rmbButtom").transform.localScale.x);
         Scene.Run("click Shopping(Clone)/moneyButtom");
-        Assert.Equal("铁剑", Text("info/EquipName"));
-        Assert.Equal("zb_zijingpao", Sprite("items/12/Icon"));
-        Assert.Equal("gold", Sprite("items/12/MoneySprite"));
+        Assert.Equal("铁剑", Scene.Text("info/EquipName"));
+        Assert.Equal("zb_zijingpao", Scene.Sprite("items/12/Icon"));
+        Assert.Equal("gold", Scene.Sprite("items/12/MoneySprite"));
         Assert.Equal(1.2f, Scene.Find("Shopping(Clone)/moneyButtom").transform.localScale.x);
         Assert.Equal(1f, Scene.Find("Shopping(Clone)/rmbButtom").transform.localScale.x);
         Scene.Run("click items/3", "click Shopping(Clone)/moneyButtom");
-        Assert.Equal("精钢剑", Text("info/EquipName"));
+        Assert.Equal("精钢剑", Scene.Text("info/EquipName"));
     }
 
     [Fact]
@@ -49,8 +35,8 @@ public class ShopTests
         Scene.Run("click items/2");
         Assert.Equal(new[] { "战神甲", "30", "防御", "80", "0 %", "6 %", "4 %", "0 %", "60" },
             new[] { "EquipName", "EquipLevel", "EquipAttr", "EquipAttrValue", "EquipAttrbaoji", "EquipAttrrenxing", "EquipAttrgedang", "EquipAttrchuantou", "value" }
-                .Select(n => Text("info/" + n)));
-        Assert.Equal(new[] { "pz_zi", "zb_zhanshenjia", "gem" }, new[] { "Equipbutton", "EquipIcon", "Moneysprite" }.Select(n => Sprite("info/" + n)));
+                .Select(n => Scene.Text("info/" + n)));
+        Assert.Equal(new[] { "pz_zi", "zb_zhanshenjia", "gem" }, new[] { "Equipbutton", "EquipIcon", "Moneysprite" }.Select(n => Scene.Sprite("info/" + n)));
     }
 
     [Fact]
@@ -74,7 +60,7 @@ public class ShopTests
         Assert.Null(Scene.Find("Shopping(Clone)"));
         Assert.NotNull(Scene.Find("MainMenu"));
         Scene.Run("click ShopButton", "frames 1", "click items/5");
-        Assert.Equal("小还丹", Text("info/EquipName"));
+        Assert.Equal("小还丹", Scene.Text("info/EquipName"));
         Assert.Null(Scene.Find("MainMenu"));
     }
 }
