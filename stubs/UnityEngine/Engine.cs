@@ -189,7 +189,8 @@ namespace UnityEngine
 
 		internal static void ActiveChanged(GameObject go, bool wasActive)
 		{
-			if (go.isAsset || go.destroyed || wasActive == go.activeInHierarchy)
+			// Only an activation wakes anything: no script has OnDisable.
+			if (go.isAsset || go.destroyed || wasActive || !go.activeInHierarchy)
 			{
 				return;
 			}
@@ -201,10 +202,7 @@ namespace UnityEngine
 				}
 				foreach (MonoBehaviour mb in t.gameObject.components.OfType<MonoBehaviour>().ToArray())
 				{
-					if (!wasActive)
-					{
-						Wake(mb);
-					}
+					Wake(mb);
 				}
 			}
 		}
