@@ -7,6 +7,7 @@ using GARVOLIX.Net.Velravex;
 using GARVOLIX.Net.Velravex.Sms.Smgp;
 using GARVOLIX.Net.Velravex.Sms.WX_SHOP;
 using GARVOLIX.Net.Velravex.Sms.WX_TASK;
+using GARVOLIX.Net.Velravex.Sms.WX_UI;
 using libs.JJ.Net.Velravex;
 using Xunit;
 
@@ -46,14 +47,21 @@ public class ProtocolTests
 
         var ms = new MemoryStream();
         var w = new BinaryWriter(ms);
-        w.Write((ushort)32); w.Write((byte)1); w.Write(7u); w.Write(3u); w.Write((sbyte)1);
+        w.Write((ushort)32); w.Write((byte)1); w.Write(7u); w.Write(3u); w.Write((sbyte)1); w.Write((short)-2);
         var accept = Assert.IsType<Smgp_gc_mission_ret_accept>(f.FromBinary(ms.ToArray()));
         Assert.Equal(1, accept.m_b);
         Assert.Equal(7u, accept.iMID);
         Assert.Equal(3u, accept.iMainMID);
         Assert.Equal(1, accept.iStatus);
+        Assert.Equal(-2, accept.Proce);
 
         Assert.IsType<Smgp_gc_ret_heartbeat>(f.FromBinary(new byte[] { 2, 0 }));
+        Assert.IsType<Smgp_gc_ret_test>(f.FromBinary(new byte[] { 0x24, 0x10 }));
+        Assert.IsType<Smgp_gc_ret_ruqin_deal_qh>(f.FromBinary(new byte[] { 0x0D, 0x20 }));
+        Assert.IsType<Smgp_gc_ret_ruqin_deal_fight>(f.FromBinary(new byte[] { 0x0E, 0x20 }));
+        Assert.Equal(new byte[] { 0x12, 0x20 }, f.ToBinary(new Smgp_cg_ask_bz_deal()));
+        var plain = new Formater();
+        Assert.IsType<Smgp_cg_ask_bz_deal>(plain.FromBinary(plain.ToBinary(new Smgp_cg_ask_bz_deal())));
         Assert.Null(f.FromBinary(new byte[] { 0xFF, 0x7F }));
         Assert.Null(f.FromBinary(new byte[0]));
     }
@@ -98,6 +106,50 @@ public class ProtocolTests
         Assert.True(closed.Wait(5000));
         Assert.False(channel.ConnectedResult);
         listener.Stop();
+    }
+
+    [Fact]
+    public void ChannelIrdaConnectsReadsPastAnEmptyFrameAndClosesOnAResetPeer()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        var idle = new ChannelIrda("127.0.0.1", port);
+        var idleClosed = new ManualResetEventSlim();
+        idle.Closed += (s, e) => idleClosed.Set();
+        idle.Close();
+        Assert.True(idleClosed.IsSet);
+
+        var channel = new ChannelIrda("127.0.0.1", port);
+        var got = new BlockingCollectionOf<Command>();
+        channel.Received += (s, e) => got.Add(e.Command);
+        var closed = new ManualResetEventSlim();
+        channel.Closed += (s, e) => closed.Set();
+        channel.Start();
+        Assert.Equal(port, channel.RemotePort);
+        var server = new ChannelIrda(listener.AcceptSocket());
+        server.Socket.Send(new byte[] { 2, 0 });
+        Assert.True(server.Send(new Smgp_cg_ask_bz_deal()));
+        Assert.Null(got.Take());
+        Assert.IsType<Smgp_cg_ask_bz_deal>(got.Take());
+
+        for (int i = 0; i < 400; i++)
+        {
+            channel.Send(new Filler());
+        }
+        server.Socket.LingerState = new LingerOption(true, 0);
+        server.Socket.Close();
+        Assert.True(closed.Wait(5000));
+        Thread.Sleep(500);
+        listener.Stop();
+    }
+
+    class Filler : Command
+    {
+        public override int Id { get { return 1; } }
+        public override uint Cmdid { get { return 0; } }
+        public override void FromBinary(BinaryReaderEx reader) { }
+        public override void ToBinary(BinaryWriterEx writer) { writer.Write(new byte[60000]); }
     }
 
     [Fact]

@@ -82,6 +82,7 @@ namespace GameServer
 				w.Write(mid);
 				w.Write(0u);
 				w.Write((sbyte)(m != null ? MissionOf(m["id"]).State : -2));
+				w.Write((short)(m != null ? MissionOf(m["id"]).Proce : -2));
 			});
 		}
 

@@ -5,7 +5,7 @@ namespace GARVOLIX.Net.Velravex
     using System.Net.Sockets;
 
     /// <summary>
-    /// Length-prefixed command channel over an infrared socket. Each frame is a header of
+    /// Length-prefixed command channel over a TCP socket. Each frame is a header of
     /// formater.HeaderSize bytes holding the total frame length, followed by the body that the
     /// formater turns into a Command.
     /// </summary>
@@ -16,7 +16,7 @@ namespace GARVOLIX.Net.Velravex
 		/// constructor.
 		/// </summary>
 		public const int Port = 9911;
-		private static Formater defaultFormater = null; // 默认的报文格式解析类
+		private static Formater defaultFormater = new Formater(); // 默认的报文格式解析类
         private Formater formater; // 报文格式解释类
         protected Socket socket;
 		protected IPEndPoint serverhost;
@@ -53,7 +53,7 @@ namespace GARVOLIX.Net.Velravex
         }
 
         /// <summary>
-        /// Uses the shared static default formater, which this class never assigns itself.
+        /// Uses the shared static default formater, Formater's own frame codec.
         /// </summary>
         public ChannelIrda(Socket socket)
             : this(defaultFormater, socket)
@@ -77,13 +77,13 @@ namespace GARVOLIX.Net.Velravex
         }
 
         /// <summary>
-        /// Creates an unconnected IrDA stream socket and resolves the server once. The first
+        /// Creates an unconnected TCP stream socket and resolves the server once. The first
         /// resolved address is used; an empty address list throws here.
         /// </summary>
         public ChannelIrda(Formater formater,string server,int port)
             : this(formater)
         {
-			this.socket = new Socket(AddressFamily.Irda, SocketType.Stream, ProtocolType.IP);
+			this.socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 			IPAddress ip = Dns.Resolve(server).AddressList[0];
 			this.serverhost = new IPEndPoint(ip, port);
         }
@@ -139,8 +139,8 @@ namespace GARVOLIX.Net.Velravex
         /// </summary>
         public string RemoteIP
         {
-            // Reads remoteEndPoint, which is set only by the socket constructor or after a
-            // successful asynchronous connect.
+            // Reads remoteEndPoint, which is set by the socket constructor or after a successful
+            // connect.
             get
             {
                 //如果获取到通道就返回通道的地址
@@ -207,6 +207,7 @@ namespace GARVOLIX.Net.Velravex
                     if (result.AsyncWaitHandle.WaitOne())
                     {
                         this.socket.EndConnect(result);
+                        this.remoteEndPoint = this.socket.RemoteEndPoint as IPEndPoint;
                         this.OnConnected(new EventArgs());
                     }
                 }
@@ -352,7 +353,8 @@ namespace GARVOLIX.Net.Velravex
                 }
                 // 未接收完继续接收
 				int receiveBytes = this.socket.EndReceive(ar);
-                if (receiveBytes == 0)
+                // An empty body reads nothing; only a frame still owed bytes is closed by a 0.
+                if (receiveBytes == 0 && this.bodyBuf.Length > 0)
 				{
 					this.Error(null);
 					return;
@@ -471,11 +473,15 @@ namespace GARVOLIX.Net.Velravex
         {
             try
             {
-                // The socket is shut down and released only while it still has a handle. Closed is
-                // raised either way, unless an exception is swallowed first.
+                // The socket is released only while it still has a handle, and shut down first
+                // only while connected. Closed is raised either way, unless an exception is
+                // swallowed first.
                 if ((int)socket.Handle > 0)
                 {
-                    socket.Shutdown(SocketShutdown.Both);
+                    if (socket.Connected)
+                    {
+                        socket.Shutdown(SocketShutdown.Both);
+                    }
                     socket.Close();
                     socket = null;
                 }
@@ -574,7 +580,16 @@ namespace GARVOLIX.Net.Velravex
         /// </summary>
         private void SendCallback(IAsyncResult ar)
         {
-            int sendBytes = this.socket.EndSend(ar);
+            int sendBytes;
+            try
+            {
+                sendBytes = this.socket.EndSend(ar);
+            }
+            catch (Exception exception)
+            {
+                this.Error(exception);
+                return;
+            }
 
             if (sendBytes == 0)
             {

@@ -6,8 +6,7 @@ using System.Text;
 namespace GARVOLIX.Net.Velravex
 {
 	/// <summary>
-	/// Frame codec like Formater, but command ids must fall in the range 1 to 1023. It reports a
-	/// 4-byte header while GetHeader builds only 2 bytes.
+	/// Frame codec like Formater, but command ids must fall in the range 1 to 1023.
 	/// </summary>
 	public class ColoringFormater
 	{
@@ -53,7 +52,7 @@ namespace GARVOLIX.Net.Velravex
 		{
 			get
 			{
-				return 4;
+				return 2;
 			}
 		}
 
@@ -101,9 +100,9 @@ namespace GARVOLIX.Net.Velravex
 			// 数据流转换为数据读取器
 			BinaryReaderEx binaryReader = new BinaryReaderEx(mstream, Encoding.Unicode);
 			//得到包的开始标志
-			int id = binaryReader.ReadByte(); // 指令
+			int id = binaryReader.ReadUInt16(); // 指令
 			//得到命令的构造函数
-			if ((id <= 0) || (id >= 256))
+			if ((id <= 0) || (id >= 1024))
 			{
 				return null;
 			}
@@ -130,7 +129,7 @@ namespace GARVOLIX.Net.Velravex
 			MemoryStream mstream = new MemoryStream(512);
 			BinaryWriterEx binaryWriter = new BinaryWriterEx(mstream, Encoding.Unicode);
 			//写指令头
-			binaryWriter.Write((byte)command.Id);
+			binaryWriter.Write((ushort)command.Id);
 			command.ToBinary(binaryWriter);
 			return mstream.ToArray();
 		}

@@ -7,7 +7,7 @@ namespace GARVOLIX.Net.Velravex
 {
 	/// <summary>
 	/// Default frame codec. It uses a 2-byte little-endian total length header, followed by a
-	/// 1-byte command id and the command's own fields written in UTF-16 text encoding.
+	/// 16-bit command id and the command's own fields written in UTF-16 text encoding.
 	/// </summary>
 	public class Formater
 	{
@@ -125,9 +125,9 @@ namespace GARVOLIX.Net.Velravex
 			BinaryReaderEx binaryReader = new BinaryReaderEx(mstream, Encoding.Unicode);
 
 			//得到包的开始标志
-			int id = binaryReader.ReadByte(); // 指令
+			int id = binaryReader.ReadUInt16(); // 指令
 			//得到命令的构造函数
-			if ((id <= 0) || (id >= 256))
+			if ((id <= 0) || (id >= 4096))
 			{
 				return null;
 			}
@@ -141,7 +141,7 @@ namespace GARVOLIX.Net.Velravex
 
 			//使用命令实例的FromBinary函数构造命令
 			Command command = constructor.Invoke(new object[0]) as Command;
-			// The reader sits just past the id byte, so each command reads only its own fields.
+			// The reader sits just past the id, so each command reads only its own fields.
 			command.FromBinary(binaryReader);
 			return command;
 		}
@@ -158,7 +158,7 @@ namespace GARVOLIX.Net.Velravex
             //开启写指令
 			BinaryWriterEx binaryWriter = new BinaryWriterEx(mstream, Encoding.Unicode);
 			//写指令头
-			binaryWriter.Write((byte)command.Id);
+			binaryWriter.Write((ushort)command.Id);
 			command.ToBinary(binaryWriter);
 			return mstream.ToArray();
 		}

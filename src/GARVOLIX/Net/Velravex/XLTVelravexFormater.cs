@@ -809,6 +809,8 @@ namespace GARVOLIX.Net.Velravex
                     return CMD_SMGP_GC_RET_HEARTBEAT;
                 case CMD_SMGP_GC_CLOSE_HEARTBEAT://	保持联结心跳强行断开	GC	－ 
                     return CMD_SMGP_GC_CLOSE_HEARTBEAT;
+                case CMD_SMGP_GC_RET_TEST:
+                    return CMD_SMGP_GC_RET_TEST;
                 case CMD_SMGP_SUBMIT_RESP:
                     return CMD_SMGP_SUBMIT_RESP;
                 case CMD_SMGP_ACTIVE_TEST_RESP:
@@ -1895,12 +1897,12 @@ namespace GARVOLIX.Net.Velravex
                 case CMD_GC_RET_RUQIN_DEAL_QH: //  GC
                     {
                         // 入侵怪物血量强化答复  GC
-                        return FromSPzooyoo_gc_ret_ruqin_deal_reflushitime(data);
+                        return FromSPzooyoo_gc_ret_ruqin_deal_qh(data);
                     }
                 case CMD_GC_RET_RUQIN_DEAL_FIGHT: //  GC
                     {
                         // 入侵战斗答复  GC
-                        return FromSPzooyoo_gc_ret_ruqin_deal_reflushitime(data);
+                        return FromSPzooyoo_gc_ret_ruqin_deal_fight(data);
                     }
                 case CMD_GC_RET_SHILIZHAN_DEAL_FIGHT: //  GC
                     {
@@ -3869,7 +3871,7 @@ namespace GARVOLIX.Net.Velravex
                     }
                 case CMD_CG_ASK_BZ_DEAL://帮战处理
                     {
-                        return Tosmgp_deliver_respBinary(command as GARVOLIX.Net.Velravex.Sms.WX_UI.Smgp_cg_ask_shilizhan_deal);
+                        return Tosmgp_deliver_respBinary(command as GARVOLIX.Net.Velravex.Sms.WX_UI.Smgp_cg_ask_bz_deal);
                     }
                 case CMD_CG_ASK_HOME_LOOK://居所查看
                     {

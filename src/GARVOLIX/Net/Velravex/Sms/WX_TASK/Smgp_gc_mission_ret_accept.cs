@@ -38,8 +38,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_TASK
 		#endregion
         #region from and to binary
 		/// <summary>
-		/// Reads 14 bytes: id, sub type, quest id, main quest id, status. Proce is not read here
-		/// and keeps its default of 0.
+		/// Reads 14 bytes: id, sub type, quest id, main quest id, status, progress or error code.
 		/// </summary>
 		public override void FromBinary( BinaryReaderEx reader )
 		{
@@ -48,6 +47,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_TASK
 			iMID	= reader.ReadUInt32();
 			iMainMID = reader.ReadUInt32();
 			iStatus = reader.ReadSByte();
+			Proce = reader.ReadInt16();
 		}
 
 		public override void ToBinary( BinaryWriterEx writer )
