@@ -44,6 +44,9 @@ public class GodPowerTests
         Assert.Equal(1, Power(c, 30001).Pos);
         Assert.Equal("烈火神力", Scene.Text("Selected/2/Label"));
         Assert.Null(Scene.Text("bag/1/Label"));
+        Scene.Run("drag Selected/2/SelectObj Selected/1", "frames 1");
+        Game.Until(() => Power(c, 30001).Pos == 0 && Power(c, 30002).Pos == 1);
+        Assert.Equal(new[] { "烈火神力", "寒冰神力" }, new[] { Scene.Text("Selected/1/Label"), Scene.Text("Selected/2/Label") });
 
         Scene.Run("drag bag/3/GameObject bag/2", "frames 1");
         Assert.Equal("[fc53ff]3级【大地神力】[-]吞噬[fc53ff]1级【雷霆神力】[-]", Scene.Text("Warning/MessageLabel"));
@@ -126,5 +129,10 @@ public class GodPowerTests
         Scene.Run("drag bag/2/GameObject bag/6", "frames 2");
         Assert.NotNull(Scene.Find("bag/6/Lock"));
         Assert.Null(Scene.Find("bag/2/Lock"));
+        Scene.Run("drag bag/5/GameObject Selected/2", "frames 1");
+        Game.Until(() => Power(c, 30005).Pos == 1);
+        Scene.Run("drag Selected/2/SelectObj Selected/1", "frames 1");
+        Game.Until(() => Power(c, 30005).Pos == 0);
+        Assert.Equal("大地神力", Scene.Text("Selected/1/Label"));
     }
 }

@@ -193,6 +193,12 @@ namespace BelraRix.UI.ExtraordinaryPower
                         LorronexEOPBagWindow.EOP_SelectedBaseID[mTransIndex] = ddsBaseID;
                         LorronexEOPBagWindow.EOP_SelectedBaseID[ddsIndex] = mTransBaseID;
 
+                        // The server equips only from the bag: the dragged power is taken off and
+                        // put on the target slot, and the one it displaces goes on the dragged slot.
+                        SendEquipEopReq(1, 0, (byte)mTransIndex);
+                        SendEquipEopReq(0, mTransBaseID, (byte)ddsIndex);
+                        SendEquipEopReq(0, ddsBaseID, (byte)mTransIndex);
+
                         NGUITools.Destroy(SelectedChild.gameObject);
                     }
                     else
@@ -208,6 +214,9 @@ namespace BelraRix.UI.ExtraordinaryPower
 
                         mTransBaseID = LorronexEOPBagWindow.EOP_SelectedBaseID[mTransIndex];
                         LorronexEOPBagWindow.EOP_SelectedBaseID[ddsIndex] = mTransBaseID;
+
+                        SendEquipEopReq(1, 0, (byte)mTransIndex);
+                        SendEquipEopReq(0, mTransBaseID, (byte)ddsIndex);
 					}  
                 }
 
