@@ -208,11 +208,12 @@ public class LorronexUILogin : MonoBehaviour
                 req.Done();
                 break;
             case E_Step.E_Step_ChangeDataInfo:
+                step = E_Step.E_Step_NULL;
                 if (LorronexAccount.LorronexAccountCharacterCount() > 0)
                 {
                     lvName.text = "lv." + LorronexAccount.LorronexAccountCharacterGet(0).level + " " + LorronexAccount.LorronexAccountCharacterGet(0).name + "[-]";
+                    step = E_Step.E_Step_Incarnation;
                 }
-                step = E_Step.E_Step_NULL;
                 break;
 
             case E_Step.E_Step_Incarnation:
@@ -341,11 +342,11 @@ public class LorronexUILogin : MonoBehaviour
             LorronexLog.Log("指定服务区的角色列表已经获取到了");
 
             upDateDistrict = true;
-            // The step is set once: Update may read it at any moment. The name label is only
-            // refreshed for an empty list.
+            // The step is set once: Update may read it at any moment. ChangeDataInfo shows the
+            // first character's level and name, then starts the previews.
             if (LorronexAccount.LorronexAccountCharacterCount() > 0)
             {
-                step = E_Step.E_Step_Incarnation;
+                step = E_Step.E_Step_ChangeDataInfo;
             }
             else
             {
@@ -431,6 +432,8 @@ public class LorronexUILogin : MonoBehaviour
         }
         else
         {
+            gIsOnClickLogin = false;
+            gIsDestroyLoadProgress = true;
         }
     }
     private void LorronexAccountLoginCb(bool ret)
@@ -475,7 +478,8 @@ public class LorronexUILogin : MonoBehaviour
         }
         else
         {
-
+            gIsOnClickStarGame = false;
+            gIsDestroyLoadProgress = true;
         }
     }
 
@@ -492,11 +496,16 @@ public class LorronexUILogin : MonoBehaviour
 
             gGameSerCanConn = true;
         }
+        else
+        {
+            gIsOnClickStarGame = false;
+            gIsDestroyLoadProgress = true;
+        }
     }
 
     /// <summary>
-    /// gIsOnClickLogin blocks repeat requests while one is in flight; it is cleared only on login
-    /// failure.
+    /// gIsOnClickLogin blocks repeat requests while one is in flight; it is cleared only when the
+    /// login or the server list fails.
     /// </summary>
     private void LorronexUILoginOnClick()
     {
@@ -568,9 +577,8 @@ public class LorronexUILogin : MonoBehaviour
 
         LorronexLog.Log("LorronexUILoginOk");
 
-        // This bar is not stored in gLoadProgress, so the destroy flag in Update does not remove
-        // it.
-        Instantiate(Resources.Load("LORRONEX/Prefabs/NGUI/loadProgress", typeof(GameObject)));
+        // Kept in gLoadProgress so Update can destroy it when the start fails.
+        gLoadProgress = Instantiate(Resources.Load("LORRONEX/Prefabs/NGUI/loadProgress", typeof(GameObject))) as GameObject;
 
         gDlProgress.TotalSize = 100;
         gDlProgress.CurDlSize = gDlProgress.TotalSize * 0.1f;
@@ -594,7 +602,7 @@ public class LorronexUILogin : MonoBehaviour
             return;
         }
 
-        Instantiate(Resources.Load("LORRONEX/Prefabs/NGUI/loadProgress", typeof(GameObject)));
+        gLoadProgress = Instantiate(Resources.Load("LORRONEX/Prefabs/NGUI/loadProgress", typeof(GameObject))) as GameObject;
 
         gDlProgress.TotalSize = 100;
         gDlProgress.CurDlSize = gDlProgress.TotalSize * 0.1f;

@@ -15,6 +15,7 @@ public class LoginTests
         Assert.Null(Scene.Find("gLogin"));
         Assert.Equal(new[] { "龙腾一区", "龙腾二区 [维护]" }, Scene.Find("gDistrict/ServerList").transform.Cast<Transform>().Select(t => t.GetComponent<UILabel>().text));
         Assert.Equal("龙腾一区", Scene.Get<UILabel>("gDistrict/CurServer").text);
+        Assert.Equal("lv.1 青锋[-]", Scene.Text("gDistrict/lvName"));
         Transform center = Scene.Find("PlayerCenter").transform;
         Assert.Equal(new[] { "Swordman(Clone)", "Magician(Clone)", "Swordman(Clone)" }, center.Cast<Transform>().Select(t => t.name));
         foreach (Transform preview in center)

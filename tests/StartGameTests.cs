@@ -49,7 +49,7 @@ public class StartGameTests
         Scene.Run("click OkButton", "frames 3");
         Assert.Equal("您没有角色信息，不能进入游戏", Scene.Get<UILabel>("BoxTipSingleButton(Clone)/Label").text);
 
-        Game.Start();
+        server = Game.Start();
         Game.Login("hero", "123456");
         Scene.Run("click 龙腾二区", "click OkButton", "frames 3");
         Assert.Equal("龙腾二区", Scene.Get<UILabel>("gDistrict/CurServer").text);
@@ -57,7 +57,12 @@ public class StartGameTests
         Scene.Run("frames 20");
         Assert.Equal("login", Application.loadedLevelName);
         Assert.Null(Scene.Find("loadProgress(Clone)"));
+        // Closed after the list came: the server refuses the character, and the start can be tried again.
+        server.Realms[0].State = -1;
         Scene.Run("click 龙腾一区", "click OkButton");
+        Game.Until(() => Scene.Find("loadProgress(Clone)") == null);
+        server.Realms[0].State = 1;
+        Scene.Run("click OkButton");
         Game.Until(() => Application.loadedLevelName == "A001_zhucheng");
     }
 
