@@ -26,6 +26,11 @@ public class ShopTests
         Assert.Equal(1f, Scene.Find("Shopping(Clone)/rmbButtom").transform.localScale.x);
         Scene.Run("click items/3", "click Shopping(Clone)/moneyButtom");
         Assert.Equal("精钢剑", Scene.Text("info/EquipName"));
+        // A shop table with eleven gem entries: the twelfth slot is left empty, with no click.
+        BelraRix.Global.File.LorronexFileShopping.Instance().getRMBMoney().RemoveAt(11);
+        Scene.Run("click Shopping(Clone)/rmbButtom");
+        Assert.Equal(new[] { "", "" }, new[] { Scene.Text("items/12/value"), Scene.Sprite("items/12/Icon") });
+        Assert.False(Scene.Get<UnityEngine.BoxCollider>("items/12").enabled);
     }
 
     [Fact]

@@ -63,10 +63,12 @@ namespace ixdalor.UI.SignUp {
 			isChange = false; 
 			type = 1;
 			// The fake button is named "rmbButtom" while type is 1, so changeShopping sees a
-			// switch request and the window opens on the gem list with its first item selected.
+			// switch request and the window opens on the gem list with its first item selected;
+			// then it is destroyed.
 			GameObject game = new GameObject();
 			game.name = "rmbButtom";
 			changeShopping(game);
+			Destroy(game);
 		}
 		
 		// Update is called once per frame
@@ -208,6 +210,15 @@ namespace ixdalor.UI.SignUp {
 					break;
 				}
 			}
+			// Slots past the end of a shorter list are emptied and stop reacting to clicks.
+			GameObject[] items = {item1, item2, item3, item4, item5, item6, item7, item8, item9, item10, item11, item12};
+			for (int i = shop.Count; i < items.Length; ++i){
+				items[i].GetComponent<BoxCollider>().enabled = false;
+				items[i].transform.FindChild("buttom").GetComponent<UISprite>().spriteName = string.Empty;
+				items[i].transform.FindChild("Icon").GetComponent<UISprite>().spriteName = string.Empty;
+				items[i].transform.FindChild("MoneySprite").GetComponent<UISprite>().spriteName = string.Empty;
+				items[i].transform.FindChild("value").GetComponent<UILabel>().text = string.Empty;
+			}
              
 		}
 		
@@ -235,10 +246,10 @@ namespace ixdalor.UI.SignUp {
 			var itemName = file.LorronexFileBagGetName(itemId);
 			var itemIcon = file.LorronexFileBagGetIcon(itemId);
 			var itemQuality = file.LorronexFileBagGetQuality(itemId);
-			// The currency is taken from the entry, not from type. An entry with a gold price of 0
-			// is shown as a gem item.
-			var moneyName = (tmp.money == 0) ? "gem" :"gold";
-			var itemMoney = (tmp.money == 0) ? tmp.rmbmoney :tmp.money;
+			// The currency follows the list, as in its slots: the gem list shows rmbmoney and the
+			// gold list money.
+			var moneyName = (type == 2) ? "gem" :"gold";
+			var itemMoney = (type == 2) ? tmp.rmbmoney :tmp.money;
 			var itemLevel = file.LorronexFileBagGetRequire_level(itemId);
 			var itemAttrName = file.LorronexFileBagAttributeName(itemId);
 			var itemAttrValue = file.LorronexFileBagAttributeValue(itemId);
