@@ -8,6 +8,8 @@ using BelraRix.Character;
 /// </summary>
 public class LorronexOpenDailyAwardWindow : MonoBehaviour
 {
+    private GameObject DailyAwardWindowObj;
+
 	// Use this for initialization
 	void Start ()
     {
@@ -22,7 +24,10 @@ public class LorronexOpenDailyAwardWindow : MonoBehaviour
 
     void OnClick () 
     {
-        // Each click loads and spawns a new copy, so repeated clicks stack windows.
-        GameObject DailyAwardWindowObj = Instantiate(Resources.Load("LORRONEX/Prefabs/NGUI/DailyAwardWindow", typeof(GameObject))) as GameObject;
+        // A new copy is spawned only while none is open, so repeated clicks do not stack windows.
+        if (DailyAwardWindowObj == null)
+        {
+            DailyAwardWindowObj = Instantiate(Resources.Load("LORRONEX/Prefabs/NGUI/DailyAwardWindow", typeof(GameObject))) as GameObject;
+        }
     }
 }

@@ -103,7 +103,8 @@ namespace BelraRix.UI.mission
                 LorronexLog.Log("LorronexAccessQuestLayer missionList.Count = " + sMissionNum);
                 if (sMissionNum > 0) 
                  {
-                    for (int i = 0; i<sMissionNum; i++) 
+                    int sMovedNum = 0;
+                    for (int i = 0; i<sMissionNum - sMovedNum; i++) 
                      {
                         uint Mid = missionList[i].mID;
                         
@@ -113,21 +114,23 @@ namespace BelraRix.UI.mission
                         LorronexLog.Log ("LorronexAccessQuestLayer missionName = " + misssionname + "      iType = " + miss_type);
                         // Non-main missions (link type other than 1) are moved to the end so main
                         // missions fill the first slots. Removing at i shifts the next item into
-                        // slot i, and i still advances, so that item is not checked in this pass.
-                        // Example: types [2,2,1] give [2,1,2] after one pass, not [1,2,2].
+                        // slot i, so i stays to check it, and a moved one is not checked again.
+                        // Example: types [2,2,1] give [1,2,2].
                         if( miss_type!=1 )
                         {
                             LorronexMission.S_Mission newMiss;
                             newMiss = missionList[i];
                             missionList.RemoveAt(i);
                             missionList.Add(newMiss);
+                            i--;
+                            sMovedNum++;
                         }
                       }
 
 
 
-                    // Always walks all twenty slots, named "1" to "20", filling the first
-                    // sMissionNum and hiding the rest; a missing child makes sPanel null and
+                    // Always walks all twenty slots, named "1" to "20", showing and filling the
+                    // first sMissionNum and hiding the rest; a missing child makes sPanel null and
                     // throws.
                     for (int i=0; i<20; i++) 
                         {
@@ -135,7 +138,7 @@ namespace BelraRix.UI.mission
 
                             if (i < sMissionNum)
                              {
-
+                                    NGUITools.SetActive (sPanel.gameObject, true);
 
 
                                     LorronexMission.S_Mission s_mission = missionList[i];

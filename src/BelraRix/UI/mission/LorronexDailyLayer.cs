@@ -68,6 +68,7 @@ namespace BelraRix.UI.mission
 						// Read every iteration, so the count is current for each slot.
 						int sMissionNum = sms.LorronexMissionEveryDayCount ();
 						if (i < sMissionNum) {
+							NGUITools.SetActive(sPanel.gameObject,true);
 							LorronexMission.S_Mission s_mission = sms.LorronexMissionEveryDayInfo(i);
 							
 							uint Mid = s_mission.mID;
