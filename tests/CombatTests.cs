@@ -50,6 +50,9 @@ public class CombatTests
         Scene.Run("frames 101");
         Assert.Equal(State.Stand, Player.State);
         Assert.False(Weapon.activeSelf);
+        // the skill cut the combo short at a2: the next attack starts from a1
+        Scene.Run("click AttackButton", "frames 1");
+        Assert.True(Playing(Hero, "a1"));
         Scene.Run("click S3Button", "frames 20");
         Assert.True(Hero.transform.FindChild("S3").gameObject.activeSelf);
         Assert.Equal("PlayerWeaponTagS3", Weapon.tag);
@@ -72,6 +75,15 @@ public class CombatTests
         Assert.Equal("so_ch_beaten.assetbundle", Sound);
         Scene.Run("frames 101");
         Assert.Equal(State.Stand, Player.State);
+        // a hit in the middle of a swing puts the weapon away
+        EvdadorWsAI ws = Scene.Get<EvdadorWsAI>("Ws");
+        Game.Until(() => ws.gWuqi.tag == "MonsterWeaponTagXewsWuli");
+        Scene.Run("click AttackButton", "frames 13");
+        Assert.Equal("PlayerWeaponTagA1", Weapon.tag);
+        Scene.Run("trigger Swordman(Clone) Ws/Weapon", "frames 1");
+        Assert.False(Weapon.activeSelf);
+        Assert.Equal("Untagged", Weapon.tag);
+        Scene.Run("frames 101");
 
         Player.CurPh = 100;
         Game.Until(() => klft.tag == "MonsterWeaponTagKlftWuli");

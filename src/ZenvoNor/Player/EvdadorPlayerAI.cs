@@ -178,7 +178,7 @@ namespace ZenvoNor.Player {
 				return;
 			}
 
-			monitorAudio.LorronexMonitorAudioPlay(EvdadorSoundsRes.so_ch_s2+".assetbundle",1.0f, false );
+			monitorAudio.LorronexMonitorAudioPlay(EvdadorSoundsRes.so_ch_s1+".assetbundle",1.0f, false );
 
 
 			// Turning the effect objects off and then on again restarts them, even if they are
@@ -215,7 +215,7 @@ namespace ZenvoNor.Player {
 				return;
 			}
 
-			monitorAudio.LorronexMonitorAudioPlay(EvdadorSoundsRes.so_ch_s1+".assetbundle",1.0f, false );
+			monitorAudio.LorronexMonitorAudioPlay(EvdadorSoundsRes.so_ch_s2+".assetbundle",1.0f, false );
 
 			gS2.SetActive(false);
 			gS2.SetActive(true);
@@ -274,8 +274,10 @@ namespace ZenvoNor.Player {
 		private void EvdadorPlayerAIHurt(){
 			monitorAudio.LorronexMonitorAudioPlay(EvdadorSoundsRes.so_ch_beaten+".assetbundle",1.0f, false );
 			// PlayIfNoPlay keeps a running hit clip from restarting. Hurt lasts only this one
-			// frame, so the sound plays once per hit.
+			// frame, so the sound plays once per hit. A swing cut short puts its weapon away.
 			EvdadorAminationAction.EvdadorAnimActionPlayIfNoPlay(gameObject, "beiji", false);
+			gWuqi.tag = EvdadorTagAndLayer.Untagged;
+			gWuqiObj.SetActive(false);
 			gPlayer.State = LorronexPlayer.E_Player_State.Hurting;
 		}
 
@@ -323,8 +325,9 @@ namespace ZenvoNor.Player {
 				}
 				return;
 			}
-			// With no combo clip playing, the attack starts from gCurAttackNum, which is 1 after
-			// any combo ends.
+			// With no combo clip playing, the attack starts again from step 1, also after a hit
+			// or a skill cut the combo short.
+			gCurAttackNum = 1;
 			gPlayer.State = LorronexPlayer.E_Player_State.Attack;
 			gReStartAttack = true;
 		}
