@@ -172,6 +172,12 @@ public class FightTests
         Assert.True(dust);
         Scene.Run("frames 10");
         Assert.False(dust);
+        // a hero in a moved group: the effect starts on the hero, not at the hero's local place
+        GameObject group = new GameObject("group");
+        group.transform.position = new Vector3(0, 0, 10);
+        hero.transform.parent = group.transform;
+        Assert.Equal(new Vector3(1, 0, 0), LorronexSFXAction.LorronexLoadResInPlayerRel("LORRONEX/Prefabs/SFX/Swordman/SP_CH_As0_huchen", hero.transform, 0.3f).transform.position);
+        Assert.Equal(new Vector3(1, 0, 0), LorronexSFXAction.LorronexLoadResInPlayerRel(Resources.Load<GameObject>("LORRONEX/Prefabs/SFX/Swordman/SP_CH_As0_huchen"), hero.transform, 0.3f).transform.position);
 
         AudioSource source = hero.AddComponent<AudioSource>();
         AudioClip hit = Resources.Load<AudioClip>("so_ch_a1"), dead = Resources.Load<AudioClip>("so_ch_dean");
@@ -181,6 +187,8 @@ public class FightTests
         Assert.False(source.isPlaying);
         LorronexAudioAction.LorronexAudioSourcePlayWithOneShot(source, dead, false, 0.2f);
         Assert.True(source.isPlaying && source.clip == dead && source.volume == 0.5f);
+        LorronexAudioAction.LorronexAudioSourcePlaySound(null, hit, true, 0.5f);
+        LorronexAudioAction.LorronexAudioSourcePlayWithOneShot(null, dead, false, 0.2f);
 
         hero.AddComponent<Animation>();
         LorronexAminatioAction.LorronexAnimActionPlay(hero, "a1", false);
@@ -189,9 +197,16 @@ public class FightTests
         Scene.Run("frames 10");
         LorronexAminatioAction.LorronexAnimActionPlayIfNoPlay(hero, "a2", true);
         Assert.InRange(LorronexAminatioAction.LorronexAnimActionCurFrame(hero, "a2"), 11, 12);
+        // speed 1 is the clip's own rate, whatever its length
         LorronexAminatioAction.LorronexAnimActionChangesSpeed(hero, 1f);
         Scene.Run("frames 10");
-        Assert.InRange(LorronexAminatioAction.LorronexAnimActionCurFrame(hero, "a2"), 35, 36);
+        Assert.InRange(LorronexAminatioAction.LorronexAnimActionCurFrame(hero, "a2"), 23, 24);
+        // each object eases from its own speed
+        GameObject rival = new GameObject("rival");
+        rival.AddComponent<Animation>();
+        LorronexAminatioAction.LorronexAnimSetSpeedWithSmoothDamp(hero, "run", 2f, 0.1f);
+        LorronexAminatioAction.LorronexAnimSetSpeedWithSmoothDamp(rival, "run", 0f, 0.1f);
+        Assert.True(hero.animation["run"].speed > 1f && rival.animation["run"].speed < 1f);
         LorronexAminatioAction.LorronexAnimActionPlay2(hero, "a3", false, 0.5f);
         Scene.Run("frames 100");
         Assert.InRange(LorronexAminatioAction.LorronexAnimActionCurFrame(hero, "a3"), 59, 60);

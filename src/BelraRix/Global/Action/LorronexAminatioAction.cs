@@ -16,8 +16,8 @@ namespace BelraRix.Global.Action
 		private static AnimationClip animClip;
 		private static AnimationState animState;
 		/// <summary>
-		/// One speed value is shared by all objects and clips, so smoothing two objects at once
-		/// mixes their speeds.
+		/// The speed most recently set by the smoothing; each call starts from the clip's own
+		/// speed, so smoothing two objects at once keeps their speeds apart.
 		/// </summary>
 		private static float speed;	
 
@@ -31,7 +31,7 @@ namespace BelraRix.Global.Action
 			// from rest. The return value is the velocity after that step.
 			float t = 0.0f;
 			 
-			speed = Mathf.SmoothDamp(speed, targetSpeed, ref t, smoothTime);//SmoothDamp (float current, float target, ref float currentVelocity, float smoothTime)
+			speed = Mathf.SmoothDamp(obj.animation[name].speed, targetSpeed, ref t, smoothTime);//SmoothDamp (float current, float target, ref float currentVelocity, float smoothTime)
 			// Throws if the object has no Animation component or no clip with this name.
 			obj.animation[name].speed = speed;
 			return t;
@@ -94,9 +94,9 @@ namespace BelraRix.Global.Action
 			{
 				foreach (AnimationState animationState in components1[index]) 
 				{
-					// normalizedSpeed ignores clip length, so every clip on this object and its
-					// children takes 1/speed seconds per loop.
-					animationState.normalizedSpeed = speed;
+					// Every clip on this object and its children plays at speed times its normal
+					// rate, whatever its length.
+					animationState.speed = speed;
 				}
 			}
 		}
@@ -118,9 +118,9 @@ namespace BelraRix.Global.Action
 		{
 			animClip = obj.animation[name].clip;
 			animState = obj.animation[name];
-			// Example: normalizedTime 0.5, frameRate 30 and length 2 s give frame 30. After the
-			// first loop, normalizedTime goes past 1, so the count keeps rising.
-			return (int)((animState.normalizedTime * animClip.frameRate)*animClip.length);
+			// Example: normalizedTime 0.5, frameRate 30 and length 2 s give frame 30. A looping
+			// clip counts from 0 again on each loop.
+			return (int)(((animState.normalizedTime % 1.0f) * animClip.frameRate)*animClip.length);
 		}
 		
 		//队列动画是否正在播放

@@ -19,8 +19,8 @@ namespace BelraRix.Global.Action
 			}
 			
 			// Assigns and plays only when the clip changes. With the same clip, the source stays
-			// stopped after the Stop above.
-			if (audio.clip != clip)
+			// stopped after the Stop above; a null source is left alone.
+			if (audio != null && audio.clip != clip)
 			{
 				audio.clip = clip;
 				audio.loop = loop;
@@ -44,7 +44,7 @@ namespace BelraRix.Global.Action
 				audio.Stop();
 			}
 			
-			if (audio.clip != clip) 
+			if (audio != null && audio.clip != clip) 
 			{
 				audio.clip = clip;
 				audio.loop = loop;

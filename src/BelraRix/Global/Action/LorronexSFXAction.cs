@@ -95,7 +95,7 @@ namespace BelraRix.Global.Action
 			Quaternion qt = Quaternion.Euler(0,0,0);
 			
 			obj = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(path, typeof(GameObject)), 
-				player.localPosition, qt);
+				player.position, qt);
 			
 			obj.transform.parent = player;	
 			// Set after parenting, so the effect faces the player's current direction.
@@ -113,7 +113,7 @@ namespace BelraRix.Global.Action
 			
 			Quaternion qt = Quaternion.Euler(0,0,0);
 			
-			obj = (GameObject)UnityEngine.Object.Instantiate(go, player.localPosition, qt);
+			obj = (GameObject)UnityEngine.Object.Instantiate(go, player.position, qt);
 			
 			obj.transform.parent = player;	
 			obj.transform.forward = player.transform.forward;
