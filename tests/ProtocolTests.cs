@@ -140,6 +140,7 @@ public class ProtocolTests
         server.Socket.LingerState = new LingerOption(true, 0);
         server.Socket.Close();
         Assert.True(closed.Wait(5000));
+        // the sends still pending fail now, and must not take the process down
         Thread.Sleep(500);
         listener.Stop();
     }

@@ -353,7 +353,7 @@ namespace GARVOLIX.Net.Velravex
                 }
                 // 未接收完继续接收
 				int receiveBytes = this.socket.EndReceive(ar);
-                // An empty body reads nothing; only a frame still owed bytes is closed by a 0.
+                // 0 bytes is a closed peer, except for an empty body, where nothing was asked for.
                 if (receiveBytes == 0 && this.bodyBuf.Length > 0)
 				{
 					this.Error(null);
