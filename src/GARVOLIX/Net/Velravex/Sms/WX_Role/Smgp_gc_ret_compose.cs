@@ -28,7 +28,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_Role
         ///序列ID
         public uint Sequence_Id;
         ///命令ID，类型：Ushort
-        public ushort Command_Id = 21;
+        public ushort Command_Id = cmdid;
         ///合成类型 0 装备合成，1 背包卷轴合成，2 其他卷轴合成
         public byte m_type;
         ///合成结果  
@@ -55,7 +55,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_Role
 
         public void InitCommand()
         {
-			Command_Id = 21;
+			Command_Id = cmdid;
         }
 
         public override void FromBinary(BinaryReaderEx reader)

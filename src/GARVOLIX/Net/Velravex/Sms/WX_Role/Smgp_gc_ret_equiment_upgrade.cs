@@ -28,7 +28,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_Role
         ///序列ID
         public uint Sequence_Id;
         ///命令ID，类型：Ushort
-        public ushort Command_Id = 23;
+        public ushort Command_Id = cmdid;
         ///强化类型 0 装备强化，1 背包卷轴强化
         public byte m_type;
         ///强化结果  
@@ -54,7 +54,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_Role
 
         public void InitCommand()
         {
-			Command_Id = 23;
+			Command_Id = cmdid;
         }
 
         public override void FromBinary(BinaryReaderEx reader)

@@ -28,7 +28,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_Role
         ///序列ID
         public uint Sequence_Id;
         ///命令ID，类型：Ushort
-        public ushort Command_Id = 113;
+        public ushort Command_Id = cmdid;
         ///消耗类型：0 药品，1 卷轴  
         public byte m_type;
         ///装备背包  
@@ -52,7 +52,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_Role
 
         public void InitCommand()
         {
-			Command_Id = 113;
+			Command_Id = cmdid;
         }
 
         /// <summary>

@@ -29,7 +29,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_Role
         ///序列ID
         public uint Sequence_Id;
         ///命令ID，类型：Ushort
-        public ushort Command_Id = 115;
+        public ushort Command_Id = cmdid;
         ///成功 0，
         public byte m_type;
         ///需要更新的背包数
@@ -47,7 +47,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_Role
 
         public void InitCommand()
         {
-			Command_Id = 115;
+			Command_Id = cmdid;
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_Role
         ///序列ID
         public uint Sequence_Id;
         ///命令ID，类型：Ushort
-        public ushort Command_Id = 16;
+        public ushort Command_Id = cmdid;
         ///消耗类型：0 卸载装备到背包，1 卸载宝石到背包  
         public byte m_type;
         ///背包 Id  
@@ -49,7 +49,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_Role
 
         public void InitCommand()
         {
-			Command_Id = 16;
+			Command_Id = cmdid;
         // Each request gets a fresh sequence number here, so InitCommand must be called before the
         // command is sent.
         Sequence_Id=GARVOLIX.Net.Velravex.Sms.Smgp.Defparam.SetSequence();

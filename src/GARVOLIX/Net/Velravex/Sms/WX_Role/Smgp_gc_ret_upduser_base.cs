@@ -28,7 +28,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_Role
         ///序列ID
         public uint Sequence_Id;
         ///命令ID，类型：Ushort
-        public ushort Command_Id = 19;
+        public ushort Command_Id = cmdid;
         ///消耗类型：0 使用药品提升，1 卷轴提升 
         public byte m_type;
         ///返回模式  
@@ -70,7 +70,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_Role
 
         public void InitCommand()
         {
-			Command_Id = 19;
+			Command_Id = cmdid;
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SHOP
         ///序列ID
         public uint Sequence_Id;
         ///命令ID，类型：Ushort
-        public ushort Command_Id = 258;
+        public ushort Command_Id = cmdid;
         ///购买类型 
         public byte m_type;
         ///购买的商品ID
@@ -40,7 +40,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SHOP
 
         public void InitCommand()
         {
-			Command_Id = 258;
+			Command_Id = cmdid;
         // The sequence number is assigned here and not in the constructor, so InitCommand must run
         // first.
         Sequence_Id=GARVOLIX.Net.Velravex.Sms.Smgp.Defparam.SetSequence();

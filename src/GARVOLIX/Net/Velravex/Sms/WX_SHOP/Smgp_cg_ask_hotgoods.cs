@@ -28,7 +28,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SHOP
         ///序列ID
         public uint Sequence_Id;
         ///命令ID，类型：Ushort
-        public ushort Command_Id = 256;
+        public ushort Command_Id = cmdid;
         ///类型
         public byte m_type;
 
@@ -36,7 +36,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SHOP
 
         public void InitCommand()
         {
-			Command_Id = 256;
+			Command_Id = cmdid;
         // InitCommand assigns both Command_Id and a fresh sequence number.
         Sequence_Id=GARVOLIX.Net.Velravex.Sms.Smgp.Defparam.SetSequence();
         }

@@ -28,7 +28,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SHOP
         ///序列ID
         public uint Sequence_Id;
         ///命令ID，类型：Ushort
-        public ushort Command_Id = 264;
+        public ushort Command_Id = cmdid;
         ///购买类型 
         public byte m_type;
         ///物品ID
@@ -38,7 +38,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SHOP
 
         public void InitCommand()
         {
-			Command_Id = 264;
+			Command_Id = cmdid;
         // InitCommand draws a fresh sequence number on every call.
         Sequence_Id=GARVOLIX.Net.Velravex.Sms.Smgp.Defparam.SetSequence();
         }

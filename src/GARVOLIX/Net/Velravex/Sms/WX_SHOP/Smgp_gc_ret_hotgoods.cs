@@ -29,7 +29,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SHOP
         ///序列ID
         public uint Sequence_Id;
         ///命令ID，类型：Ushort
-        public ushort Command_Id = 257;
+        public ushort Command_Id = cmdid;
         ///消息类型
         public byte m_type;
         ///商品数量
@@ -47,7 +47,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SHOP
 
         public void InitCommand()
         {
-			Command_Id = 257;
+			Command_Id = cmdid;
         Sequence_Id=GARVOLIX.Net.Velravex.Sms.Smgp.Defparam.SetSequence();
         }
 

@@ -28,7 +28,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SKILL
         ///序列ID
         public uint Sequence_Id;
         ///命令ID，类型：Ushort
-        public ushort Command_Id = 62;
+        public ushort Command_Id = cmdid;
         ///升级方式 0:升1级 1:本阶段技能升满级 2:技能最高级
         public byte m_type;
         ///技能id
@@ -40,7 +40,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SKILL
 
         public void InitCommand()
         {
-			Command_Id = 62;
+			Command_Id = cmdid;
         // InitCommand must run before the command is sent so that a sequence number gets assigned.
         Sequence_Id=GARVOLIX.Net.Velravex.Sms.Smgp.Defparam.SetSequence();
         }

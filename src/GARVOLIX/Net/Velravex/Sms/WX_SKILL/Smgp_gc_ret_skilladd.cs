@@ -29,7 +29,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SKILL
         ///序列ID
         public uint Sequence_Id;
         ///命令ID，类型：Ushort
-        public ushort Command_Id = 61;
+        public ushort Command_Id = cmdid;
         ///消息类型
         public byte m_type;
         ///技能数量
@@ -47,7 +47,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SKILL
 
         public void InitCommand()
         {
-			Command_Id = 61;
+			Command_Id = cmdid;
         }
 
         /// <summary>

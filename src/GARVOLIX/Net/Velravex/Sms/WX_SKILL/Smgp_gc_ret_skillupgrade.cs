@@ -15,8 +15,8 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SKILL
 		public override uint Cmdid { get { return 63; } }
 		public uint Sequence_Id;
 		public byte m_type;
-		public ushort Command_Id = 63;
-		public void InitCommand() { Command_Id = 63; }
+		public ushort Command_Id = cmdid;
+		public void InitCommand() { Command_Id = cmdid; }
 		public ushort	SkillID;	//技能ID
 		public sbyte	result;	//返回结果(0成功,12能升级1级,13能升级2级,14能升级3级,15能升级4级,16能升级5级,  17无技能,18三级技能才能升级四级，19四级技能才能升级五级,20书本不够,21金钱不够,,31已满级)
 		public char	SkillLevel;	//技能等级

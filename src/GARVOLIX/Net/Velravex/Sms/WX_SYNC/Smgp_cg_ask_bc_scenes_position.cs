@@ -16,11 +16,11 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SYNC
 		public override uint Cmdid { get { return 71; } }
 		public uint Sequence_Id;
 		public byte m_type;
-		public ushort Command_Id = 71;
+		public ushort Command_Id = cmdid;
 		/// <summary>
 		/// Sequence_Id is refreshed here but is not part of the bytes that ToBinary writes.
 		/// </summary>
-		public void InitCommand() { Command_Id = 71; Sequence_Id = Defparam.SetSequence(); }
+		public void InitCommand() { Command_Id = cmdid; Sequence_Id = Defparam.SetSequence(); }
 		public short	anglex;
 		public short	angley;
 		public short	anglez;

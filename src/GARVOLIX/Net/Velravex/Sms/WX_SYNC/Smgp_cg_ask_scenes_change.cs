@@ -15,8 +15,8 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SYNC
 		public override uint Cmdid { get { return 69; } }
 		public uint Sequence_Id;
 		public byte m_type;
-		public ushort Command_Id = 69;
-		public void InitCommand() { Command_Id = 69; Sequence_Id = Defparam.SetSequence(); }
+		public ushort Command_Id = cmdid;
+		public void InitCommand() { Command_Id = cmdid; Sequence_Id = Defparam.SetSequence(); }
 		public short	iMap;	//地图ID
 		public override void FromBinary( BinaryReaderEx reader ){}
 		

@@ -16,8 +16,8 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SYNC
 		public override uint Cmdid { get { return 73; } }
 		public uint Sequence_Id;
 		public byte m_type;
-		public ushort Command_Id = 73;
-		public void InitCommand() { Command_Id = 73; }
+		public ushort Command_Id = cmdid;
+		public void InitCommand() { Command_Id = cmdid; }
 		public uint	oguid;
 		public string Model_id = string.Empty;
 		/// <summary>

@@ -15,8 +15,8 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SYNC
 		public override uint Cmdid { get { return 72; } }
 		public uint Sequence_Id;
 		public byte m_type;
-		public ushort Command_Id = 72;
-		public void InitCommand() { Command_Id = 72; }
+		public ushort Command_Id = cmdid;
+		public void InitCommand() { Command_Id = cmdid; }
 		public uint	oguid;
 		public short	anglex;
 		public short	angley;

@@ -15,8 +15,8 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SYNC
 		public override uint Cmdid { get { return 70; } }
 		public uint Sequence_Id;
 		public byte m_type;
-		public ushort Command_Id = 70;
-		public void InitCommand() { Command_Id = 70; }
+		public ushort Command_Id = cmdid;
+		public void InitCommand() { Command_Id = cmdid; }
 		public short	usernum;
 		public GARVOLIX.Net.Velravex.Sms.DataManage.UserInfo[]	profession;
 		/// <summary>

@@ -15,8 +15,8 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SYNC
 		public override uint Cmdid { get { return 80; } }
 		public uint Sequence_Id;
 		public byte m_type;
-		public ushort Command_Id = 80;
-		public void InitCommand() { Command_Id = 80; }
+		public ushort Command_Id = cmdid;
+		public void InitCommand() { Command_Id = cmdid; }
 		/// <summary>
 		/// The default is 1 (success) until a reply has been read.
 		/// </summary>
