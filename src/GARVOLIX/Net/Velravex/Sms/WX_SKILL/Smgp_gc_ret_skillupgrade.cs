@@ -12,7 +12,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SKILL
 		public const int ID = 2037;
 		public override int Id { get { return ID; } }
 		public const ushort cmdid = 63;
-		public override uint Cmdid { get { return 63; } }
+		public override uint Cmdid { get { return cmdid; } }
 		public uint Sequence_Id;
 		public byte m_type;
 		public ushort Command_Id = cmdid;

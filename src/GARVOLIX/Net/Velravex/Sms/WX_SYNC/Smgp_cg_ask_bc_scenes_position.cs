@@ -13,7 +13,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SYNC
 		public const int ID = 2047;
 		public override int Id { get { return ID; } }
 		public const ushort cmdid = 71;
-		public override uint Cmdid { get { return 71; } }
+		public override uint Cmdid { get { return cmdid; } }
 		public uint Sequence_Id;
 		public byte m_type;
 		public ushort Command_Id = cmdid;
@@ -33,8 +33,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SYNC
 		/// </summary>
 		public override void ToBinary( BinaryWriterEx writer )
 		{
-			 // The id is written as a literal, so it must stay equal to cmdid by hand.
-			 writer.Write((ushort)71);
+			 writer.Write(cmdid);
 			 writer.Write(m_type);
 			 writer.Write(anglex);
 			 writer.Write(angley);

@@ -12,7 +12,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SYNC
 		public const int ID = 2045;
 		public override int Id { get { return ID; } }
 		public const ushort cmdid = 69;
-		public override uint Cmdid { get { return 69; } }
+		public override uint Cmdid { get { return cmdid; } }
 		public uint Sequence_Id;
 		public byte m_type;
 		public ushort Command_Id = cmdid;
@@ -25,7 +25,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SYNC
 		/// </summary>
 		public override void ToBinary( BinaryWriterEx writer )
 		{
-			 writer.Write((ushort)69);
+			 writer.Write(cmdid);
 			 writer.Write(m_type);
 			 writer.Write(iMap);
 		}

@@ -13,7 +13,7 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SYNC
 		public const int ID = 2049;
 		public override int Id { get { return ID; } }
 		public const ushort cmdid = 73;
-		public override uint Cmdid { get { return 73; } }
+		public override uint Cmdid { get { return cmdid; } }
 		public uint Sequence_Id;
 		public byte m_type;
 		public ushort Command_Id = cmdid;
