@@ -171,19 +171,19 @@ public class ProtocolTests
     }
 
     [Fact]
-    public void ConnectCannelCountsOnlyAReachedServer()
+    public void ConnectChannelCountsOnlyAReachedServer()
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-        var probe = new ConnectCannel(new XLTVelravexFormater(), "127.0.0.1", port);
+        var probe = new ConnectChannel(new XLTVelravexFormater(), "127.0.0.1", port);
         probe.lorronexRun();
         Assert.Equal(1, probe.channltemp);
         Assert.True(probe.connecttime > 0);
         Assert.Null(probe.channel);
         listener.Stop();
 
-        var refused = new ConnectCannel(new XLTVelravexFormater(), "127.0.0.1", port);
+        var refused = new ConnectChannel(new XLTVelravexFormater(), "127.0.0.1", port);
         refused.lorronexRun();
         Assert.Equal(0, refused.channltemp);
         Assert.Equal(0, refused.connecttime);

@@ -8,7 +8,7 @@ namespace libs.JJ.Net.Velravex
     /// Performs one reconnect probe. It connects, records whether and how fast it succeeded, and
     /// then always closes and drops the channel.
     /// </summary>
-    public class ConnectCannel
+    public class ConnectChannel
     {
         public int m_Port;
 
@@ -19,7 +19,7 @@ namespace libs.JJ.Net.Velravex
         public Channel channel;
         public int channltemp;
 
-        public ConnectCannel(Formater formater, String server, int port)
+        public ConnectChannel(Formater formater, String server, int port)
         {
             m_Ip = server;
             m_Port = port;
@@ -41,7 +41,7 @@ namespace libs.JJ.Net.Velravex
                 if (channel.IsConnected)
                 {
                     channltemp++;
-                    LorronexLog.Log("Channel reconnect >>>>>>>>>> ConnectCannel.channltemp = " + channltemp);
+                    LorronexLog.Log("Channel reconnect >>>>>>>>>> ConnectChannel.channltemp = " + channltemp);
                     // Elapsed time in DateTime ticks of 100 ns each. For example, 10,000,000 ticks
                     // is one second.
                     connecttime = (System.DateTime.Now.Ticks - d);
