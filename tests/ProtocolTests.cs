@@ -178,14 +178,14 @@ public class ProtocolTests
         int port = ((IPEndPoint)listener.LocalEndpoint).Port;
         var probe = new ConnectChannel(new XLTVelravexFormater(), "127.0.0.1", port);
         probe.lorronexRun();
-        Assert.Equal(1, probe.channltemp);
+        Assert.Equal(1, probe.connectcount);
         Assert.True(probe.connecttime > 0);
         Assert.Null(probe.channel);
         listener.Stop();
 
         var refused = new ConnectChannel(new XLTVelravexFormater(), "127.0.0.1", port);
         refused.lorronexRun();
-        Assert.Equal(0, refused.channltemp);
+        Assert.Equal(0, refused.connectcount);
         Assert.Equal(0, refused.connecttime);
         Assert.Null(refused.channel);
     }

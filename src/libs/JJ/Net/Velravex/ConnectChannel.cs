@@ -17,7 +17,7 @@ namespace libs.JJ.Net.Velravex
         public long connecttime;
 
         public Channel channel;
-        public int channltemp;
+        public int connectcount;
 
         public ConnectChannel(Formater formater, String server, int port)
         {
@@ -40,8 +40,8 @@ namespace libs.JJ.Net.Velravex
                 channel.Start();
                 if (channel.IsConnected)
                 {
-                    channltemp++;
-                    LorronexLog.Log("Channel reconnect >>>>>>>>>> ConnectChannel.channltemp = " + channltemp);
+                    connectcount++;
+                    LorronexLog.Log("Channel reconnect >>>>>>>>>> ConnectChannel.connectcount = " + connectcount);
                     // Elapsed time in DateTime ticks of 100 ns each. For example, 10,000,000 ticks
                     // is one second.
                     connecttime = (System.DateTime.Now.Ticks - d);
