@@ -32,7 +32,7 @@ namespace libs.JJ.Net.Velravex
         /// </summary>
         public void lorronexRun()
         {
-            long d = System.DateTime.Now.Ticks;
+            long startTicks = System.DateTime.Now.Ticks;
             if (channel != null)
             {
                 LorronexLog.Log("Channel reconnect >>>>>>>>>> " + m_Ip+"port="+m_Port); 
@@ -44,7 +44,7 @@ namespace libs.JJ.Net.Velravex
                     LorronexLog.Log("Channel reconnect >>>>>>>>>> ConnectChannel.connectcount = " + connectcount);
                     // Elapsed time in DateTime ticks of 100 ns each. For example, 10,000,000 ticks
                     // is one second.
-                    connecttime = (System.DateTime.Now.Ticks - d);
+                    connecttime = (System.DateTime.Now.Ticks - startTicks);
                 }
                 channel.Close();
 				channel = null;
