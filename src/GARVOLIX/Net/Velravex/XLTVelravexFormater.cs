@@ -1694,7 +1694,7 @@ namespace GARVOLIX.Net.Velravex
                     }
                 case CMD_SMGP_GC_RET_HEARTBEAT: //0x00000002
                     {
-                       return Fromsmgp_login_respBinary(data);
+                       return Fromsmgp_gc_ret_heartbeatBinary(data);
 
                     }
                 case CMD_SMGP_GC_CLOSE_HEARTBEAT: //0x00001020
@@ -2347,7 +2347,7 @@ namespace GARVOLIX.Net.Velravex
             cmd.FromBinary(r);
             return cmd;
         }
-        private Smgp_cg_heartbeat Fromsmgp_loginBinary(byte[] data)
+        private Smgp_cg_heartbeat Fromsmgp_cg_heartbeatBinary(byte[] data)
         {
             if (data == null)
                 return null;
@@ -2359,7 +2359,7 @@ namespace GARVOLIX.Net.Velravex
             cmd.FromBinary(r);
             return cmd;
         }
-        private Smgp_gc_ret_heartbeat Fromsmgp_login_respBinary(byte[] data)
+        private Smgp_gc_ret_heartbeat Fromsmgp_gc_ret_heartbeatBinary(byte[] data)
         {
             if (data == null)
                 return null;
@@ -4953,7 +4953,7 @@ namespace GARVOLIX.Net.Velravex
 
             return steam.ToArray();
         }
-        private byte[] Tosmgp_loginBinary(Smgp_cg_heartbeat cmd)
+        private byte[] Tosmgp_cg_heartbeatBinary(Smgp_cg_heartbeat cmd)
         {
             System.IO.MemoryStream steam = new System.IO.MemoryStream(256);
 
@@ -4962,7 +4962,7 @@ namespace GARVOLIX.Net.Velravex
 
             return steam.ToArray();
         }
-        private byte[] Tosmgp_login_respBinary(Smgp_gc_ret_heartbeat cmd)
+        private byte[] Tosmgp_gc_ret_heartbeatBinary(Smgp_gc_ret_heartbeat cmd)
 
         {
             System.IO.MemoryStream steam = new System.IO.MemoryStream(256);
