@@ -1747,15 +1747,15 @@ namespace GARVOLIX.Net.Velravex
                     }
                 case CMD_GC_DETAILATTRIB_FIGHT: //0x00000008
                     {
-                        return FromSPzooyoo_cg_detailattrib_fight(data);
+                        return FromSPzooyoo_gc_detailattrib_fight(data);
                     }
                 case CMD_GC_DETAILATTRIB_SKILL: //0x00000009
                     {
-                        return FromSPzooyoo_cg_detailattrib_skill(data);
+                        return FromSPzooyoo_gc_detailattrib_skill(data);
                     }
                 case CMD_GC_DETAILATTRIB_BAG: //0x0000000A
                     {
-                        return FromSPzooyoo_cg_detailattrib_bag(data);
+                        return FromSPzooyoo_gc_detailattrib_bag(data);
                     }
                 case CMD_GC_DETAILEQUIPLIST: //0x0000000C
                     {
@@ -1986,7 +1986,7 @@ namespace GARVOLIX.Net.Velravex
                     }
                 case CMD_GC_RET_MISSION_RMBMONEYDAY:
                     {
-                        return FromSPzooyoo_cg_ret_mission_wanmoneyday(data);
+                        return FromSPzooyoo_gc_ret_mission_wanmoneyday(data);
                     }
                 case CMD_GC_RET_MISSION_CLEARDAY:
                     {
@@ -2756,7 +2756,7 @@ namespace GARVOLIX.Net.Velravex
             cmd.FromBinary(r);
             return cmd;
         }
-        private GARVOLIX.Net.Velravex.Sms.WX_TASK.Smgp_gc_ret_mission_RMBmoneyday FromSPzooyoo_cg_ret_mission_wanmoneyday(byte[] data)
+        private GARVOLIX.Net.Velravex.Sms.WX_TASK.Smgp_gc_ret_mission_RMBmoneyday FromSPzooyoo_gc_ret_mission_wanmoneyday(byte[] data)
         {
             if (data == null)
                 return null;
@@ -3652,7 +3652,7 @@ namespace GARVOLIX.Net.Velravex
             return cmd;
         }
 
-        private GARVOLIX.Net.Velravex.Sms.WX_Role.Smgp_gc_detailattrib_bag FromSPzooyoo_cg_detailattrib_bag(byte[] data)
+        private GARVOLIX.Net.Velravex.Sms.WX_Role.Smgp_gc_detailattrib_bag FromSPzooyoo_gc_detailattrib_bag(byte[] data)
         {
             if (data == null)
                 return null;
@@ -3664,7 +3664,7 @@ namespace GARVOLIX.Net.Velravex
             cmd.FromBinary(r);
             return cmd;
         }
-        private GARVOLIX.Net.Velravex.Sms.WX_Role.Smgp_gc_detailattrib_skill FromSPzooyoo_cg_detailattrib_skill(byte[] data)
+        private GARVOLIX.Net.Velravex.Sms.WX_Role.Smgp_gc_detailattrib_skill FromSPzooyoo_gc_detailattrib_skill(byte[] data)
         {
             if (data == null)
                 return null;
@@ -3676,7 +3676,7 @@ namespace GARVOLIX.Net.Velravex
             cmd.FromBinary(r);
             return cmd;
         }
-        private GARVOLIX.Net.Velravex.Sms.WX_Role.Smgp_gc_detailattrib_fight FromSPzooyoo_cg_detailattrib_fight(byte[] data)
+        private GARVOLIX.Net.Velravex.Sms.WX_Role.Smgp_gc_detailattrib_fight FromSPzooyoo_gc_detailattrib_fight(byte[] data)
         {
             if (data == null)
                 return null;
