@@ -1862,7 +1862,7 @@ namespace GARVOLIX.Net.Velravex
                     }
                 case CMD_LORRONEX_UC_RET_REGISTER: //0x00001021
                     {
-                        return FromSPzooyoo_lorronex_us_ret_register(data);
+                        return FromSPzooyoo_lorronex_uc_ret_register(data);
                     }
                 case CMD_GC_RET_RUQIN:
                     {
@@ -1962,7 +1962,7 @@ namespace GARVOLIX.Net.Velravex
                     }
                 case CMD_GC_MISSION_RET_ACCEPT:
                     {
-                        return FromSPzooyoo_gc_mission_ret_accep(data);
+                        return FromSPzooyoo_gc_mission_ret_accept(data);
                     }
                 case CMD_GC_MISSION_RET_COMPLETE:
                     {
@@ -2684,7 +2684,7 @@ namespace GARVOLIX.Net.Velravex
             cmd.FromBinary(r);
             return cmd;
         }
-        private GARVOLIX.Net.Velravex.Sms.WX_TASK.Smgp_gc_mission_ret_accept FromSPzooyoo_gc_mission_ret_accep(byte[] data)
+        private GARVOLIX.Net.Velravex.Sms.WX_TASK.Smgp_gc_mission_ret_accept FromSPzooyoo_gc_mission_ret_accept(byte[] data)
         {
             if (data == null)
                 return null;
@@ -3345,7 +3345,7 @@ namespace GARVOLIX.Net.Velravex
             cmd.FromBinary(r);
             return cmd;
         }
-        private GARVOLIX.Net.Velravex.Sms.WX_Login.Smgp_lorronex_uc_ret_register FromSPzooyoo_lorronex_us_ret_register(byte[] data)
+        private GARVOLIX.Net.Velravex.Sms.WX_Login.Smgp_lorronex_uc_ret_register FromSPzooyoo_lorronex_uc_ret_register(byte[] data)
         {
             if (data == null)
                 return null;
