@@ -302,8 +302,8 @@ namespace GARVOLIX.Net.Velravex
                     this.BeginReceiveHeader(this.readBytes);
                     return;
                 }
-				int minLength = this.formater.GetDataSize(this.headerBuf);
-                int bodyLength = minLength - this.headerBuf.Length;
+				int frameLength = this.formater.GetDataSize(this.headerBuf);
+                int bodyLength = frameLength - this.headerBuf.Length;
                 // A declared length smaller than the header cannot describe a frame, so the
                 // channel is treated as closed. A length exactly equal to the header gives an
                 // empty body.
