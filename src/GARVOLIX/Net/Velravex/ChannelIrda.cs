@@ -278,7 +278,6 @@ namespace GARVOLIX.Net.Velravex
         /// </summary>
         private void ReceiveHeaderCallback(IAsyncResult ar)
         {
-            int startTick = Environment.TickCount;
             try
             {
                 if (!this.socket.Connected)
