@@ -99,7 +99,7 @@ namespace GARVOLIX.Net.Velravex.Sms.DataManage
     public class JuDianInfo
     {
         public byte Id;
-        public byte attactBPID;
+        public byte attackBPID;
         public byte defendBPID;
         public byte tiaoZhannum;//挑战人数
         public byte[] tiaoZhanBPID;
@@ -111,7 +111,7 @@ namespace GARVOLIX.Net.Velravex.Sms.DataManage
         public void FromBinary(BinaryReaderEx reader)
         {
             Id = reader.ReadByte();
-            attactBPID = reader.ReadByte();
+            attackBPID = reader.ReadByte();
             defendBPID = reader.ReadByte();
             tiaoZhannum = reader.ReadByte();
             // A zero challenger count leaves tiaoZhanBPID null, and bpNum is then read straight
