@@ -1694,7 +1694,7 @@ namespace GARVOLIX.Net.Velravex
                     }
                 case CMD_SMGP_GC_RET_HEARTBEAT: //0x00000002
                     {
-                       return Fromsmgp_login_respBinary(data);
+                       return Fromsmgp_gc_ret_heartbeatBinary(data);
 
                     }
                 case CMD_SMGP_GC_CLOSE_HEARTBEAT: //0x00001020
@@ -1747,15 +1747,15 @@ namespace GARVOLIX.Net.Velravex
                     }
                 case CMD_GC_DETAILATTRIB_FIGHT: //0x00000008
                     {
-                        return FromSPzooyoo_cg_detailattrib_fight(data);
+                        return FromSPzooyoo_gc_detailattrib_fight(data);
                     }
                 case CMD_GC_DETAILATTRIB_SKILL: //0x00000009
                     {
-                        return FromSPzooyoo_cg_detailattrib_skill(data);
+                        return FromSPzooyoo_gc_detailattrib_skill(data);
                     }
                 case CMD_GC_DETAILATTRIB_BAG: //0x0000000A
                     {
-                        return FromSPzooyoo_cg_detailattrib_bag(data);
+                        return FromSPzooyoo_gc_detailattrib_bag(data);
                     }
                 case CMD_GC_DETAILEQUIPLIST: //0x0000000C
                     {
@@ -1862,7 +1862,7 @@ namespace GARVOLIX.Net.Velravex
                     }
                 case CMD_LORRONEX_UC_RET_REGISTER: //0x00001021
                     {
-                        return FromSPzooyoo_lorronex_us_ret_register(data);
+                        return FromSPzooyoo_lorronex_uc_ret_register(data);
                     }
                 case CMD_GC_RET_RUQIN:
                     {
@@ -1962,7 +1962,7 @@ namespace GARVOLIX.Net.Velravex
                     }
                 case CMD_GC_MISSION_RET_ACCEPT:
                     {
-                        return FromSPzooyoo_gc_mission_ret_accep(data);
+                        return FromSPzooyoo_gc_mission_ret_accept(data);
                     }
                 case CMD_GC_MISSION_RET_COMPLETE:
                     {
@@ -1986,7 +1986,7 @@ namespace GARVOLIX.Net.Velravex
                     }
                 case CMD_GC_RET_MISSION_RMBMONEYDAY:
                     {
-                        return FromSPzooyoo_cg_ret_mission_wanmoneyday(data);
+                        return FromSPzooyoo_gc_ret_mission_wanmoneyday(data);
                     }
                 case CMD_GC_RET_MISSION_CLEARDAY:
                     {
@@ -2347,7 +2347,7 @@ namespace GARVOLIX.Net.Velravex
             cmd.FromBinary(r);
             return cmd;
         }
-        private Smgp_cg_heartbeat Fromsmgp_loginBinary(byte[] data)
+        private Smgp_cg_heartbeat Fromsmgp_cg_heartbeatBinary(byte[] data)
         {
             if (data == null)
                 return null;
@@ -2359,7 +2359,7 @@ namespace GARVOLIX.Net.Velravex
             cmd.FromBinary(r);
             return cmd;
         }
-        private Smgp_gc_ret_heartbeat Fromsmgp_login_respBinary(byte[] data)
+        private Smgp_gc_ret_heartbeat Fromsmgp_gc_ret_heartbeatBinary(byte[] data)
         {
             if (data == null)
                 return null;
@@ -2684,7 +2684,7 @@ namespace GARVOLIX.Net.Velravex
             cmd.FromBinary(r);
             return cmd;
         }
-        private GARVOLIX.Net.Velravex.Sms.WX_TASK.Smgp_gc_mission_ret_accept FromSPzooyoo_gc_mission_ret_accep(byte[] data)
+        private GARVOLIX.Net.Velravex.Sms.WX_TASK.Smgp_gc_mission_ret_accept FromSPzooyoo_gc_mission_ret_accept(byte[] data)
         {
             if (data == null)
                 return null;
@@ -2756,7 +2756,7 @@ namespace GARVOLIX.Net.Velravex
             cmd.FromBinary(r);
             return cmd;
         }
-        private GARVOLIX.Net.Velravex.Sms.WX_TASK.Smgp_gc_ret_mission_RMBmoneyday FromSPzooyoo_cg_ret_mission_wanmoneyday(byte[] data)
+        private GARVOLIX.Net.Velravex.Sms.WX_TASK.Smgp_gc_ret_mission_RMBmoneyday FromSPzooyoo_gc_ret_mission_wanmoneyday(byte[] data)
         {
             if (data == null)
                 return null;
@@ -3345,7 +3345,7 @@ namespace GARVOLIX.Net.Velravex
             cmd.FromBinary(r);
             return cmd;
         }
-        private GARVOLIX.Net.Velravex.Sms.WX_Login.Smgp_lorronex_uc_ret_register FromSPzooyoo_lorronex_us_ret_register(byte[] data)
+        private GARVOLIX.Net.Velravex.Sms.WX_Login.Smgp_lorronex_uc_ret_register FromSPzooyoo_lorronex_uc_ret_register(byte[] data)
         {
             if (data == null)
                 return null;
@@ -3652,7 +3652,7 @@ namespace GARVOLIX.Net.Velravex
             return cmd;
         }
 
-        private GARVOLIX.Net.Velravex.Sms.WX_Role.Smgp_gc_detailattrib_bag FromSPzooyoo_cg_detailattrib_bag(byte[] data)
+        private GARVOLIX.Net.Velravex.Sms.WX_Role.Smgp_gc_detailattrib_bag FromSPzooyoo_gc_detailattrib_bag(byte[] data)
         {
             if (data == null)
                 return null;
@@ -3664,7 +3664,7 @@ namespace GARVOLIX.Net.Velravex
             cmd.FromBinary(r);
             return cmd;
         }
-        private GARVOLIX.Net.Velravex.Sms.WX_Role.Smgp_gc_detailattrib_skill FromSPzooyoo_cg_detailattrib_skill(byte[] data)
+        private GARVOLIX.Net.Velravex.Sms.WX_Role.Smgp_gc_detailattrib_skill FromSPzooyoo_gc_detailattrib_skill(byte[] data)
         {
             if (data == null)
                 return null;
@@ -3676,7 +3676,7 @@ namespace GARVOLIX.Net.Velravex
             cmd.FromBinary(r);
             return cmd;
         }
-        private GARVOLIX.Net.Velravex.Sms.WX_Role.Smgp_gc_detailattrib_fight FromSPzooyoo_cg_detailattrib_fight(byte[] data)
+        private GARVOLIX.Net.Velravex.Sms.WX_Role.Smgp_gc_detailattrib_fight FromSPzooyoo_gc_detailattrib_fight(byte[] data)
         {
             if (data == null)
                 return null;
@@ -4953,7 +4953,7 @@ namespace GARVOLIX.Net.Velravex
 
             return steam.ToArray();
         }
-        private byte[] Tosmgp_loginBinary(Smgp_cg_heartbeat cmd)
+        private byte[] Tosmgp_cg_heartbeatBinary(Smgp_cg_heartbeat cmd)
         {
             System.IO.MemoryStream steam = new System.IO.MemoryStream(256);
 
@@ -4962,7 +4962,7 @@ namespace GARVOLIX.Net.Velravex
 
             return steam.ToArray();
         }
-        private byte[] Tosmgp_login_respBinary(Smgp_gc_ret_heartbeat cmd)
+        private byte[] Tosmgp_gc_ret_heartbeatBinary(Smgp_gc_ret_heartbeat cmd)
 
         {
             System.IO.MemoryStream steam = new System.IO.MemoryStream(256);

@@ -12,11 +12,11 @@ namespace GARVOLIX.Net.Velravex.Sms.WX_SYNC
 		public const int ID = 2046;
 		public override int Id { get { return ID; } }
 		public const ushort cmdid = 70;
-		public override uint Cmdid { get { return 70; } }
+		public override uint Cmdid { get { return cmdid; } }
 		public uint Sequence_Id;
 		public byte m_type;
-		public ushort Command_Id = 70;
-		public void InitCommand() { Command_Id = 70; }
+		public ushort Command_Id = cmdid;
+		public void InitCommand() { Command_Id = cmdid; }
 		public short	usernum;
 		public GARVOLIX.Net.Velravex.Sms.DataManage.UserInfo[]	profession;
 		/// <summary>

@@ -8,7 +8,7 @@ namespace libs.JJ.Net.Velravex
     /// Performs one reconnect probe. It connects, records whether and how fast it succeeded, and
     /// then always closes and drops the channel.
     /// </summary>
-    public class ConnectCannel
+    public class ConnectChannel
     {
         public int m_Port;
 
@@ -17,9 +17,9 @@ namespace libs.JJ.Net.Velravex
         public long connecttime;
 
         public Channel channel;
-        public int channltemp;
+        public int connectcount;
 
-        public ConnectCannel(Formater formater, String server, int port)
+        public ConnectChannel(Formater formater, String server, int port)
         {
             m_Ip = server;
             m_Port = port;
@@ -32,7 +32,7 @@ namespace libs.JJ.Net.Velravex
         /// </summary>
         public void lorronexRun()
         {
-            long d = System.DateTime.Now.Ticks;
+            long startTicks = System.DateTime.Now.Ticks;
             if (channel != null)
             {
                 LorronexLog.Log("Channel reconnect >>>>>>>>>> " + m_Ip+"port="+m_Port); 
@@ -40,11 +40,11 @@ namespace libs.JJ.Net.Velravex
                 channel.Start();
                 if (channel.IsConnected)
                 {
-                    channltemp++;
-                    LorronexLog.Log("Channel reconnect >>>>>>>>>> ConnectCannel.channltemp = " + channltemp);
+                    connectcount++;
+                    LorronexLog.Log("Channel reconnect >>>>>>>>>> ConnectChannel.connectcount = " + connectcount);
                     // Elapsed time in DateTime ticks of 100 ns each. For example, 10,000,000 ticks
                     // is one second.
-                    connecttime = (System.DateTime.Now.Ticks - d);
+                    connecttime = (System.DateTime.Now.Ticks - startTicks);
                 }
                 channel.Close();
 				channel = null;
