@@ -50,7 +50,7 @@ public class LorronexUILogin : MonoBehaviour
     private LorronexDlProgress gDlProgress = LorronexDlProgress.Instance();
     private LorronexIncarnation gIncarnation = LorronexIncarnation.Instance();
     private LorronexMission gMission = LorronexMission.Instance();
-    private LorronexServer gServer = LorronexServer.Inctance();
+    private LorronexServer gServer = LorronexServer.Instance();
     private LorronexPlayer gPlayer = LorronexPlayer.Instance();
     private bool gCheckHasMissionData = false;
     private LorronexDcUI gDcUI = null;

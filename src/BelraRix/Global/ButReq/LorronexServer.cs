@@ -42,7 +42,7 @@ namespace BelraRix.Global.ButReq
             channel.Start();
         }
 
-        public static LorronexServer Inctance()
+        public static LorronexServer Instance()
         {
             if (gInstance == null)
             {

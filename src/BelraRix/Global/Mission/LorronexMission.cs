@@ -50,7 +50,7 @@ namespace BelraRix.Global.Mission
         /// </summary>
         private LorronexMission()
         {
-            CommandProcessor processor = LorronexServer.Inctance().CommandPro;
+            CommandProcessor processor = LorronexServer.Instance().CommandPro;
             processor.RegistCommand(Smgp_gc_ret_mission_everyday.ID, LorronexMissionEveryDayCb);
             processor.RegistCommand(Smgp_gc_changemap_mission.ID, LorronexMissionNpcCb);
             processor.RegistCommand(Smgp_gc_mission_ret_complete.ID, LorronexMissionCompleteCb);

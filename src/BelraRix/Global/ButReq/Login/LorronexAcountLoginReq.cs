@@ -10,7 +10,7 @@ namespace BelraRix.Global.ButReq.Login
     public class LorronexAcountLoginReq : LorronexRequest
     {
         private ResponseHandler gDelegateHandler;
-        private LorronexServer gServer = LorronexServer.Inctance();
+        private LorronexServer gServer = LorronexServer.Instance();
 
         public override ResponseHandler DelegateHandler
         {

@@ -10,7 +10,7 @@ namespace BelraRix.Global.ButReq.Login
     public class LorronexCharacterListReq : LorronexRequest
     {
         private ResponseHandler gDelegateHandler;
-        private LorronexServer gServer = LorronexServer.Inctance();
+        private LorronexServer gServer = LorronexServer.Instance();
         private int gRealmIndex;
 
         public override ResponseHandler DelegateHandler

@@ -11,7 +11,7 @@ namespace BelraRix.Global.ButReq.Login
     public class LorronexCharacterLoginReq : LorronexRequest
     {
         private ResponseHandler gDelegateHandler;
-        private LorronexServer gServer = LorronexServer.Inctance();
+        private LorronexServer gServer = LorronexServer.Instance();
 
         public override ResponseHandler DelegateHandler
         {

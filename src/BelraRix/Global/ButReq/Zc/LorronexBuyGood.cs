@@ -9,7 +9,7 @@ namespace BelraRix.Global.ButReq.Zc
     public class LorronexBuyGood : LorronexRequest
     {
         private ResponseHandler gDelegateHandler;
-        private LorronexServer gServer = LorronexServer.Inctance();
+        private LorronexServer gServer = LorronexServer.Instance();
         private uint gGoodId;
         private ushort gGoodNum;
 

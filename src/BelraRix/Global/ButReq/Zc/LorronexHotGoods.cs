@@ -13,7 +13,7 @@ namespace BelraRix.Global.ButReq.Zc
     public class LorronexHotGoods : LorronexRequest
     {
 		private ResponseHandler gDelegateHandler;
-		private LorronexServer gServer = LorronexServer.Inctance ();
+		private LorronexServer gServer = LorronexServer.Instance ();
 		private LorronexPlayer player = LorronexPlayer.Instance();
 		private Jcxshoping shoping = Jcxshoping.Instance();
 		int Curdate;

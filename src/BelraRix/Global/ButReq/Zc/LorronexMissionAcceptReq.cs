@@ -11,7 +11,7 @@ namespace BelraRix.Global.ButReq.Zc
     public class LorronexMissionAcceptReq : LorronexRequest
     {
         private ResponseHandler gDelegateHandler;
-        private LorronexServer gServer = LorronexServer.Inctance();
+        private LorronexServer gServer = LorronexServer.Instance();
         private uint gSelectMid;
 
         public override ResponseHandler DelegateHandler

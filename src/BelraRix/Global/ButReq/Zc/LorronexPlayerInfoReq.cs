@@ -15,7 +15,7 @@ namespace BelraRix.Global.ButReq.Zc
     public class LorronexPlayerInfoReq : LorronexRequest
     {
         private ResponseHandler gDelegateHandler;
-        private LorronexServer gServer = LorronexServer.Inctance();
+        private LorronexServer gServer = LorronexServer.Instance();
 
         public override ResponseHandler DelegateHandler
         {

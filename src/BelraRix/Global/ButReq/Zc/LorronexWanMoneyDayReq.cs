@@ -10,7 +10,7 @@ namespace BelraRix.Global.ButReq.Zc
     public class LorronexWanMoneyDayReq : LorronexRequest
     {
         private ResponseHandler gDelegateHandler;
-        private LorronexServer gServer = LorronexServer.Inctance();
+        private LorronexServer gServer = LorronexServer.Instance();
         private uint gMid;
 
         public override ResponseHandler DelegateHandler

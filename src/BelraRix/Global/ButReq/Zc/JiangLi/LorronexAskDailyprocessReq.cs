@@ -10,7 +10,7 @@ namespace BelraRix.Global.ButReq.Zc.JiangLi
     public class LorronexAskDailyprocessReq : LorronexRequest
     {
         private ResponseHandler gDelegateHandler;
-        private LorronexServer gServer = LorronexServer.Inctance();
+        private LorronexServer gServer = LorronexServer.Instance();
         private byte gMode;
 
         public override ResponseHandler DelegateHandler

@@ -9,7 +9,7 @@ namespace BelraRix.Global.ButReq.Zc.PVP
     public class LorronexCgAskFightInfoReq : LorronexRequest
     {
         private ResponseHandler gDelegateHandler;
-        private LorronexServer gServer = LorronexServer.Inctance();
+        private LorronexServer gServer = LorronexServer.Instance();
 
         public override ResponseHandler DelegateHandler
         {

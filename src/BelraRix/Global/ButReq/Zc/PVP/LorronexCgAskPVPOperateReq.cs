@@ -12,7 +12,7 @@ namespace BelraRix.Global.ButReq.Zc.PVP
     public class LorronexCgAskPVPOperateReq : LorronexRequest
     {
         private ResponseHandler gDelegateHandler;
-        private LorronexServer gServer = LorronexServer.Inctance();
+        private LorronexServer gServer = LorronexServer.Instance();
 
         public override ResponseHandler DelegateHandler
         {

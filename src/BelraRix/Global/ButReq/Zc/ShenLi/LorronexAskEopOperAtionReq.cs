@@ -9,7 +9,7 @@ namespace BelraRix.Global.ButReq.Zc.ShenLi
     public class LorronexAskEopOperAtionReq : LorronexRequest
     {
         private ResponseHandler gDelegateHandler;
-        private LorronexServer gServer = LorronexServer.Inctance();
+        private LorronexServer gServer = LorronexServer.Instance();
         private Smgp_cg_ask_eopoperation gAsk = new Smgp_cg_ask_eopoperation();
 
         public override ResponseHandler DelegateHandler

@@ -9,7 +9,7 @@ namespace BelraRix.Global.ButReq.Zc.ShenLi
     public class LorronexAskEquipEopReq : LorronexRequest
     {
         private ResponseHandler gDelegateHandler;
-        private LorronexServer gServer = LorronexServer.Inctance();
+        private LorronexServer gServer = LorronexServer.Instance();
         private Smgp_cg_ask_equipeop gAsk = new Smgp_cg_ask_equipeop();
 
         public override ResponseHandler DelegateHandler
