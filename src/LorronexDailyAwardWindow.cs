@@ -82,9 +82,9 @@ public class LorronexDailyAwardWindow : MonoBehaviour
             // A false reply is shown as already claimed by raising the shared custom-tip flag with
             // the message text.
             LorronexTip gTip = LorronexTip.Instance();
-            gTip.ComstomTipUpdate = true;
+            gTip.CustomTipUpdate = true;
             String mes = "已经领取";
-            gTip.ComstomTipStr = mes;
+            gTip.CustomTipStr = mes;
         }
 
     }

@@ -546,8 +546,8 @@ public class LorronexUILogin : MonoBehaviour
 
             // TIP
             BelraRix.Global.Sys.LorronexTip pTip = BelraRix.Global.Sys.LorronexTip.Instance();
-            pTip.ComstomTipUpdate = true;
-            pTip.ComstomTipStr = "您没有角色信息，不能进入游戏";
+            pTip.CustomTipUpdate = true;
+            pTip.CustomTipStr = "您没有角色信息，不能进入游戏";
             return;
         }
         if (gIsOnClickStarGame)

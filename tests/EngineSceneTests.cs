@@ -22,8 +22,8 @@ public class EngineSceneTests
     {
         Scene.Start("ui");
         LorronexTip tip = LorronexTip.Instance();
-        tip.ComstomTipStr = "hello";
-        tip.ComstomTipUpdate = true;
+        tip.CustomTipStr = "hello";
+        tip.CustomTipUpdate = true;
         Scene.Run("frames 2");
         Assert.Contains("BoxTipSingleButton(Clone)\n  Label label=\"hello\"", Scene.Run("show"));
         Scene.Run("click BoxTipSingleButton(Clone)/Button", "frames 1");

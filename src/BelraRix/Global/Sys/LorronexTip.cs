@@ -4,7 +4,7 @@ using UnityEngine;
 namespace BelraRix.Global.Sys
 {
     /// <summary>
-    /// The tip to show next: a tip id (TipUpdate) or a custom text (ComstomTipUpdate), the text the
+    /// The tip to show next: a tip id (TipUpdate) or a custom text (CustomTipUpdate), the text the
     /// tip box shows, and the handler its buttons call.
     /// </summary>
     public class LorronexTip
@@ -24,8 +24,8 @@ namespace BelraRix.Global.Sys
 
         public E_Tip CurTipId;
         public bool TipUpdate;
-        public string ComstomTipStr = "";
-        public bool ComstomTipUpdate;
+        public string CustomTipStr = "";
+        public bool CustomTipUpdate;
         public string CurTipStr = "";
         public TipHandler TipDelegateHandler;
 

@@ -17,10 +17,10 @@ namespace BelraRix.Global.Sys
                 tip.CurTipStr = LorronexTip.LorronexTipGetStr(tip.CurTipId);
                 LorronexTipShowBox(tip);
             }
-            if (tip.ComstomTipUpdate)
+            if (tip.CustomTipUpdate)
             {
-                tip.ComstomTipUpdate = false;
-                tip.CurTipStr = tip.ComstomTipStr;
+                tip.CustomTipUpdate = false;
+                tip.CurTipStr = tip.CustomTipStr;
                 LorronexTipShowBox(tip);
             }
         }

@@ -461,9 +461,9 @@ namespace BelraRix.UI.ExtraordinaryPower
                 else
                 {
                     LorronexTip tip = LorronexTip.Instance();
-                    tip.ComstomTipUpdate = true;
+                    tip.CustomTipUpdate = true;
                     string text = "背包已满";
-                    tip.ComstomTipStr = text;
+                    tip.CustomTipStr = text;
                 }
             }
         }
@@ -528,9 +528,9 @@ namespace BelraRix.UI.ExtraordinaryPower
             else
             {
                 LorronexTip tip = LorronexTip.Instance();
-                tip.ComstomTipUpdate = true;
+                tip.CustomTipUpdate = true;
                 string text = "背包已满";
-                tip.ComstomTipStr = text;
+                tip.CustomTipStr = text;
             }
            
         }
@@ -547,9 +547,9 @@ namespace BelraRix.UI.ExtraordinaryPower
             else
             {
                 LorronexTip tip = LorronexTip.Instance();
-                tip.ComstomTipUpdate = true;
+                tip.CustomTipUpdate = true;
                 string text = "钻石不足";
-                tip.ComstomTipStr = text;
+                tip.CustomTipStr = text;
             }
         }
     }

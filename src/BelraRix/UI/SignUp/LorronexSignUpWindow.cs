@@ -86,8 +86,8 @@ namespace BelraRix.UI.SignUp
             else
             {
                 BelraRix.Global.Sys.LorronexTip tip = BelraRix.Global.Sys.LorronexTip.Instance();
-                tip.ComstomTipUpdate = true;
-                tip.ComstomTipStr = "已经签到";
+                tip.CustomTipUpdate = true;
+                tip.CustomTipStr = "已经签到";
             }
         }
 

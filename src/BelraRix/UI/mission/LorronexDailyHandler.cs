@@ -42,9 +42,9 @@ namespace BelraRix.UI.mission
 
 				{
 					LorronexTip tLorronexTip = LorronexTip.Instance ();
-					tLorronexTip.ComstomTipUpdate = true;
+					tLorronexTip.CustomTipUpdate = true;
 					string tTip = "接受任务";
-					tLorronexTip.ComstomTipStr = tTip;
+					tLorronexTip.CustomTipStr = tTip;
 
 					LorronexDailyLayer tNpcDialog = gPanel.GetComponent<LorronexDailyLayer> ();
 					tNpcDialog.UpDateFlag = true;
@@ -58,9 +58,9 @@ namespace BelraRix.UI.mission
 
 				{
 					LorronexTip tLorronexTip = LorronexTip.Instance ();
-					tLorronexTip.ComstomTipUpdate = true;
+					tLorronexTip.CustomTipUpdate = true;
 					string tTip = "任务完成";
-					tLorronexTip.ComstomTipStr = tTip;
+					tLorronexTip.CustomTipStr = tTip;
 
 					LorronexDailyLayer tNpcDialog = gPanel.GetComponent<LorronexDailyLayer> ();
 					tNpcDialog.UpDateFlag = true;
