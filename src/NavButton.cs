@@ -76,15 +76,15 @@ public class NavButton : MonoBehaviour {
                 {
                     LorronexLog.Log("find cur task mid = " + tempMid);
                     mission = uMission.NpcList[i].missionList[j];
-                    missNpcId = (uint)uMission.NpcList[i].npcID;
-                    autoNav.CurNavNpcId = (uint)uMission.NpcList[i].npcID;
+                    missNpcId = uMission.NpcList[i].npcID;
+                    autoNav.CurNavNpcId = uMission.NpcList[i].npcID;
                     break;
                 }
                 else if (type == 1) // main mission
                 {
                     mission = uMission.NpcList[i].missionList[j];
-                    missNpcId = (uint)uMission.NpcList[i].npcID;
-                    autoNav.CurNavNpcId = (uint)uMission.NpcList[i].npcID;
+                    missNpcId = uMission.NpcList[i].npcID;
+                    autoNav.CurNavNpcId = uMission.NpcList[i].npcID;
 
                     LorronexLog.Log("find main line mid = " + tempMid + " , npcid = " + autoNav.CurNavNpcId);
                 }

@@ -224,7 +224,7 @@ namespace BelraRix.UI.ExtraordinaryPower
                 // destroyed, so the arrays above must already be updated.
                 if (dds != null && isCreateObject)
                 {
-                    GameObject go = (GameObject)NGUITools.AddChild(dds.gameObject, prefab);
+                    GameObject go = NGUITools.AddChild(dds.gameObject, prefab);
                     Transform childTransform = go.transform;
 
                     isSelected = true;
