@@ -193,15 +193,15 @@ public class NavButton : MonoBehaviour {
         }
 
         
-        if (uMission.MainMissonId == mission.mID &&
-            uMission.MainMissonState == mission.state && !gEnforce)
+        if (uMission.MainMissionId == mission.mID &&
+            uMission.MainMissionState == mission.state && !gEnforce)
         {
             return;
         }
 
         // have new mission
-        uMission.MainMissonId = (int)mission.mID;
-        uMission.MainMissonState = mission.state;
+        uMission.MainMissionId = (int)mission.mID;
+        uMission.MainMissionState = mission.state;
 
         LorronexFileMission fileMisson = LorronexFileMission.Instance();
         LorronexFileNpc fileNpc = LorronexFileNpc.Instance();

@@ -33,8 +33,8 @@ namespace BelraRix.Global.Mission
         public List<S_Npc> NpcList = new List<S_Npc>();
         public uint CurMid;
         public uint CurMapId;
-        public int MainMissonId;
-        public sbyte MainMissonState;
+        public int MainMissionId;
+        public sbyte MainMissionState;
 
         public static LorronexMission Instance()
         {
