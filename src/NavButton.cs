@@ -203,12 +203,12 @@ public class NavButton : MonoBehaviour {
         uMission.MainMissionId = (int)mission.mID;
         uMission.MainMissionState = mission.state;
 
-        LorronexFileMission fileMisson = LorronexFileMission.Instance();
+        LorronexFileMission fileMission = LorronexFileMission.Instance();
         LorronexFileNpc fileNpc = LorronexFileNpc.Instance();
 
         // States 0 and 2 and talk missions show the NPC; other cases show the mission target
         // point, or clear the label if none is found.
-        if (mission.state == 0 || mission.state == 2 || fileMisson.LorronexFileMisGetType(mission.mID) == "talk")
+        if (mission.state == 0 || mission.state == 2 || fileMission.LorronexFileMisGetType(mission.mID) == "talk")
         {
             gNavName.text = fileNpc.LorronexFileNpcGetName(missNpcId);
             gNavImage.spriteName = fileNpc.LorronexFileNpcGetIcon(missNpcId);
@@ -218,15 +218,15 @@ public class NavButton : MonoBehaviour {
             uint pointId = 0;
 
             gNavImage.spriteName = "gkdt_dqzz";
-            if (fileMisson.LorronexFileMisGetType(mission.mID) == "object")
+            if (fileMission.LorronexFileMisGetType(mission.mID) == "object")
             {
                 pointId = LorronexFileRequirObj.Instance().LorronexFileRequirObjGetId(mission.mID);
             }
-            else if (fileMisson.LorronexFileMisGetType(mission.mID) == "pk")
+            else if (fileMission.LorronexFileMisGetType(mission.mID) == "pk")
             {
                 pointId = LorronexFileRequirPk.Instance().LorronexFileRequirPassGetId(mission.mID);
             }
-            else if (fileMisson.LorronexFileMisGetType(mission.mID) == "pass")
+            else if (fileMission.LorronexFileMisGetType(mission.mID) == "pass")
             {
                 pointId = LorronexFileRequirPass.Instance().LorronexFileRequirPassGetId(mission.mID);
             }
