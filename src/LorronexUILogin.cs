@@ -363,11 +363,11 @@ public class LorronexUILogin : MonoBehaviour
             LorronexLog.Log("LorronexUILoginGameServerCb fail");
         }
     }
-    private void LorronexUIIncarnationCb(bool retsult)
+    private void LorronexUIIncarnationCb(bool result)
     {
-        LorronexLog.Log("LorronexUIIncarnationCb " + retsult);
+        LorronexLog.Log("LorronexUIIncarnationCb " + result);
         // completed incarnation
-        if (retsult)
+        if (result)
         {
 
             LorronexLog.Log("角色化身已经成功");
@@ -378,9 +378,9 @@ public class LorronexUILogin : MonoBehaviour
     /// Last link of the start-game chain: account character login, game connect, player info, hot
     /// goods, then mission data, with the bar at 10, 20, 45, 65 and 80 percent.
     /// </summary>
-    private void LorronexHotGoodsCb(bool retsult)
+    private void LorronexHotGoodsCb(bool result)
     {
-        if (retsult)
+        if (result)
         {
             LorronexLog.Log("LorronexHotGoodsCb suc");
 
@@ -393,9 +393,9 @@ public class LorronexUILogin : MonoBehaviour
             LorronexLog.Log("LorronexHotGoodsCb fail");
         }
     }
-    private void LorronexUILoginPlayerInfoCb(bool retsult)
+    private void LorronexUILoginPlayerInfoCb(bool result)
     {
-        if (retsult)
+        if (result)
         {
             LorronexLog.Log("LorronexUILoginPlayerInfoCb suc");
 
