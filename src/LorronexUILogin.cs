@@ -87,13 +87,13 @@ public class LorronexUILogin : MonoBehaviour
         gDcUI.StartGameHandler = LorronexStartGame;
 	
 		
-        LorronexUILoginIntiPlayerPos();
+        LorronexUILoginInitPlayerPos();
     }
     /// <summary>
     /// Places the three preview characters on the corners of an equilateral triangle with side
     /// edgeLen and builds a hidden pivot at its centre.
     /// </summary>
-    private void LorronexUILoginIntiPlayerPos()
+    private void LorronexUILoginInitPlayerPos()
     {
         gPlayerAngle[0] = 180.0f;
         gPlayerAngle[1] = 60.0f;
