@@ -58,7 +58,7 @@ public class LorronexUILogin : MonoBehaviour
 
 
     private bool gIsDestroyLoadProgress = false;
-    private bool gIsOnClickStarGame = false;
+    private bool gIsOnClickStartGame = false;
     private bool gIsOnClickLogin = false; // account login
     private bool gGameSerCanConn = false;
 
@@ -478,7 +478,7 @@ public class LorronexUILogin : MonoBehaviour
         }
         else
         {
-            gIsOnClickStarGame = false;
+            gIsOnClickStartGame = false;
             gIsDestroyLoadProgress = true;
         }
     }
@@ -498,7 +498,7 @@ public class LorronexUILogin : MonoBehaviour
         }
         else
         {
-            gIsOnClickStarGame = false;
+            gIsOnClickStartGame = false;
             gIsDestroyLoadProgress = true;
         }
     }
@@ -550,7 +550,7 @@ public class LorronexUILogin : MonoBehaviour
             pTip.CustomTipStr = "您没有角色信息，不能进入游戏";
             return;
         }
-        if (gIsOnClickStarGame)
+        if (gIsOnClickStartGame)
         {
             return;
         }
@@ -583,7 +583,7 @@ public class LorronexUILogin : MonoBehaviour
         gDlProgress.TotalSize = 100;
         gDlProgress.CurDlSize = gDlProgress.TotalSize * 0.1f;
 
-        gIsOnClickStarGame = true;
+        gIsOnClickStartGame = true;
 
         LorronexCharacterLoginReq chlogin = new LorronexCharacterLoginReq();
         chlogin.DelegateHandler = LorronexCharacterLoginCb;
@@ -607,7 +607,7 @@ public class LorronexUILogin : MonoBehaviour
         gDlProgress.TotalSize = 100;
         gDlProgress.CurDlSize = gDlProgress.TotalSize * 0.1f;
 
-        gIsOnClickStarGame = true;
+        gIsOnClickStartGame = true;
 
         LorronexCharacterLoginReq chlogin = new LorronexCharacterLoginReq();
         chlogin.DelegateHandler = LorronexCharacterLoginCb;
