@@ -29,7 +29,7 @@ namespace BelraRix.UI.ExtraordinaryPower
 		private LorronexGodPower mGodPower;
 		private LorronexFileBag gFileBag;
 		private LorronexPlayer player;
-		private LorronexFormulaAction gFromulaAction;
+		private LorronexFormulaAction gFormulaAction;
 
         /// <summary>
         /// Parallel per-slot ID arrays shared with the drag item; entry i matches bag child named
@@ -80,7 +80,7 @@ namespace BelraRix.UI.ExtraordinaryPower
 			mGodPower = LorronexGodPower.PlayerInstance();
 	        player = LorronexPlayer.Instance();
 			gFileBag = LorronexFileBag.Instance();
-	        gFromulaAction = new LorronexFormulaAction();
+	        gFormulaAction = new LorronexFormulaAction();
 			
 			CharacterLevel = player.Attr.BaseAttr.Level;
 			
@@ -425,7 +425,7 @@ namespace BelraRix.UI.ExtraordinaryPower
 
             // Experience offered is computed from the dragged source's level and its file-defined
             // god experience.
-            int exp = gFromulaAction.EOPUpdategetEXP(srclevel, gFileBag.LorronexFileBagGodExp(srcID));
+            int exp = gFormulaAction.EOPUpdategetEXP(srclevel, gFileBag.LorronexFileBagGodExp(srcID));
            
             EOPupdateWarning.transform.FindChild("MessageLabel").GetComponent<UILabel>().text = "[fc53ff]"+ deslevel + "级【" + srcName + "】[-]" + "吞噬" + "[fc53ff]"+ srclevel + "级【" + desName + "】[-]";
             EOPupdateWarning.transform.FindChild("EXPLabel").GetComponent<UILabel>().text = "获得" + exp + "点经验";
