@@ -301,7 +301,7 @@ namespace BelraRix.UI.ExtraordinaryPower
             {
                 if (LorronexEOPDragDropItem.isupdateEOPName == 0)
                 {
-                     ShowEOPUpdateWarnningWin(); 
+                     ShowEOPUpdateWarningWin(); 
                      MessageTypes = 1;
                 }
 
@@ -391,7 +391,7 @@ namespace BelraRix.UI.ExtraordinaryPower
             GameObject OBJ = Object.Instantiate(Resources.Load("LORRONEX/Prefabs/NGUI/Extraordinary/ExtraordinaryPowerWindow", typeof(GameObject))) as GameObject;
         }
 
-        void ShowEOPUpdateWarnningWin()
+        void ShowEOPUpdateWarningWin()
         {
             EOPupdateWarning.SetActive(true);
             mTransIndex = int.Parse(LorronexEOPDragDropItemSprite.parentTrans.name)-1;
