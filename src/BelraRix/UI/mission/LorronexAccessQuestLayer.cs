@@ -109,9 +109,9 @@ namespace BelraRix.UI.mission
                         uint Mid = missionList[i].mID;
                         
                         LorronexFileMission file_mission = LorronexFileMission.Instance();
-                        string misssionname = file_mission.LorronexFileMisGetName(Mid);
+                        string missionName = file_mission.LorronexFileMisGetName(Mid);
                         uint miss_type = file_mission.LorronexFileMisGetLinkType(Mid);
-                        LorronexLog.Log ("LorronexAccessQuestLayer missionName = " + misssionname + "      iType = " + miss_type);
+                        LorronexLog.Log ("LorronexAccessQuestLayer missionName = " + missionName + "      iType = " + miss_type);
                         // Non-main missions (link type other than 1) are moved to the end so main
                         // missions fill the first slots. Removing at i shifts the next item into
                         // slot i, so i stays to check it, and a moved one is not checked again.
@@ -145,23 +145,23 @@ namespace BelraRix.UI.mission
                                     uint Mid = s_mission.mID;
 
                                     LorronexFileMission file_mission = LorronexFileMission.Instance();
-                                    uint MisssionNpc = file_mission.LorronexFileMisGetNpcId(Mid);
+                                    uint missionNpc = file_mission.LorronexFileMisGetNpcId(Mid);
                                     string str_npcTalk = file_mission.LorronexFileMisNpcTalk(Mid);
                                     // The colour codes in square brackets are NGUI inline colour
                                     // tags closed by "[-]".
                                     string str_receiveMessage = "[fcd176]任务说明：[-]" + str_npcTalk;
 
-                                    string misssionname = file_mission.LorronexFileMisGetName(Mid);
+                                    string missionName = file_mission.LorronexFileMisGetName(Mid);
                                     string str_title = string.Empty;
 
                                     uint miss_type = file_mission.LorronexFileMisGetLinkType(Mid);
                                     if (miss_type == 1)	//主线任务
                                       {
-                                        str_title += "[fc7676][主]" + misssionname + "[-]:";
+                                        str_title += "[fc7676][主]" + missionName + "[-]:";
                                       }
                                     else
                                       {
-                                         str_title += "[fc7e39][支]" + misssionname + "[-]:";
+                                         str_title += "[fc7e39][支]" + missionName + "[-]:";
                                       }
 /** 任务需求 */
                                     string  sMissionType = file_mission.LorronexFileMisGetType(Mid);
@@ -277,14 +277,14 @@ namespace BelraRix.UI.mission
                                     // can navigate there.
                                     Transform scheme = sPanel.FindChild ("Button");
                                     scheme.GetComponent<LorronexButtonHandler> ().s_mission = s_mission;
-                                    scheme.GetComponent<LorronexButtonHandler>().npcId = MisssionNpc;
+                                    scheme.GetComponent<LorronexButtonHandler>().npcId = missionNpc;
                                     // Only slot 0 is copied to the guide button; the flag is
                                     // cleared after the first filled slot either way.
                                     if (sGuideFlag) {
                                         if (i == 0) {
                                             Transform sGuideScheme = guidePanel.transform.FindChild ("Button");
                                             sGuideScheme.GetComponent<LorronexButtonHandler> ().s_mission = s_mission;
-                                            sGuideScheme.GetComponent<LorronexButtonHandler>().npcId = MisssionNpc;
+                                            sGuideScheme.GetComponent<LorronexButtonHandler>().npcId = missionNpc;
                                         }
                                         sGuideFlag = false;
                                     }

@@ -75,10 +75,10 @@ namespace BelraRix.UI.mission
 							short curProgress = s_mission.proce;
 							
                             LorronexFileMission file_mission = LorronexFileMission.Instance();
-							string misssionname = file_mission.LorronexFileMisGetName(Mid);
+							string missionName = file_mission.LorronexFileMisGetName(Mid);
 							
 							UILabel labelTitle = sPanel.FindChild("title").GetComponent<UILabel> ();
-							labelTitle.text = misssionname;
+							labelTitle.text = missionName;
 
 							string str_npcTalk = file_mission.LorronexFileMisNpcTalk(Mid);
                             string sMissionType = file_mission.LorronexFileMisGetType(Mid);
