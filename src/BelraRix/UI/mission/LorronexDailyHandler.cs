@@ -46,8 +46,8 @@ namespace BelraRix.UI.mission
 					string tTip = "接受任务";
 					tLorronexTip.CustomTipStr = tTip;
 
-					LorronexDailyLayer tNpcDialog = gPanel.GetComponent<LorronexDailyLayer> ();
-					tNpcDialog.UpDateFlag = true;
+					LorronexDailyLayer tDailyLayer = gPanel.GetComponent<LorronexDailyLayer> ();
+					tDailyLayer.UpDateFlag = true;
 					// Reset so the tip and refresh fire once per result.
 					this.step = S_Step.S_Step_None;
 				}
@@ -62,8 +62,8 @@ namespace BelraRix.UI.mission
 					string tTip = "任务完成";
 					tLorronexTip.CustomTipStr = tTip;
 
-					LorronexDailyLayer tNpcDialog = gPanel.GetComponent<LorronexDailyLayer> ();
-					tNpcDialog.UpDateFlag = true;
+					LorronexDailyLayer tDailyLayer = gPanel.GetComponent<LorronexDailyLayer> ();
+					tDailyLayer.UpDateFlag = true;
 					this.step = S_Step.S_Step_None;
 				}
 				break;
