@@ -94,15 +94,15 @@ namespace ixdalor.UI.SignUp {
 			// i starts at 1 so that it matches the slot names item1 to item12. Entries past the
 			// twelfth have no slot and only log an error.
 			for (int i = 1; i <= shop.Count; ++i){
-				LorronexFileShopping.shop tmp = shop[i - 1];
-				string quality = LorronexFileBag.Instance().LorronexFileBagGetQuality ((uint)tmp.itemId);
-				EvdadorLog.UILog("shop.itemId = " + tmp.itemId + ",buttom = " + quality);
-				string icon = LorronexFileBag.Instance().LorronexFileBagGetIcon((uint)tmp.itemId);
-				int money = tmp.money;
+				LorronexFileShopping.shop entry = shop[i - 1];
+				string quality = LorronexFileBag.Instance().LorronexFileBagGetQuality ((uint)entry.itemId);
+				EvdadorLog.UILog("shop.itemId = " + entry.itemId + ",buttom = " + quality);
+				string icon = LorronexFileBag.Instance().LorronexFileBagGetIcon((uint)entry.itemId);
+				int money = entry.money;
 				// The gem list shows rmbmoney and the gold list shows money, so the same entry
 				// type holds both prices.
 				if (type == 2){
-					money = tmp.rmbmoney;
+					money = entry.rmbmoney;
 				}
 				switch(i){
 				case 1:
@@ -206,7 +206,7 @@ namespace ixdalor.UI.SignUp {
 					item12.transform.FindChild("value").GetComponent<UILabel>().text = money + string.Empty;
 					break;
 				default:
-					EvdadorLog.UIError ("shopping........ item = " + tmp.itemId + ", i = " + i);
+					EvdadorLog.UIError ("shopping........ item = " + entry.itemId + ", i = " + i);
 					break;
 				}
 			}
@@ -239,17 +239,17 @@ namespace ixdalor.UI.SignUp {
 				shop = LorronexFileShopping.Instance().getRMBMoney();
 			}
 			// chooseItem must be between 1 and the length of the current list.
-			LorronexFileShopping.shop tmp = shop[chooseItem - 1];
+			LorronexFileShopping.shop entry = shop[chooseItem - 1];
 			LorronexFileBag file = LorronexFileBag.Instance();
 			
-			var itemId = (uint)tmp.itemId;
+			var itemId = (uint)entry.itemId;
 			var itemName = file.LorronexFileBagGetName(itemId);
 			var itemIcon = file.LorronexFileBagGetIcon(itemId);
 			var itemQuality = file.LorronexFileBagGetQuality(itemId);
 			// The currency follows the list, as in its slots: the gem list shows rmbmoney and the
 			// gold list money.
 			var moneyName = (type == 2) ? "gem" :"gold";
-			var itemMoney = (type == 2) ? tmp.rmbmoney :tmp.money;
+			var itemMoney = (type == 2) ? entry.rmbmoney :entry.money;
 			var itemLevel = file.LorronexFileBagGetRequire_level(itemId);
 			var itemAttrName = file.LorronexFileBagAttributeName(itemId);
 			var itemAttrValue = file.LorronexFileBagAttributeValue(itemId);
