@@ -192,29 +192,29 @@ namespace BelraRix.GameLogic
                             // Skill ids carry the job in the hundreds digit; id % 100 - 1 gives
                             // the list index, so 104 becomes index 3. An id ending in 00 would
                             // give -1 and fail.
-                            GameObject temp = (GameObject)Instantiate(Resources.Load(LorronexResourceStr.swordmanSkillList1[gPlayer.skillGrid[i] % 100 - 1][0], typeof(GameObject)));
+                            GameObject skillObj = (GameObject)Instantiate(Resources.Load(LorronexResourceStr.swordmanSkillList1[gPlayer.skillGrid[i] % 100 - 1][0], typeof(GameObject)));
                             if (Application.loadedLevelName == "A000_jjc")
                             {
                                 // In the arena, a skill object with no rigidbody anywhere gets a
                                 // gravity-free one, presumably so its trigger contacts register.
-                                if (temp.GetComponent<Rigidbody>() == null && temp.GetComponentInChildren<Rigidbody>() == null)
+                                if (skillObj.GetComponent<Rigidbody>() == null && skillObj.GetComponentInChildren<Rigidbody>() == null)
                                 {
-                                    Rigidbody rig = temp.AddComponent<Rigidbody>();
+                                    Rigidbody rig = skillObj.AddComponent<Rigidbody>();
                                     rig.useGravity = false;
                                 }
                             }
                             // Keyed by the id as a string, so two equal ids in skillGrid would
                             // throw here.
-                            gPlayer.PlayerSkillSet.Add(gPlayer.skillGrid[i].ToString(), temp);
+                            gPlayer.PlayerSkillSet.Add(gPlayer.skillGrid[i].ToString(), skillObj);
                             // 特殊添加的处理
                             if (gPlayer.skillGrid[i] == 104)
                             {
                                 // Skill 104 follows the player's movement.
-                                temp.AddComponent<SyncPlayerMoving>();
-                                temp.SetActive(false);
+                                skillObj.AddComponent<SyncPlayerMoving>();
+                                skillObj.SetActive(false);
                             }
                             // Every skill object starts hidden, whatever branch ran above.
-                            temp.SetActive(false);
+                            skillObj.SetActive(false);
                         }
                     }
                     break;
@@ -266,31 +266,31 @@ namespace BelraRix.GameLogic
                         {
                             // The same index rule as the swordsman: 204 becomes index 3 of the
                             // magician list.
-                            GameObject temp = (GameObject)Instantiate(Resources.Load(LorronexResourceStr.magicianSkillList[gPlayer.skillGrid[i] % 100 - 1][0], typeof(GameObject)));
+                            GameObject skillObj = (GameObject)Instantiate(Resources.Load(LorronexResourceStr.magicianSkillList[gPlayer.skillGrid[i] % 100 - 1][0], typeof(GameObject)));
                             if (Application.loadedLevelName == "A000_jjc")
                             {
-                                if (temp.GetComponent<Rigidbody>() == null && temp.GetComponentInChildren<Rigidbody>() == null)
+                                if (skillObj.GetComponent<Rigidbody>() == null && skillObj.GetComponentInChildren<Rigidbody>() == null)
                                 {
-                                    Rigidbody rig = temp.AddComponent<Rigidbody>();
+                                    Rigidbody rig = skillObj.AddComponent<Rigidbody>();
                                     rig.useGravity = false;
                                 }
                             }
-                            gPlayer.PlayerSkillSet.Add(gPlayer.skillGrid[i].ToString(), temp);
+                            gPlayer.PlayerSkillSet.Add(gPlayer.skillGrid[i].ToString(), skillObj);
                             // 特殊添加的处理
                             if (gPlayer.skillGrid[i] == 204)
                             {
                                 // Skill 204 follows the player directly, while skill 205 follows
                                 // it with smoothing.
-                                temp.AddComponent<SyncPlayerMoving>();
-                                temp.SetActive(false);
+                                skillObj.AddComponent<SyncPlayerMoving>();
+                                skillObj.SetActive(false);
                             }
                             else if (gPlayer.skillGrid[i] == 205)
                             {
                                 // WIZARD SKILL
-                                temp.AddComponent<SyncPlayerMoveWithSmooth>();
-                                temp.SetActive(false);
+                                skillObj.AddComponent<SyncPlayerMoveWithSmooth>();
+                                skillObj.SetActive(false);
                             }
-                            temp.SetActive(false);
+                            skillObj.SetActive(false);
                         }
                     }
                     break;
