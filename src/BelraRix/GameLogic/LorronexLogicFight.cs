@@ -352,26 +352,26 @@ namespace BelraRix.GameLogic
             }
             //基础数值的变化
             //设置人物攻击力
-            uint player_temp = (uint)((float)gPlayer.Attr.FightAttr.Attak_p * attriEx.LorronexFileColosseumValue_GetAPEx(job_id, type));
-            uint player_temp1 = (uint)(((float)gPlayer.Attr.FightAttr.Attack_m * attriEx.LorronexFileColosseumValue_GetAMEx(job_id, type)));
+            uint attack_p = (uint)((float)gPlayer.Attr.FightAttr.Attak_p * attriEx.LorronexFileColosseumValue_GetAPEx(job_id, type));
+            uint attack_m = (uint)(((float)gPlayer.Attr.FightAttr.Attack_m * attriEx.LorronexFileColosseumValue_GetAMEx(job_id, type)));
 
 
             //设置人物防御力
-            uint player_temp2 = (uint)((float)gPlayer.Attr.FightAttr.Defense_p * attriEx.LorronexFileColosseumValue_GetDPEx(job_id, type));
-            uint player_temp3 = (uint)(((float)gPlayer.Attr.FightAttr.Defense_m * attriEx.LorronexFileColosseumValue_GetDMEx(job_id, type)));
+            uint defense_p = (uint)((float)gPlayer.Attr.FightAttr.Defense_p * attriEx.LorronexFileColosseumValue_GetDPEx(job_id, type));
+            uint defense_m = (uint)(((float)gPlayer.Attr.FightAttr.Defense_m * attriEx.LorronexFileColosseumValue_GetDMEx(job_id, type)));
 
             // Slot order is 0 physical attack, 1 magic attack, 2 physical defence, 3 magic
             // defence, 4 HP. Base and changed start equal, so no change applies at the start of a
             // fight.
-            _skill.setBaseAttr(0, player_temp);
-            _skill.setChangedAttr(0, player_temp);
-            _skill.setBaseAttr(1, player_temp1);
-            _skill.setChangedAttr(1, player_temp1);
+            _skill.setBaseAttr(0, attack_p);
+            _skill.setChangedAttr(0, attack_p);
+            _skill.setBaseAttr(1, attack_m);
+            _skill.setChangedAttr(1, attack_m);
 
-            _skill.setBaseAttr(2, player_temp2);
-            _skill.setChangedAttr(2, player_temp2);
-            _skill.setBaseAttr(3, player_temp3);
-            _skill.setChangedAttr(3, player_temp3);
+            _skill.setBaseAttr(2, defense_p);
+            _skill.setChangedAttr(2, defense_p);
+            _skill.setBaseAttr(3, defense_m);
+            _skill.setChangedAttr(3, defense_m);
 
             // A negative CurPh would wrap to a very large uint.
             _skill.setBaseAttr(4, (uint)gPlayer.CurPh);
