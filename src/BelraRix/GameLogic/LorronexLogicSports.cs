@@ -115,11 +115,11 @@ namespace BelraRix.GameLogic
                 // attached to or positioned from gRival.
                 LorronexFightAIInit();
                 //显示玩家信息
-                GameObject et = Instantiate(Resources.Load("LORRONEX/Prefabs/NGUI/showPlayerMsg", typeof(GameObject)), new Vector3(gRival.transform.position.x, gRival.transform.position.y+2.0f, gRival.transform.position.z), Quaternion.Euler(new Vector3(60.0f, 0.0f, 0.0f))) as GameObject;
-                et.transform.parent = gRival.transform;
+                GameObject playerInfo = Instantiate(Resources.Load("LORRONEX/Prefabs/NGUI/showPlayerMsg", typeof(GameObject)), new Vector3(gRival.transform.position.x, gRival.transform.position.y+2.0f, gRival.transform.position.z), Quaternion.Euler(new Vector3(60.0f, 0.0f, 0.0f))) as GameObject;
+                playerInfo.transform.parent = gRival.transform;
                 // "[ff0000]...[-]" is NGUI color markup, so the name is drawn in red and the color
                 // is reset after it.
-                et.GetComponent<LorronexShowPlayerInfo>().LorronexShowInfoSet("[ff0000]" + gPlayer.Attr.BaseAttr.Name + "[-]\n");
+                playerInfo.GetComponent<LorronexShowPlayerInfo>().LorronexShowInfoSet("[ff0000]" + gPlayer.Attr.BaseAttr.Name + "[-]\n");
 
                 // The player's controller was disabled in LorronexFightInit and is enabled again
                 // only once the rival fully exists.
