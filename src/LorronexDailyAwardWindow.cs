@@ -65,10 +65,10 @@ public class LorronexDailyAwardWindow : MonoBehaviour
 
     void ArenaAwardButtonListener(GameObject button)
     {
-        LorronexCgAskPVPRewardReq requset = new LorronexCgAskPVPRewardReq();
+        LorronexCgAskPVPRewardReq request = new LorronexCgAskPVPRewardReq();
         // The reply comes back through this delegate, not as a return value of Done.
-        requset.DelegateHandler = GetVPRewardSucceed;
-        requset.Done();
+        request.DelegateHandler = GetVPRewardSucceed;
+        request.Done();
     }
 
     //点击领取返回值
