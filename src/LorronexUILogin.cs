@@ -532,9 +532,9 @@ public class LorronexUILogin : MonoBehaviour
         gDlProgress.CurDlSize = 20;
 
         // login
-        LorronexAcountLoginReq acountReq = new LorronexAcountLoginReq();
-        acountReq.DelegateHandler = LorronexAccountLoginCb;
-        acountReq.Done();
+        LorronexAccountLoginReq accountReq = new LorronexAccountLoginReq();
+        accountReq.DelegateHandler = LorronexAccountLoginCb;
+        accountReq.Done();
     }
 
     private void LorronexUILoginOk()

@@ -7,7 +7,7 @@ namespace BelraRix.Global.ButReq.Login
     /// <summary>
     /// Account login with LorronexAccount's account and password; true when the server accepts.
     /// </summary>
-    public class LorronexAcountLoginReq : LorronexRequest
+    public class LorronexAccountLoginReq : LorronexRequest
     {
         private ResponseHandler gDelegateHandler;
         private LorronexServer gServer = LorronexServer.Instance();
@@ -17,16 +17,16 @@ namespace BelraRix.Global.ButReq.Login
             set { gDelegateHandler = value; }
         }
 
-        private void LorronexAcountLoginCb(Channel channel, ReceivedEventArgs e)
+        private void LorronexAccountLoginCb(Channel channel, ReceivedEventArgs e)
         {
             Smgp_lc_ret_login ret = e.Command as Smgp_lc_ret_login;
-            LorronexLog.Log("LorronexAcountLoginCb result = " + ret.result);
+            LorronexLog.Log("LorronexAccountLoginCb result = " + ret.result);
             gDelegateHandler.Invoke(ret.result == 0);
         }
 
         public override void Done()
         {
-            gServer.CommandPro.RegistCommand(Smgp_lc_ret_login.ID, LorronexAcountLoginCb);
+            gServer.CommandPro.RegistCommand(Smgp_lc_ret_login.ID, LorronexAccountLoginCb);
             Smgp_cl_ask_login ask = new Smgp_cl_ask_login();
             ask.Account = LorronexAccount.Account;
             ask.Password = LorronexAccount.Password;
