@@ -451,7 +451,7 @@ namespace BelraRix.UI.ExtraordinaryPower
                 // 27 is the slot cap; buying is refused at or above it.
                 if (mGodPower.godBagNums < 27)
                 {
-                    LorronexAskEopOperAtionReq Req = new LorronexAskEopOperAtionReq();
+                    LorronexAskEopOperationReq Req = new LorronexAskEopOperationReq();
                     Req.DelegateHandler = this.BuyEOPBagSucceed;
                     // Op id 4 buys a slot, op id 3 merges all; both go through the same request
                     // type.
@@ -494,7 +494,7 @@ namespace BelraRix.UI.ExtraordinaryPower
 
         void OnekeyEOPUpdate()
         {
-            LorronexAskEopOperAtionReq Req = new LorronexAskEopOperAtionReq();
+            LorronexAskEopOperationReq Req = new LorronexAskEopOperationReq();
             Req.DelegateHandler = this.OnekeyEOPUpdateSucceed;
             Req.SetOpId(3);
             Req.Done();

@@ -6,7 +6,7 @@ namespace BelraRix.Global.ButReq.Zc.ShenLi
     /// <summary>
     /// An operation on the god power bag: 3 merges all, 4 buys a slot.
     /// </summary>
-    public class LorronexAskEopOperAtionReq : LorronexRequest
+    public class LorronexAskEopOperationReq : LorronexRequest
     {
         private ResponseHandler gDelegateHandler;
         private LorronexServer gServer = LorronexServer.Instance();
@@ -22,7 +22,7 @@ namespace BelraRix.Global.ButReq.Zc.ShenLi
             gAsk.OpId = opId;
         }
 
-        private void LorronexAskEopOperAtionCb(Channel channel, ReceivedEventArgs e)
+        private void LorronexAskEopOperationCb(Channel channel, ReceivedEventArgs e)
         {
             Smgp_gc_ret_eopoperation ret = e.Command as Smgp_gc_ret_eopoperation;
             gDelegateHandler.Invoke(ret.Result == 0);
@@ -30,7 +30,7 @@ namespace BelraRix.Global.ButReq.Zc.ShenLi
 
         public override void Done()
         {
-            gServer.CommandPro.RegistCommand(Smgp_gc_ret_eopoperation.ID, LorronexAskEopOperAtionCb);
+            gServer.CommandPro.RegistCommand(Smgp_gc_ret_eopoperation.ID, LorronexAskEopOperationCb);
             gServer.channel.Send(gAsk);
         }
     }
