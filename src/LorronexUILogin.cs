@@ -8,7 +8,6 @@ using BelraRix.Global.ButReq.Zc;
 using BelraRix.Global.ButReq.Zc.JiangLi;
 using BelraRix.Global.File;
 using BelraRix.Character;
-using BelraRix.DispatchCenter;
 using BelraRix.Global.Incarnation;
 using BelraRix.Global.Sys;
 using BelraRix.GameLogic;
