@@ -254,8 +254,8 @@ namespace BelraRix.UI.mission
                                             // throw.
                                             string Bounce_ItemjobNum = Bounce_ObjItemId.ToString().Substring(1,1);
                                             int Bounce_job = (int.Parse(Bounce_ItemjobNum)+1);
-                                            LorronexPlayer tmp_player = LorronexPlayer.Instance ();
-                                            if(tmp_player.Attr.BaseAttr.Job==Bounce_job)
+                                            LorronexPlayer player = LorronexPlayer.Instance ();
+                                            if(player.Attr.BaseAttr.Job==Bounce_job)
                                             {
                                                 str_reward += "[fc7d3a]" + Bounce_ItemName + "x" + Bounce_ObjItemNum + "[-]  ";
                                                 tempjobNum++;

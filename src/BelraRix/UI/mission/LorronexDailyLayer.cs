@@ -94,9 +94,9 @@ namespace BelraRix.UI.mission
 							UILabel labeltalk = sPanel.FindChild("content").GetComponent<UILabel> ();
 							labeltalk.text = str_npcTalk;
 
-							LorronexPlayer tmp_player = LorronexPlayer.Instance ();
+							LorronexPlayer player = LorronexPlayer.Instance ();
 
-							ushort curLevel = tmp_player.Attr.BaseAttr.Level;
+							ushort curLevel = player.Attr.BaseAttr.Level;
 
 							// Reward shown is computed from player level, not read from the
 							// mission. The money term divides as integers before becoming float.
