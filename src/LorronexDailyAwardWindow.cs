@@ -83,8 +83,7 @@ public class LorronexDailyAwardWindow : MonoBehaviour
             // the message text.
             LorronexTip gTip = LorronexTip.Instance();
             gTip.CustomTipUpdate = true;
-            String mes = "已经领取";
-            gTip.CustomTipStr = mes;
+            gTip.CustomTipStr = "已经领取";
         }
 
     }

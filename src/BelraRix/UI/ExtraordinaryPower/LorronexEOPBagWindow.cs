@@ -462,8 +462,7 @@ namespace BelraRix.UI.ExtraordinaryPower
                 {
                     LorronexTip tip = LorronexTip.Instance();
                     tip.CustomTipUpdate = true;
-                    string text = "背包已满";
-                    tip.CustomTipStr = text;
+                    tip.CustomTipStr = "背包已满";
                 }
             }
         }
@@ -529,8 +528,7 @@ namespace BelraRix.UI.ExtraordinaryPower
             {
                 LorronexTip tip = LorronexTip.Instance();
                 tip.CustomTipUpdate = true;
-                string text = "背包已满";
-                tip.CustomTipStr = text;
+                tip.CustomTipStr = "背包已满";
             }
            
         }
@@ -548,8 +546,7 @@ namespace BelraRix.UI.ExtraordinaryPower
             {
                 LorronexTip tip = LorronexTip.Instance();
                 tip.CustomTipUpdate = true;
-                string text = "钻石不足";
-                tip.CustomTipStr = text;
+                tip.CustomTipStr = "钻石不足";
             }
         }
     }

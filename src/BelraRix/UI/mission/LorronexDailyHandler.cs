@@ -43,8 +43,7 @@ namespace BelraRix.UI.mission
 				{
 					LorronexTip tLorronexTip = LorronexTip.Instance ();
 					tLorronexTip.CustomTipUpdate = true;
-					string tTip = "接受任务";
-					tLorronexTip.CustomTipStr = tTip;
+					tLorronexTip.CustomTipStr = "接受任务";
 
 					LorronexDailyLayer tDailyLayer = gPanel.GetComponent<LorronexDailyLayer> ();
 					tDailyLayer.UpDateFlag = true;
@@ -59,8 +58,7 @@ namespace BelraRix.UI.mission
 				{
 					LorronexTip tLorronexTip = LorronexTip.Instance ();
 					tLorronexTip.CustomTipUpdate = true;
-					string tTip = "任务完成";
-					tLorronexTip.CustomTipStr = tTip;
+					tLorronexTip.CustomTipStr = "任务完成";
 
 					LorronexDailyLayer tDailyLayer = gPanel.GetComponent<LorronexDailyLayer> ();
 					tDailyLayer.UpDateFlag = true;

@@ -354,13 +354,11 @@ namespace ixdalor.UI.SignUp {
 		{
 			if(ret == true)
 			{
-				var msg = "zzzzzzzzzzzzzzzzzzzzzzzzzzzzzz";
-				EvdadorLog.UILog(msg);
+				EvdadorLog.UILog("zzzzzzzzzzzzzzzzzzzzzzzzzzzzzz");
 			}
 			else
 			{
-				var msg = "aaaaaaaaaaaaaaaaaaaaaaaaaaaaaaaaaaaa";
-				EvdadorLog.UILog(msg);
+				EvdadorLog.UILog("aaaaaaaaaaaaaaaaaaaaaaaaaaaaaaaaaaaa");
 			}
 		}
 		/// <summary>
