@@ -65,10 +65,10 @@ public class LorronexDailyAwardWindow : MonoBehaviour
 
     void ArenaAwardButtonListener(GameObject button)
     {
-        LorronexCgAskPVPRewardReq requset = new LorronexCgAskPVPRewardReq();
+        LorronexCgAskPVPRewardReq request = new LorronexCgAskPVPRewardReq();
         // The reply comes back through this delegate, not as a return value of Done.
-        requset.DelegateHandler = GetVPRewardSucceed;
-        requset.Done();
+        request.DelegateHandler = GetVPRewardSucceed;
+        request.Done();
     }
 
     //点击领取返回值
@@ -82,9 +82,8 @@ public class LorronexDailyAwardWindow : MonoBehaviour
             // A false reply is shown as already claimed by raising the shared custom-tip flag with
             // the message text.
             LorronexTip gTip = LorronexTip.Instance();
-            gTip.ComstomTipUpdate = true;
-            String mes = "已经领取";
-            gTip.ComstomTipStr = mes;
+            gTip.CustomTipUpdate = true;
+            gTip.CustomTipStr = "已经领取";
         }
 
     }

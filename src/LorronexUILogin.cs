@@ -8,7 +8,6 @@ using BelraRix.Global.ButReq.Zc;
 using BelraRix.Global.ButReq.Zc.JiangLi;
 using BelraRix.Global.File;
 using BelraRix.Character;
-using BelraRix.DispatchCenter;
 using BelraRix.Global.Incarnation;
 using BelraRix.Global.Sys;
 using BelraRix.GameLogic;
@@ -50,7 +49,7 @@ public class LorronexUILogin : MonoBehaviour
     private LorronexDlProgress gDlProgress = LorronexDlProgress.Instance();
     private LorronexIncarnation gIncarnation = LorronexIncarnation.Instance();
     private LorronexMission gMission = LorronexMission.Instance();
-    private LorronexServer gServer = LorronexServer.Inctance();
+    private LorronexServer gServer = LorronexServer.Instance();
     private LorronexPlayer gPlayer = LorronexPlayer.Instance();
     private bool gCheckHasMissionData = false;
     private LorronexDcUI gDcUI = null;
@@ -58,7 +57,7 @@ public class LorronexUILogin : MonoBehaviour
 
 
     private bool gIsDestroyLoadProgress = false;
-    private bool gIsOnClickStarGame = false;
+    private bool gIsOnClickStartGame = false;
     private bool gIsOnClickLogin = false; // account login
     private bool gGameSerCanConn = false;
 
@@ -87,13 +86,13 @@ public class LorronexUILogin : MonoBehaviour
         gDcUI.StartGameHandler = LorronexStartGame;
 	
 		
-        LorronexUILoginIntiPlayerPos();
+        LorronexUILoginInitPlayerPos();
     }
     /// <summary>
     /// Places the three preview characters on the corners of an equilateral triangle with side
     /// edgeLen and builds a hidden pivot at its centre.
     /// </summary>
-    private void LorronexUILoginIntiPlayerPos()
+    private void LorronexUILoginInitPlayerPos()
     {
         gPlayerAngle[0] = 180.0f;
         gPlayerAngle[1] = 60.0f;
@@ -363,11 +362,11 @@ public class LorronexUILogin : MonoBehaviour
             LorronexLog.Log("LorronexUILoginGameServerCb fail");
         }
     }
-    private void LorronexUIIncarnationCb(bool retsult)
+    private void LorronexUIIncarnationCb(bool result)
     {
-        LorronexLog.Log("LorronexUIIncarnationCb " + retsult);
+        LorronexLog.Log("LorronexUIIncarnationCb " + result);
         // completed incarnation
-        if (retsult)
+        if (result)
         {
 
             LorronexLog.Log("角色化身已经成功");
@@ -378,9 +377,9 @@ public class LorronexUILogin : MonoBehaviour
     /// Last link of the start-game chain: account character login, game connect, player info, hot
     /// goods, then mission data, with the bar at 10, 20, 45, 65 and 80 percent.
     /// </summary>
-    private void LorronexHotGoodsCb(bool retsult)
+    private void LorronexHotGoodsCb(bool result)
     {
-        if (retsult)
+        if (result)
         {
             LorronexLog.Log("LorronexHotGoodsCb suc");
 
@@ -393,9 +392,9 @@ public class LorronexUILogin : MonoBehaviour
             LorronexLog.Log("LorronexHotGoodsCb fail");
         }
     }
-    private void LorronexUILoginPlayerInfoCb(bool retsult)
+    private void LorronexUILoginPlayerInfoCb(bool result)
     {
-        if (retsult)
+        if (result)
         {
             LorronexLog.Log("LorronexUILoginPlayerInfoCb suc");
 
@@ -478,7 +477,7 @@ public class LorronexUILogin : MonoBehaviour
         }
         else
         {
-            gIsOnClickStarGame = false;
+            gIsOnClickStartGame = false;
             gIsDestroyLoadProgress = true;
         }
     }
@@ -498,7 +497,7 @@ public class LorronexUILogin : MonoBehaviour
         }
         else
         {
-            gIsOnClickStarGame = false;
+            gIsOnClickStartGame = false;
             gIsDestroyLoadProgress = true;
         }
     }
@@ -532,9 +531,9 @@ public class LorronexUILogin : MonoBehaviour
         gDlProgress.CurDlSize = 20;
 
         // login
-        LorronexAcountLoginReq acountReq = new LorronexAcountLoginReq();
-        acountReq.DelegateHandler = LorronexAccountLoginCb;
-        acountReq.Done();
+        LorronexAccountLoginReq accountReq = new LorronexAccountLoginReq();
+        accountReq.DelegateHandler = LorronexAccountLoginCb;
+        accountReq.Done();
     }
 
     private void LorronexUILoginOk()
@@ -546,11 +545,11 @@ public class LorronexUILogin : MonoBehaviour
 
             // TIP
             BelraRix.Global.Sys.LorronexTip pTip = BelraRix.Global.Sys.LorronexTip.Instance();
-            pTip.ComstomTipUpdate = true;
-            pTip.ComstomTipStr = "您没有角色信息，不能进入游戏";
+            pTip.CustomTipUpdate = true;
+            pTip.CustomTipStr = "您没有角色信息，不能进入游戏";
             return;
         }
-        if (gIsOnClickStarGame)
+        if (gIsOnClickStartGame)
         {
             return;
         }
@@ -583,7 +582,7 @@ public class LorronexUILogin : MonoBehaviour
         gDlProgress.TotalSize = 100;
         gDlProgress.CurDlSize = gDlProgress.TotalSize * 0.1f;
 
-        gIsOnClickStarGame = true;
+        gIsOnClickStartGame = true;
 
         LorronexCharacterLoginReq chlogin = new LorronexCharacterLoginReq();
         chlogin.DelegateHandler = LorronexCharacterLoginCb;
@@ -607,7 +606,7 @@ public class LorronexUILogin : MonoBehaviour
         gDlProgress.TotalSize = 100;
         gDlProgress.CurDlSize = gDlProgress.TotalSize * 0.1f;
 
-        gIsOnClickStarGame = true;
+        gIsOnClickStartGame = true;
 
         LorronexCharacterLoginReq chlogin = new LorronexCharacterLoginReq();
         chlogin.DelegateHandler = LorronexCharacterLoginCb;

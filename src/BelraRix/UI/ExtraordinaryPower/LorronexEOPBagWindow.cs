@@ -29,7 +29,7 @@ namespace BelraRix.UI.ExtraordinaryPower
 		private LorronexGodPower mGodPower;
 		private LorronexFileBag gFileBag;
 		private LorronexPlayer player;
-		private LorronexFormulaAction gFromulaAction;
+		private LorronexFormulaAction gFormulaAction;
 
         /// <summary>
         /// Parallel per-slot ID arrays shared with the drag item; entry i matches bag child named
@@ -80,7 +80,7 @@ namespace BelraRix.UI.ExtraordinaryPower
 			mGodPower = LorronexGodPower.PlayerInstance();
 	        player = LorronexPlayer.Instance();
 			gFileBag = LorronexFileBag.Instance();
-	        gFromulaAction = new LorronexFormulaAction();
+	        gFormulaAction = new LorronexFormulaAction();
 			
 			CharacterLevel = player.Attr.BaseAttr.Level;
 			
@@ -301,7 +301,7 @@ namespace BelraRix.UI.ExtraordinaryPower
             {
                 if (LorronexEOPDragDropItem.isupdateEOPName == 0)
                 {
-                     ShowEOPUpdateWarnningWin(); 
+                     ShowEOPUpdateWarningWin(); 
                      MessageTypes = 1;
                 }
 
@@ -391,7 +391,7 @@ namespace BelraRix.UI.ExtraordinaryPower
             GameObject OBJ = Object.Instantiate(Resources.Load("LORRONEX/Prefabs/NGUI/Extraordinary/ExtraordinaryPowerWindow", typeof(GameObject))) as GameObject;
         }
 
-        void ShowEOPUpdateWarnningWin()
+        void ShowEOPUpdateWarningWin()
         {
             EOPupdateWarning.SetActive(true);
             mTransIndex = int.Parse(LorronexEOPDragDropItemSprite.parentTrans.name)-1;
@@ -425,7 +425,7 @@ namespace BelraRix.UI.ExtraordinaryPower
 
             // Experience offered is computed from the dragged source's level and its file-defined
             // god experience.
-            int exp = gFromulaAction.EOPUpdategetEXP(srclevel, gFileBag.LorronexFileBagGodExp(srcID));
+            int exp = gFormulaAction.EOPUpdategetEXP(srclevel, gFileBag.LorronexFileBagGodExp(srcID));
            
             EOPupdateWarning.transform.FindChild("MessageLabel").GetComponent<UILabel>().text = "[fc53ff]"+ deslevel + "级【" + srcName + "】[-]" + "吞噬" + "[fc53ff]"+ srclevel + "级【" + desName + "】[-]";
             EOPupdateWarning.transform.FindChild("EXPLabel").GetComponent<UILabel>().text = "获得" + exp + "点经验";
@@ -451,7 +451,7 @@ namespace BelraRix.UI.ExtraordinaryPower
                 // 27 is the slot cap; buying is refused at or above it.
                 if (mGodPower.godBagNums < 27)
                 {
-                    LorronexAskEopOperAtionReq Req = new LorronexAskEopOperAtionReq();
+                    LorronexAskEopOperationReq Req = new LorronexAskEopOperationReq();
                     Req.DelegateHandler = this.BuyEOPBagSucceed;
                     // Op id 4 buys a slot, op id 3 merges all; both go through the same request
                     // type.
@@ -461,9 +461,8 @@ namespace BelraRix.UI.ExtraordinaryPower
                 else
                 {
                     LorronexTip tip = LorronexTip.Instance();
-                    tip.ComstomTipUpdate = true;
-                    string text = "背包已满";
-                    tip.ComstomTipStr = text;
+                    tip.CustomTipUpdate = true;
+                    tip.CustomTipStr = "背包已满";
                 }
             }
         }
@@ -494,7 +493,7 @@ namespace BelraRix.UI.ExtraordinaryPower
 
         void OnekeyEOPUpdate()
         {
-            LorronexAskEopOperAtionReq Req = new LorronexAskEopOperAtionReq();
+            LorronexAskEopOperationReq Req = new LorronexAskEopOperationReq();
             Req.DelegateHandler = this.OnekeyEOPUpdateSucceed;
             Req.SetOpId(3);
             Req.Done();
@@ -528,9 +527,8 @@ namespace BelraRix.UI.ExtraordinaryPower
             else
             {
                 LorronexTip tip = LorronexTip.Instance();
-                tip.ComstomTipUpdate = true;
-                string text = "背包已满";
-                tip.ComstomTipStr = text;
+                tip.CustomTipUpdate = true;
+                tip.CustomTipStr = "背包已满";
             }
            
         }
@@ -547,9 +545,8 @@ namespace BelraRix.UI.ExtraordinaryPower
             else
             {
                 LorronexTip tip = LorronexTip.Instance();
-                tip.ComstomTipUpdate = true;
-                string text = "钻石不足";
-                tip.ComstomTipStr = text;
+                tip.CustomTipUpdate = true;
+                tip.CustomTipStr = "钻石不足";
             }
         }
     }

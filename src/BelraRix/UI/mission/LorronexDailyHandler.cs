@@ -42,12 +42,11 @@ namespace BelraRix.UI.mission
 
 				{
 					LorronexTip tLorronexTip = LorronexTip.Instance ();
-					tLorronexTip.ComstomTipUpdate = true;
-					string tTip = "接受任务";
-					tLorronexTip.ComstomTipStr = tTip;
+					tLorronexTip.CustomTipUpdate = true;
+					tLorronexTip.CustomTipStr = "接受任务";
 
-					LorronexDailyLayer tNpcDialog = gPanel.GetComponent<LorronexDailyLayer> ();
-					tNpcDialog.UpDateFlag = true;
+					LorronexDailyLayer tDailyLayer = gPanel.GetComponent<LorronexDailyLayer> ();
+					tDailyLayer.UpDateFlag = true;
 					// Reset so the tip and refresh fire once per result.
 					this.step = S_Step.S_Step_None;
 				}
@@ -58,12 +57,11 @@ namespace BelraRix.UI.mission
 
 				{
 					LorronexTip tLorronexTip = LorronexTip.Instance ();
-					tLorronexTip.ComstomTipUpdate = true;
-					string tTip = "任务完成";
-					tLorronexTip.ComstomTipStr = tTip;
+					tLorronexTip.CustomTipUpdate = true;
+					tLorronexTip.CustomTipStr = "任务完成";
 
-					LorronexDailyLayer tNpcDialog = gPanel.GetComponent<LorronexDailyLayer> ();
-					tNpcDialog.UpDateFlag = true;
+					LorronexDailyLayer tDailyLayer = gPanel.GetComponent<LorronexDailyLayer> ();
+					tDailyLayer.UpDateFlag = true;
 					this.step = S_Step.S_Step_None;
 				}
 				break;

@@ -75,10 +75,10 @@ namespace BelraRix.UI.mission
 							short curProgress = s_mission.proce;
 							
                             LorronexFileMission file_mission = LorronexFileMission.Instance();
-							string misssionname = file_mission.LorronexFileMisGetName(Mid);
+							string missionName = file_mission.LorronexFileMisGetName(Mid);
 							
 							UILabel labelTitle = sPanel.FindChild("title").GetComponent<UILabel> ();
-							labelTitle.text = misssionname;
+							labelTitle.text = missionName;
 
 							string str_npcTalk = file_mission.LorronexFileMisNpcTalk(Mid);
                             string sMissionType = file_mission.LorronexFileMisGetType(Mid);
@@ -94,9 +94,9 @@ namespace BelraRix.UI.mission
 							UILabel labeltalk = sPanel.FindChild("content").GetComponent<UILabel> ();
 							labeltalk.text = str_npcTalk;
 
-							LorronexPlayer tmp_player = LorronexPlayer.Instance ();
+							LorronexPlayer player = LorronexPlayer.Instance ();
 
-							ushort curLevel = tmp_player.Attr.BaseAttr.Level;
+							ushort curLevel = player.Attr.BaseAttr.Level;
 
 							// Reward shown is computed from player level, not read from the
 							// mission. The money term divides as integers before becoming float.

@@ -13,7 +13,7 @@ namespace BelraRix.Global.ButReq.Zc
     public class LorronexHotGoods : LorronexRequest
     {
 		private ResponseHandler gDelegateHandler;
-		private LorronexServer gServer = LorronexServer.Inctance ();
+		private LorronexServer gServer = LorronexServer.Instance ();
 		private LorronexPlayer player = LorronexPlayer.Instance();
 		private Jcxshoping shoping = Jcxshoping.Instance();
 		int Curdate;
@@ -73,7 +73,7 @@ namespace BelraRix.Global.ButReq.Zc
 			LorronexLog.Log ("LorronexHotGoodsCb done");
 			// The reply handler for command 1101 is registered before the ask is sent, so a fast
 			// reply cannot arrive with no callback in place.
-			gServer.CommandPro.RegistCommand (1101 , LorronexHotGoodsCb);
+			gServer.CommandPro.RegistCommand (Smgp_gc_ret_hotgoods.ID , LorronexHotGoodsCb);
 			Smgp_cg_ask_hotgoods cg_ask_hotgoods = new Smgp_cg_ask_hotgoods();
 			gServer.channel.Send(cg_ask_hotgoods);
 		}
