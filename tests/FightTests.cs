@@ -191,27 +191,27 @@ public class FightTests
         LorronexAudioAction.LorronexAudioSourcePlayWithOneShot(null, dead, false, 0.2f);
 
         hero.AddComponent<Animation>();
-        LorronexAminatioAction.LorronexAnimActionPlay(hero, "a1", false);
-        LorronexAminatioAction.LorronexAnimActionPlayIfNoPlay(hero, "a2", true);
-        Assert.False(LorronexAminatioAction.LorronexAnimActionPlaying(hero, "a1"));
+        LorronexAnimationAction.LorronexAnimActionPlay(hero, "a1", false);
+        LorronexAnimationAction.LorronexAnimActionPlayIfNoPlay(hero, "a2", true);
+        Assert.False(LorronexAnimationAction.LorronexAnimActionPlaying(hero, "a1"));
         Scene.Run("frames 10");
-        LorronexAminatioAction.LorronexAnimActionPlayIfNoPlay(hero, "a2", true);
-        Assert.InRange(LorronexAminatioAction.LorronexAnimActionCurFrame(hero, "a2"), 11, 12);
+        LorronexAnimationAction.LorronexAnimActionPlayIfNoPlay(hero, "a2", true);
+        Assert.InRange(LorronexAnimationAction.LorronexAnimActionCurFrame(hero, "a2"), 11, 12);
         // speed 1 is the clip's own rate, whatever its length
-        LorronexAminatioAction.LorronexAnimActionChangesSpeed(hero, 1f);
+        LorronexAnimationAction.LorronexAnimActionChangesSpeed(hero, 1f);
         Scene.Run("frames 10");
-        Assert.InRange(LorronexAminatioAction.LorronexAnimActionCurFrame(hero, "a2"), 23, 24);
+        Assert.InRange(LorronexAnimationAction.LorronexAnimActionCurFrame(hero, "a2"), 23, 24);
         // each object eases from its own speed
         GameObject rival = new GameObject("rival");
         rival.AddComponent<Animation>();
-        LorronexAminatioAction.LorronexAnimSetSpeedWithSmoothDamp(hero, "run", 2f, 0.1f);
-        LorronexAminatioAction.LorronexAnimSetSpeedWithSmoothDamp(rival, "run", 0f, 0.1f);
+        LorronexAnimationAction.LorronexAnimSetSpeedWithSmoothDamp(hero, "run", 2f, 0.1f);
+        LorronexAnimationAction.LorronexAnimSetSpeedWithSmoothDamp(rival, "run", 0f, 0.1f);
         Assert.True(hero.animation["run"].speed > 1f && rival.animation["run"].speed < 1f);
-        LorronexAminatioAction.LorronexAnimActionPlay2(hero, "a3", false, 0.5f);
+        LorronexAnimationAction.LorronexAnimActionPlay2(hero, "a3", false, 0.5f);
         Scene.Run("frames 100");
-        Assert.InRange(LorronexAminatioAction.LorronexAnimActionCurFrame(hero, "a3"), 59, 60);
+        Assert.InRange(LorronexAnimationAction.LorronexAnimActionCurFrame(hero, "a3"), 59, 60);
         Scene.Run("frames 101");
-        Assert.False(LorronexAminatioAction.LorronexAnimActionIsPlaying(hero));
+        Assert.False(LorronexAnimationAction.LorronexAnimActionIsPlaying(hero));
 
         LorronexAudioAction.LorronexAudioClose();
         Assert.True(AudioListener.pause && LorronexAudioAction.LorronexAudioIsClose());

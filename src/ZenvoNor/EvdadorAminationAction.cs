@@ -4,33 +4,33 @@ using UnityEngine;
 namespace ZenvoNor
 {
     /// <summary>
-    /// The dungeon fight's animation calls, played as LorronexAminatioAction plays them.
+    /// The dungeon fight's animation calls, played as LorronexAnimationAction plays them.
     /// </summary>
     public class EvdadorAminationAction
     {
         public static void AnimActionPlay(GameObject obj, string name, bool loop)
         {
-            LorronexAminatioAction.LorronexAnimActionPlay(obj, name, loop);
+            LorronexAnimationAction.LorronexAnimActionPlay(obj, name, loop);
         }
 
         public static void EvdadorAnimActionPlay(GameObject obj, string name, bool loop, float speed)
         {
-            LorronexAminatioAction.LorronexAnimActionPlay(obj, name, loop, speed);
+            LorronexAnimationAction.LorronexAnimActionPlay(obj, name, loop, speed);
         }
 
         public static void EvdadorAnimActionPlayIfNoPlay(GameObject obj, string name, bool loop)
         {
-            LorronexAminatioAction.LorronexAnimActionPlayIfNoPlay(obj, name, loop);
+            LorronexAnimationAction.LorronexAnimActionPlayIfNoPlay(obj, name, loop);
         }
 
         public static bool EvdadorAnimActionPlaying(GameObject obj, string name)
         {
-            return LorronexAminatioAction.LorronexAnimActionPlaying(obj, name);
+            return LorronexAnimationAction.LorronexAnimActionPlaying(obj, name);
         }
 
         public static int EvdadorAnimActionCurFrame(GameObject obj, string name)
         {
-            return LorronexAminatioAction.LorronexAnimActionCurFrame(obj, name);
+            return LorronexAnimationAction.LorronexAnimActionCurFrame(obj, name);
         }
     }
 }

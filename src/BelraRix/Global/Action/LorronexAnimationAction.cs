@@ -4,10 +4,10 @@ using UnityEngine;
 namespace BelraRix.Global.Action
 {
 	/// <summary>
-	/// Lorronex animatio action.
+	/// Lorronex animation action.
 	/// 动画动作类
 	/// </summary>
-	public class LorronexAminatioAction
+	public class LorronexAnimationAction
 	{
 		/// <summary>
 		/// Shared by every call and overwritten each time; these only hold the clip and state most
@@ -21,7 +21,7 @@ namespace BelraRix.Global.Action
 		/// </summary>
 		private static float speed;	
 
-		public LorronexAminatioAction ()
+		public LorronexAnimationAction ()
 		{
 		}
 		//平滑动画加速减速
