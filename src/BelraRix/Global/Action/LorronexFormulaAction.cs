@@ -20,9 +20,7 @@ namespace BelraRix.Global.Action
 		/// </summary>
 		public int EOPUpdateEXP(byte EOPLevel, int EOPBaseExp)
 		{
-			float temp1 = EOPLevel - 2;
-			float temp2 = EOPLevel - 3;
-			int EOPUpLevelExp = (int)(EOPBaseExp * Mathf.Pow(2, temp1) - EOPBaseExp * Mathf.Pow(2, temp2));
+			int EOPUpLevelExp = (int)(EOPBaseExp * Mathf.Pow(2, EOPLevel - 2) - EOPBaseExp * Mathf.Pow(2, EOPLevel - 3));
 
 			return EOPUpLevelExp;
 		}
@@ -32,9 +30,7 @@ namespace BelraRix.Global.Action
 		/// </summary>
 		public int EOPUpdategetEXP(byte EOPLevel, int EOPBaseExp)
 		{
-			float temp = EOPLevel - 1;
-			
-			int EOPgetEXP = (int)(EOPBaseExp * Mathf.Pow(2, temp));
+			int EOPgetEXP = (int)(EOPBaseExp * Mathf.Pow(2, EOPLevel - 1));
 
 			return EOPgetEXP;
 		}
@@ -70,15 +66,13 @@ namespace BelraRix.Global.Action
 			// gives 2*10 + 3*20*1.5 = 110.
 			if(1 <= diff && diff <= 29)
 			{
-				float temp1 = Mathf.Pow(1.5f,diff/15);
-				return (diff/15+1) * 10+3*diff* temp1;
+				return (diff/15+1) * 10+3*diff* Mathf.Pow(1.5f,diff/15);
 			}
 			else if(30 <= diff && diff <= 100)
 			{
 				// Example: diff 40 gives (40-30)/20 = 0, so 4*10 + 3*40*1.5^2 = 310. Any diff
 				// outside 1..100 returns 1.
-				float temp2 = Mathf.Pow(1.5f,(diff-30)/20+2);
-				return ((diff-30)/20 + 4)*10 + 3*diff* temp2;
+				return ((diff-30)/20 + 4)*10 + 3*diff* Mathf.Pow(1.5f,(diff-30)/20+2);
 			}
 			else
 			{
