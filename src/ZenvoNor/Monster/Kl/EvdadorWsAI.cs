@@ -69,7 +69,7 @@ namespace ZenvoNor.Monster.Kl
             {
                 // Outside the window only the tag is cleared; the object stays active until the
                 // clip ends.
-                gWuqi.tag = "Untagged";
+                gWuqi.tag = EvdadorTagAndLayer.Untagged;
             }
             // At clip end the weapon object is deactivated and untagged, so every attack starts
             // from an inactive weapon.
@@ -77,7 +77,7 @@ namespace ZenvoNor.Monster.Kl
             {
                 gWuqi.gameObject.SetActive(false);
                 gState = E_Logic_State.AttackThink;
-                gWuqi.tag = "Untagged";
+                gWuqi.tag = EvdadorTagAndLayer.Untagged;
             }
 
         }
