@@ -50,7 +50,7 @@ namespace ZenvoNor.Player {
 		/// <summary>
 		/// True while any of the four combo clips is playing.
 		/// </summary>
-		private bool EvdadorPlayerAIPlayActtack(){
+		private bool EvdadorPlayerAIPlayAttack(){
 			if( EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "a1")){
 				return true;
 			}
@@ -70,7 +70,7 @@ namespace ZenvoNor.Player {
 		/// The next combo step may start only late in the current one: after frame 35 of a1, 30 of
 		/// a2, 50 of a3 or 85 of a4, and only when gCurAttackNum matches the clip that is playing.
 		/// </summary>
-		private bool EvdadorPlayerAIPlayNextActtack(){
+		private bool EvdadorPlayerAIPlayNextAttack(){
 			if( EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "a1") 
 			&& EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject, "a1") > 35 
 			&& gCurAttackNum == 1 ){
@@ -310,11 +310,11 @@ namespace ZenvoNor.Player {
 			//
 			// 如果状态是正在播放普通攻击
 			//
-			if ( EvdadorPlayerAIPlayActtack()){
+			if ( EvdadorPlayerAIPlayAttack()){
 				//------------------
 				//  是否正在播放下一个攻击
 				//------------------
-				if( EvdadorPlayerAIPlayNextActtack()){
+				if( EvdadorPlayerAIPlayNextAttack()){
 					// The combo wraps around, so a press late in a4 starts a1 again.
 					gReStartAttack = false;
 					gCurAttackNum++;
