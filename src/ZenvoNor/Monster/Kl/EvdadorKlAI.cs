@@ -41,11 +41,11 @@ namespace ZenvoNor.Monster.Kl
         /// <summary>
         /// Seconds from one attack until the next may start.
         /// </summary>
-        public float gAttactCd = 3.0f;
+        public float gAttackCd = 3.0f;
         public E_Logic_State gState = E_Logic_State.Stand;
 
         protected int gEnemyId;
-        protected bool gCanAttact = true;
+        protected bool gCanAttack = true;
         protected Transform gMonsterTran;
         protected Transform gPlayerTran;
         protected LorronexMonitorAudio monitorAudio;
@@ -153,7 +153,7 @@ namespace ZenvoNor.Monster.Kl
 
         protected void EvdadorKlAIAttackCd()
         {
-            gCanAttact = true;
+            gCanAttack = true;
         }
 
         /// <summary>
@@ -170,7 +170,7 @@ namespace ZenvoNor.Monster.Kl
             {
                 gState = E_Logic_State.Walk;
             }
-            else if (gCanAttact)
+            else if (gCanAttack)
             {
                 gState = E_Logic_State.Attack;
             }
@@ -195,7 +195,7 @@ namespace ZenvoNor.Monster.Kl
         {
             gMonsterTran.LookAt(gPlayerTran.position);
             gMonsterTran.Translate(Vector3.right * gAroundDir * 2.0f * Time.deltaTime);
-            if (gCanAttact || Time.time >= gAroundEndTime)
+            if (gCanAttack || Time.time >= gAroundEndTime)
             {
                 gState = E_Logic_State.AroundEnd;
             }

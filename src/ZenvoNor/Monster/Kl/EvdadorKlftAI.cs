@@ -25,12 +25,12 @@ namespace ZenvoNor.Monster.Kl
 
 
         /// <summary>
-        /// Called by name through Invoke after gAttactCd seconds; renaming it silently stops the
+        /// Called by name through Invoke after gAttackCd seconds; renaming it silently stops the
         /// cooldown from ever ending.
         /// </summary>
         protected void EvdadorKlAIAttackCd()
         {
-            gCanAttact = true;
+            gCanAttack = true;
         }
 
 
@@ -41,7 +41,7 @@ namespace ZenvoNor.Monster.Kl
         protected void EvdadorKlAIAttack()
         {
             Global.EvdadorLog.FightLog("EvdadorKlAIAttack");
-            if (gCanAttact == false)
+            if (gCanAttack == false)
             {
                 gState = E_Logic_State.AttackThink;
                 return;
@@ -53,13 +53,13 @@ namespace ZenvoNor.Monster.Kl
 
             // Cleared before scheduling the reset, so only the Invoke call below can allow the
             // next attack.
-            gCanAttact = false;
+            gCanAttack = false;
             // Switching off then on restarts the effect even if it is still active from the
             // previous attack.
             gFtGuang.SetActive(false);
             gFtGuang.SetActive(true);
 
-            base.Invoke("EvdadorKlAIAttackCd", gAttactCd);
+            base.Invoke("EvdadorKlAIAttackCd", gAttackCd);
         }
 
         protected void EvdadorKlAIJumpAttack()

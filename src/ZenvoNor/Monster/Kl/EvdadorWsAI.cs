@@ -33,7 +33,7 @@ namespace ZenvoNor.Monster.Kl
         /// </summary>
         protected void EvdadorKlAIAttack()
         {
-            if (gCanAttact == false)
+            if (gCanAttack == false)
             {
                 gState = E_Logic_State.AttackThink;
                 return;
@@ -46,9 +46,9 @@ namespace ZenvoNor.Monster.Kl
             gState = E_Logic_State.Attacking;
 
 
-            // Cleared before scheduling the reset, so the next attack waits gAttactCd seconds.
-            gCanAttact = false;
-            base.Invoke("EvdadorKlAIAttackCd", gAttactCd);
+            // Cleared before scheduling the reset, so the next attack waits gAttackCd seconds.
+            gCanAttack = false;
+            base.Invoke("EvdadorKlAIAttackCd", gAttackCd);
         }
 
         /// <summary>
