@@ -6,16 +6,16 @@ namespace ZenvoNor.DispatchCenter
     /// </summary>
     public class EvdadorDc
     {
-        public delegate void AttactDelegate();
+        public delegate void AttackDelegate();
         public delegate void GeDangMenDelegate(int index, bool show);
         public delegate void FightResultDelegate(int result);
 
         private static EvdadorDc gInstance;
 
-        public AttactDelegate AttactHandler;
-        public AttactDelegate AttactS1Handler;
-        public AttactDelegate AttactS2Handler;
-        public AttactDelegate AttactS3Handler;
+        public AttackDelegate AttackHandler;
+        public AttackDelegate AttackS1Handler;
+        public AttackDelegate AttackS2Handler;
+        public AttackDelegate AttackS3Handler;
         public GeDangMenDelegate GeDangMenHandler;
         public FightResultDelegate FightResultHandler;
 

@@ -489,10 +489,10 @@ namespace ZenvoNor.Player {
 			gFileSysSkill = LorronexFileCharacterSkill.Instance();
 
 			// 设置 分发系统的回调
-			gDc.AttactHandler = EvdadorPlayerAIAttack;
-			gDc.AttactS1Handler = EvdadorPlayerAIS1;
-			gDc.AttactS2Handler = EvdadorPlayerAIS2;
-			gDc.AttactS3Handler = EvdadorPlayerAIS3;
+			gDc.AttackHandler = EvdadorPlayerAIAttack;
+			gDc.AttackS1Handler = EvdadorPlayerAIS1;
+			gDc.AttackS2Handler = EvdadorPlayerAIS2;
+			gDc.AttackS3Handler = EvdadorPlayerAIS3;
 
 	
 			gPlayerTran = transform;

@@ -31,22 +31,22 @@ namespace ZenvoNor.UI
 
         void EvdadorFightWindowAttack()
         {
-            gDc.AttactHandler();
+            gDc.AttackHandler();
         }
 
         void EvdadorFightWindowS1()
         {
-            gDc.AttactS1Handler();
+            gDc.AttackS1Handler();
         }
 
         void EvdadorFightWindowS2()
         {
-            gDc.AttactS2Handler();
+            gDc.AttackS2Handler();
         }
 
         void EvdadorFightWindowS3()
         {
-            gDc.AttactS3Handler();
+            gDc.AttackS3Handler();
         }
     }
 }
