@@ -589,15 +589,15 @@ namespace ZenvoNor.Player {
 		/// Each switch replaces the agent's whole walkableMask with a fixed value rather than
 		/// adding to it. The switch then deactivates itself so it fires only once.
 		/// </summary>
-		private  void SwichCtrl(Collider other){
+		private  void SwitchCtrl(Collider other){
 			if( other.tag == EvdadorTagAndLayer.Switch1){
-				EvdadorLog.Log("------------------------ > SwichCtrl Switch1 ");
+				EvdadorLog.Log("------------------------ > SwitchCtrl Switch1 ");
 				gCharacterController.walkableMask = 72; 
 				other.gameObject.SetActive(false);
 				return;
 			}
 			if(other.tag == EvdadorTagAndLayer.Switch2){
-				EvdadorLog.Log("------------------------ > SwichCtrl Switch2 ");
+				EvdadorLog.Log("------------------------ > SwitchCtrl Switch2 ");
 				gCharacterController.walkableMask =64; 
 				other.gameObject.SetActive(false);
 				// Passes a gate index and a flag to the dispatch center's handler.
@@ -606,26 +606,26 @@ namespace ZenvoNor.Player {
 				return;
 			}
 			if(other.tag == EvdadorTagAndLayer.Switch3){
-				EvdadorLog.Log("------------------------ > SwichCtrl Switch3 ");
+				EvdadorLog.Log("------------------------ > SwitchCtrl Switch3 ");
 				gCharacterController.walkableMask =80; 
 				other.gameObject.SetActive(false);
 				return;
 			}
 			if(other.tag == EvdadorTagAndLayer.Switch4){
-				EvdadorLog.Log("------------------------ > SwichCtrl Switch4 ");
+				EvdadorLog.Log("------------------------ > SwitchCtrl Switch4 ");
 				gCharacterController.walkableMask =16; 
 				other.gameObject.SetActive(false);
 				gDc.GeDangMenHandler(1, true);
 				return;
 			}
 			if(other.tag == EvdadorTagAndLayer.Switch5){
-				EvdadorLog.Log("------------------------ > SwichCtrl Switch5 ");
+				EvdadorLog.Log("------------------------ > SwitchCtrl Switch5 ");
 				gCharacterController.walkableMask =80; 
 				other.gameObject.SetActive(false);
 				return;
 			}
 			if(other.tag == EvdadorTagAndLayer.Switch6){
-				EvdadorLog.Log("------------------------ > SwichCtrl Switch6 ");
+				EvdadorLog.Log("------------------------ > SwitchCtrl Switch6 ");
 				gCharacterController.walkableMask =64; 
 				other.gameObject.SetActive(false);
 				gDc.GeDangMenHandler(2, true);
@@ -633,13 +633,13 @@ namespace ZenvoNor.Player {
 				return;
 			}
 			if(other.tag == EvdadorTagAndLayer.Switch7){
-				EvdadorLog.Log("------------------------ > SwichCtrl Switch7 ");
+				EvdadorLog.Log("------------------------ > SwitchCtrl Switch7 ");
 				gCharacterController.walkableMask =96; 
 				other.gameObject.SetActive(false);
 				return;
 			}
 			if(other.tag == EvdadorTagAndLayer.Switch8){
-				EvdadorLog.Log("------------------------ > SwichCtrl Switch8 ");
+				EvdadorLog.Log("------------------------ > SwitchCtrl Switch8 ");
 				gCharacterController.walkableMask = 32;
 				other.gameObject.SetActive(false);
 				gDc.GeDangMenHandler(3, true);
@@ -649,7 +649,7 @@ namespace ZenvoNor.Player {
 
 
 		/// <summary>
-		/// The guard runs before SwichCtrl, so while the hero is dead, hurt or using a skill,
+		/// The guard runs before SwitchCtrl, so while the hero is dead, hurt or using a skill,
 		/// touching a switch does nothing and no damage is taken.
 		/// </summary>
 		private void OnTriggerEnter(Collider other) {
@@ -670,7 +670,7 @@ namespace ZenvoNor.Player {
 			//------------
 			// 检查开关
 			//-----------
-			SwichCtrl(other);
+			SwitchCtrl(other);
 			//
 			// 处理被 怪物攻击
 			//--------------
