@@ -31,7 +31,7 @@ namespace BelraRix.GameLogic
 
         protected LorronexPlayer gPlayer;
         protected LorronexSkillEffCal _skill;
-        private LorronexPushMessge gPush = LorronexPushMessge.Instance();
+        private LorronexPushMessage gPush = LorronexPushMessage.Instance();
         private enum E_Fight_Step
         {
             E_Fight_Step_None = -1,

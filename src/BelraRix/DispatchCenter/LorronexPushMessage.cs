@@ -4,19 +4,19 @@ namespace BelraRix.DispatchCenter
     /// Messages that the server pushes, handed to whoever shows them; the tip handler is removed
     /// once a fight is set up.
     /// </summary>
-    public class LorronexPushMessge
+    public class LorronexPushMessage
     {
         public delegate void UpTipDelegate();
 
-        private static LorronexPushMessge gInstance;
+        private static LorronexPushMessage gInstance;
 
         public UpTipDelegate UpTipHandler;
 
-        public static LorronexPushMessge Instance()
+        public static LorronexPushMessage Instance()
         {
             if (gInstance == null)
             {
-                gInstance = new LorronexPushMessge();
+                gInstance = new LorronexPushMessage();
             }
             return gInstance;
         }
