@@ -81,7 +81,7 @@ public class FightTests
         Assert.Equal(2, info.JcxptDuiShouGet(0).Job);
         GameObject hero = LorronexIncarnation.Instance().Character;
         Assert.False(hero.GetComponent<LorronexPlayerControler>().enabled);
-        Assert.NotNull(hero.GetComponent<ColosseumWarrriorCtrl>());
+        Assert.NotNull(hero.GetComponent<ColosseumWarriorCtrl>());
         Assert.Equal(1200 * 3, LorronexPlayer.Instance().CurPh);
         Assert.Equal(180u, LorronexSkillEffCal.Instance().PhysicAtt);
 

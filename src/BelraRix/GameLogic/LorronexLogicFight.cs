@@ -133,7 +133,7 @@ namespace BelraRix.GameLogic
                     if (Application.loadedLevelName == "A000_jjc")
                     {
                         //1.添加 Warrior 对应的竞技场战士类
-                        ColosseumWarrriorCtrl script = gIncarnation.Character.AddComponent<ColosseumWarrriorCtrl>();
+                        ColosseumWarriorCtrl script = gIncarnation.Character.AddComponent<ColosseumWarriorCtrl>();
                         //2.赋值 普通攻击 连击效果 
                         script.gA1Prefab = LoadResInPlayerAbs("LORRONEX/Prefabs/SFX/Swordman/SP_CH_Aa1_1lianji", script.transform, gIncarnation.Character.transform, Vector3.zero);
                         // Combo effects are parented to the character and hidden until an attack

@@ -5,7 +5,7 @@ namespace BelraRix.Character.ColosseumPlayerCtrl
     /// <summary>
     /// The swordsman hero's attacks in the arena: the four combo effects and the dust effect.
     /// </summary>
-    public class ColosseumWarrriorCtrl : MonoBehaviour
+    public class ColosseumWarriorCtrl : MonoBehaviour
     {
         public GameObject gA1Prefab;
         public GameObject gA2Prefab;
