@@ -327,10 +327,10 @@ public class LorronexUILogin : MonoBehaviour
         LorronexLog.Log("LorronexCharacterListCb " + ret);
 
 		
-        if (gDcUI.CharaterInfoHandler != null)
+        if (gDcUI.CharacterInfoHandler != null)
         {
             LorronexLog.Log("LorronexCharacterListCb is not null");
-            gDcUI.CharaterInfoHandler(ret);
+            gDcUI.CharacterInfoHandler(ret);
         }
         else
         {

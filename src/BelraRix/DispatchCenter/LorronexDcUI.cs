@@ -12,7 +12,7 @@ namespace BelraRix.DispatchCenter
 
         private static LorronexDcUI gInstance;
 
-        public ResponseHandler CharaterInfoHandler;
+        public ResponseHandler CharacterInfoHandler;
         public StartGameDelegate StartGameHandler;
         private uint gNpcId;
 
