@@ -57,7 +57,7 @@ namespace BelraRix.Global.Action
 			if (damage <= 0)
 				damage = 1;
 
-			int blockRate = (int)(_skillAttrChange.CriticalRate - beAttack.Attr.FightAttr.Pbty_tenacity);
+			int blockRate = _skillAttrChange.CriticalRate - beAttack.Attr.FightAttr.Pbty_tenacity;
 
 			if (blockRate > 0) 
 			{
@@ -88,7 +88,7 @@ namespace BelraRix.Global.Action
             if (damage <= 0)
                 damage = 1;
 
-            int blockRate = (int)(attack.Attr.FightAttr.Pbty_hit_db - beAttack.Attr.FightAttr.Pbty_tenacity);
+            int blockRate = attack.Attr.FightAttr.Pbty_hit_db - beAttack.Attr.FightAttr.Pbty_tenacity;
 
             if (blockRate > 0)
             {
@@ -122,7 +122,7 @@ namespace BelraRix.Global.Action
             if (damage <= 0)
                 damage = 1;
 
-            int blockRate = (int)(attack.Attr.FightAttr.Pbty_hit_db - beAttack.Attr.FightAttr.Pbty_tenacity);
+            int blockRate = attack.Attr.FightAttr.Pbty_hit_db - beAttack.Attr.FightAttr.Pbty_tenacity;
 
             if (blockRate > 0)
             {
@@ -149,7 +149,7 @@ namespace BelraRix.Global.Action
             if (damage <= 0)
                 damage = 1;
 
-            int blockRate = (int)(attack.Attr.FightAttr.Pbty_hit_db - beAttack.Attr.FightAttr.Pbty_tenacity);
+            int blockRate = attack.Attr.FightAttr.Pbty_hit_db - beAttack.Attr.FightAttr.Pbty_tenacity;
 
             if (blockRate > 0)
             {
@@ -182,7 +182,7 @@ namespace BelraRix.Global.Action
             if (damage <= 0)
                 damage = 1;
 
-            int blockRate = (int)(_skillAttrChange.CriticalRate - _AIskillAttrChange.StrikeRate);
+            int blockRate = _skillAttrChange.CriticalRate - _AIskillAttrChange.StrikeRate;
 
             if (blockRate > 0) 
             {
@@ -205,7 +205,7 @@ namespace BelraRix.Global.Action
 
 			// The crit rate is taken before the floor; the order does not change the result.
 			int damage = (int)((float)attack.Attr.FightAttr.Attak_p - (float)_skillAttrChange.PhysicDef * (1 + (float)_skillAttrChange.BlockRate / 100.0f - (float)attack.Attr.FightAttr.Pbty_penetrate / 100.0f));
-			int blockRate = (int)(attack.Attr.FightAttr.Pbty_hit_db - _skillAttrChange.StrikeRate);
+			int blockRate = attack.Attr.FightAttr.Pbty_hit_db - _skillAttrChange.StrikeRate;
 
 			if (damage <= 0)
 				damage = 1;
@@ -238,7 +238,7 @@ namespace BelraRix.Global.Action
             if (damage <= 0)
                 damage = 1;
 
-            int blockRate = (int)(_AIskillAttrChange.CriticalRate - _skillAttrChange.StrikeRate);
+            int blockRate = _AIskillAttrChange.CriticalRate - _skillAttrChange.StrikeRate;
 
             if (blockRate > 0)
             {
@@ -276,7 +276,7 @@ namespace BelraRix.Global.Action
 			}
 			
 			
-			int blockRate = (int)(_skillAttrChange.CriticalRate - beAttack.Attr.FightAttr.Pbty_tenacity);
+			int blockRate = _skillAttrChange.CriticalRate - beAttack.Attr.FightAttr.Pbty_tenacity;
 
 
 			if (damage < 0)
@@ -316,7 +316,7 @@ namespace BelraRix.Global.Action
                 damage = 0;
             }
 
-            int blockRate = (int)(_skillAttrChange.CriticalRate - _AIskillAttrChange.StrikeRate);
+            int blockRate = _skillAttrChange.CriticalRate - _AIskillAttrChange.StrikeRate;
 
             if (damage < 0)
                 damage = 1;
@@ -353,7 +353,7 @@ namespace BelraRix.Global.Action
             {
                 damage = 0;
             }
-            int blockRate = (int)(_AIskillAttrChange.CriticalRate - _skillAttrChange.StrikeRate);
+            int blockRate = _AIskillAttrChange.CriticalRate - _skillAttrChange.StrikeRate;
 
             if (damage < 0)
                 damage = 1;
@@ -383,7 +383,7 @@ namespace BelraRix.Global.Action
             // per scales the attacker's magic attack. Example: 0.5 halves it before defence is
             // subtracted.
             int damage = (int)((float)attack.Attr.FightAttr.Attack_m * per - (float)_skillAttrChange.MagicDef * (1 + (float)_skillAttrChange.BlockRate / 100.0f - (float)attack.Attr.FightAttr.Pbty_penetrate / 100.0f));
-            int blockRate = (int)(attack.Attr.FightAttr.Pbty_hit_db - _skillAttrChange.StrikeRate);
+            int blockRate = attack.Attr.FightAttr.Pbty_hit_db - _skillAttrChange.StrikeRate;
 
             if (damage <= 0)
                 damage = 1;
