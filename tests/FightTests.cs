@@ -128,7 +128,7 @@ public class FightTests
 
         hero.Pbty_hit_db = 100;
         LorronexHurtAction.S_Hurt critical = LorronexHurtAction.LorronexHurtCalculate(LorronexPlayer.Instance(), enemy);
-        Assert.True(critical.isBlock);
+        Assert.True(critical.isCritical);
         Assert.Equal(128u, critical.hurt);
         enemy.Attr.FightAttr.Defense_p = 500;
         Assert.Equal(2u, LorronexHurtAction.LorronexHurtCalculate(LorronexPlayer.Instance(), enemy).hurt);

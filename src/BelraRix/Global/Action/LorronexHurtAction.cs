@@ -39,7 +39,7 @@ namespace BelraRix.Global.Action
 		public struct S_Hurt
 		{
 			public uint hurt;        //伤害
-			public bool isBlock;     //是否暴击
+			public bool isCritical;  //是否暴击
 		}
 
 		//伤害计算——物理
@@ -47,7 +47,7 @@ namespace BelraRix.Global.Action
 		{
 			init();
 			S_Hurt s_hurt = new S_Hurt();
-			s_hurt.isBlock = false;
+			s_hurt.isCritical = false;
 			
 			// Defence is scaled by (1 + block% - strike%). Example: attack 100, defence 40, block
 			// 10, strike 20 gives 100 - 40*0.9 = 64.
@@ -57,17 +57,17 @@ namespace BelraRix.Global.Action
 			if (damage <= 0)
 				damage = 1;
 
-			int blockRate = _skillAttrChange.CriticalRate - beAttack.Attr.FightAttr.Pbty_tenacity;
+			int criticalRate = _skillAttrChange.CriticalRate - beAttack.Attr.FightAttr.Pbty_tenacity;
 
-			if (blockRate > 0) 
+			if (criticalRate > 0) 
 			{
 				// Range(0,100) returns 0..99 and the test uses <=, so a rate of 10 succeeds on 11
 				// of 100 values; any rate of 99 or more always succeeds.
 				int randomRate = UnityEngine.Random.Range (0, 100);
-				if (randomRate <= blockRate) {
+				if (randomRate <= criticalRate) {
 					// A critical hit doubles the damage after the floor is applied.
 					damage += damage;
-					s_hurt.isBlock = true;
+					s_hurt.isCritical = true;
 				}
 			}
 
@@ -80,7 +80,7 @@ namespace BelraRix.Global.Action
         public static S_Hurt LorronexHurtCalculate(LorronexPlayer attack, EvdadorEnemy beAttack)
         {
             S_Hurt s_hurt = new S_Hurt();
-            s_hurt.isBlock = false;
+            s_hurt.isCritical = false;
 
             int damage = (int)((float)attack.Attr.FightAttr.Attak_p - (float)beAttack.Attr.FightAttr.Defense_p * (1 +
                                             (float)beAttack.Attr.FightAttr.Pbty_block / 100.0f - (float)attack.Attr.FightAttr.Pbty_tenacity / 100.0f));
@@ -88,15 +88,15 @@ namespace BelraRix.Global.Action
             if (damage <= 0)
                 damage = 1;
 
-            int blockRate = attack.Attr.FightAttr.Pbty_hit_db - beAttack.Attr.FightAttr.Pbty_tenacity;
+            int criticalRate = attack.Attr.FightAttr.Pbty_hit_db - beAttack.Attr.FightAttr.Pbty_tenacity;
 
-            if (blockRate > 0)
+            if (criticalRate > 0)
             {
                 int randomRate = UnityEngine.Random.Range(0, 100);
-                if (randomRate <= blockRate)
+                if (randomRate <= criticalRate)
                 {
                     damage += damage;
-                    s_hurt.isBlock = true;
+                    s_hurt.isCritical = true;
                 }
             }
 
@@ -114,7 +114,7 @@ namespace BelraRix.Global.Action
                                         + (_skillInfo.LorronexZcJiNengInfoGetLevel((ushort)skillId)* _fileCharacterSkill.LorronexFileSkillAttributeTimes(skillId)*4);
 
             S_Hurt s_hurt = new S_Hurt();
-            s_hurt.isBlock = false;
+            s_hurt.isCritical = false;
 
             int damage = (int)((float)skillDamage - (float)beAttack.Attr.FightAttr.Defense_p * (1 +
                                             (float)beAttack.Attr.FightAttr.Pbty_block / 100.0f - (float)attack.Attr.FightAttr.Pbty_tenacity / 100.0f));
@@ -122,15 +122,15 @@ namespace BelraRix.Global.Action
             if (damage <= 0)
                 damage = 1;
 
-            int blockRate = attack.Attr.FightAttr.Pbty_hit_db - beAttack.Attr.FightAttr.Pbty_tenacity;
+            int criticalRate = attack.Attr.FightAttr.Pbty_hit_db - beAttack.Attr.FightAttr.Pbty_tenacity;
 
-            if (blockRate > 0)
+            if (criticalRate > 0)
             {
                 int randomRate = UnityEngine.Random.Range(0, 100);
-                if (randomRate <= blockRate)
+                if (randomRate <= criticalRate)
                 {
                     damage += damage;
-                    s_hurt.isBlock = true;
+                    s_hurt.isCritical = true;
                 }
             }
 
@@ -141,7 +141,7 @@ namespace BelraRix.Global.Action
         public static S_Hurt LorronexHurtCalculate(EvdadorEnemy attack, LorronexPlayer beAttack)
         {
             S_Hurt s_hurt = new S_Hurt();
-            s_hurt.isBlock = false;
+            s_hurt.isCritical = false;
 
             int damage = (int)((float)attack.Attr.FightAttr.Attak_p - (float)beAttack.Attr.FightAttr.Defense_p * (1 +
                                             (float)beAttack.Attr.FightAttr.Pbty_block / 100.0f - (float)attack.Attr.FightAttr.Pbty_tenacity / 100.0f));
@@ -149,15 +149,15 @@ namespace BelraRix.Global.Action
             if (damage <= 0)
                 damage = 1;
 
-            int blockRate = attack.Attr.FightAttr.Pbty_hit_db - beAttack.Attr.FightAttr.Pbty_tenacity;
+            int criticalRate = attack.Attr.FightAttr.Pbty_hit_db - beAttack.Attr.FightAttr.Pbty_tenacity;
 
-            if (blockRate > 0)
+            if (criticalRate > 0)
             {
                 int randomRate = UnityEngine.Random.Range(0, 100);
-                if (randomRate <= blockRate)
+                if (randomRate <= criticalRate)
                 {
                     damage += damage;
-                    s_hurt.isBlock = true;
+                    s_hurt.isCritical = true;
                 }
             }
 
@@ -175,21 +175,21 @@ namespace BelraRix.Global.Action
             AIinit();
 
             S_Hurt s_hurt = new S_Hurt();
-            s_hurt.isBlock = false;
+            s_hurt.isCritical = false;
             
             int damage = (int)((float)_skillAttrChange.PhysicAtt - (float)_AIskillAttrChange.PhysicDef * (1 +                                             (float)_AIskillAttrChange.BlockRate  / 100.0f  - (float)_skillAttrChange.StrikeRate / 100.0f));
 
             if (damage <= 0)
                 damage = 1;
 
-            int blockRate = _skillAttrChange.CriticalRate - _AIskillAttrChange.StrikeRate;
+            int criticalRate = _skillAttrChange.CriticalRate - _AIskillAttrChange.StrikeRate;
 
-            if (blockRate > 0) 
+            if (criticalRate > 0) 
             {
                 int randomRate = UnityEngine.Random.Range (0, 100);
-                if (randomRate <= blockRate) {
+                if (randomRate <= criticalRate) {
                     damage += damage;
-                    s_hurt.isBlock = true;
+                    s_hurt.isCritical = true;
                 }
             }
 
@@ -201,21 +201,21 @@ namespace BelraRix.Global.Action
 		{
 			init();
 			S_Hurt s_hurt = new S_Hurt();
-			s_hurt.isBlock = false;
+			s_hurt.isCritical = false;
 
 			// The crit rate is taken before the floor; the order does not change the result.
 			int damage = (int)((float)attack.Attr.FightAttr.Attak_p - (float)_skillAttrChange.PhysicDef * (1 + (float)_skillAttrChange.BlockRate / 100.0f - (float)attack.Attr.FightAttr.Pbty_penetrate / 100.0f));
-			int blockRate = attack.Attr.FightAttr.Pbty_hit_db - _skillAttrChange.StrikeRate;
+			int criticalRate = attack.Attr.FightAttr.Pbty_hit_db - _skillAttrChange.StrikeRate;
 
 			if (damage <= 0)
 				damage = 1;
 
-			if (blockRate > 0) 
+			if (criticalRate > 0) 
 			{
 				int randomRate = UnityEngine.Random.Range (0, 100);
-				if (randomRate <= blockRate) {
+				if (randomRate <= criticalRate) {
 					damage += damage;
-					s_hurt.isBlock = true;
+					s_hurt.isCritical = true;
 				}
 			}
 
@@ -231,22 +231,22 @@ namespace BelraRix.Global.Action
             init();
             AIinit();
             S_Hurt s_hurt = new S_Hurt();
-            s_hurt.isBlock = false;
+            s_hurt.isCritical = false;
 
             int damage = (int)((float)_AIskillAttrChange.PhysicAtt - (float)_skillAttrChange.PhysicDef * (1 + (float)_skillAttrChange.BlockRate / 100.0f - (float)_AIskillAttrChange.StrikeRate / 100.0f));
 
             if (damage <= 0)
                 damage = 1;
 
-            int blockRate = _AIskillAttrChange.CriticalRate - _skillAttrChange.StrikeRate;
+            int criticalRate = _AIskillAttrChange.CriticalRate - _skillAttrChange.StrikeRate;
 
-            if (blockRate > 0)
+            if (criticalRate > 0)
             {
                 int randomRate = UnityEngine.Random.Range(0, 100);
-                if (randomRate <= blockRate)
+                if (randomRate <= criticalRate)
                 {
                     damage += damage;
-                    s_hurt.isBlock = true;
+                    s_hurt.isCritical = true;
                 }
             }
 
@@ -259,7 +259,7 @@ namespace BelraRix.Global.Action
 		{
 			init();
 			S_Hurt s_hurt = new S_Hurt();
-			s_hurt.isBlock = false;
+			s_hurt.isCritical = false;
 			int damage;
 			
 			//检查是不是由控制技能，若有，则更改参数
@@ -276,18 +276,18 @@ namespace BelraRix.Global.Action
 			}
 			
 			
-			int blockRate = _skillAttrChange.CriticalRate - beAttack.Attr.FightAttr.Pbty_tenacity;
+			int criticalRate = _skillAttrChange.CriticalRate - beAttack.Attr.FightAttr.Pbty_tenacity;
 
 
 			if (damage < 0)
 				damage = 1;
 			
-			if (blockRate > 0) 
+			if (criticalRate > 0) 
 			{
 				int randomRate = UnityEngine.Random.Range (0, 100);
-				if (randomRate <= blockRate) {
+				if (randomRate <= criticalRate) {
 					damage += damage;
-					s_hurt.isBlock = true;
+					s_hurt.isCritical = true;
 				}
 			}
 			
@@ -303,7 +303,7 @@ namespace BelraRix.Global.Action
             AIinit();
 
             S_Hurt s_hurt = new S_Hurt();
-            s_hurt.isBlock = false;
+            s_hurt.isCritical = false;
             int damage;
 
             if (_skillAttrChange.getSkillIsBuff(skillId) == 1)
@@ -316,18 +316,18 @@ namespace BelraRix.Global.Action
                 damage = 0;
             }
 
-            int blockRate = _skillAttrChange.CriticalRate - _AIskillAttrChange.StrikeRate;
+            int criticalRate = _skillAttrChange.CriticalRate - _AIskillAttrChange.StrikeRate;
 
             if (damage < 0)
                 damage = 1;
 
-            if (blockRate > 0)
+            if (criticalRate > 0)
             {
                 int randomRate = UnityEngine.Random.Range(0, 100);
-                if (randomRate <= blockRate)
+                if (randomRate <= criticalRate)
                 {
                     damage += damage;
-                    s_hurt.isBlock = true;
+                    s_hurt.isCritical = true;
                 }
             }
 
@@ -340,7 +340,7 @@ namespace BelraRix.Global.Action
             init();
             AIinit();
             S_Hurt s_hurt = new S_Hurt();
-            s_hurt.isBlock = false;
+            s_hurt.isCritical = false;
             int damage;
 
             // Same flow as the player skill, with the two sides' roles swapped.
@@ -353,18 +353,18 @@ namespace BelraRix.Global.Action
             {
                 damage = 0;
             }
-            int blockRate = _AIskillAttrChange.CriticalRate - _skillAttrChange.StrikeRate;
+            int criticalRate = _AIskillAttrChange.CriticalRate - _skillAttrChange.StrikeRate;
 
             if (damage < 0)
                 damage = 1;
 
-            if (blockRate > 0)
+            if (criticalRate > 0)
             {
                 int randomRate = UnityEngine.Random.Range(0, 100);
-                if (randomRate <= blockRate)
+                if (randomRate <= criticalRate)
                 {
                     damage += damage;
-                    s_hurt.isBlock = true;
+                    s_hurt.isCritical = true;
                 }
             }
 
@@ -378,23 +378,23 @@ namespace BelraRix.Global.Action
         {
             init();
             S_Hurt s_hurt = new S_Hurt();
-            s_hurt.isBlock = false;
+            s_hurt.isCritical = false;
 
             // per scales the attacker's magic attack. Example: 0.5 halves it before defence is
             // subtracted.
             int damage = (int)((float)attack.Attr.FightAttr.Attack_m * per - (float)_skillAttrChange.MagicDef * (1 + (float)_skillAttrChange.BlockRate / 100.0f - (float)attack.Attr.FightAttr.Pbty_penetrate / 100.0f));
-            int blockRate = attack.Attr.FightAttr.Pbty_hit_db - _skillAttrChange.StrikeRate;
+            int criticalRate = attack.Attr.FightAttr.Pbty_hit_db - _skillAttrChange.StrikeRate;
 
             if (damage <= 0)
                 damage = 1;
 
-            if (blockRate > 0)
+            if (criticalRate > 0)
             {
                 int randomRate = UnityEngine.Random.Range(0, 100);
-                if (randomRate <= blockRate)
+                if (randomRate <= criticalRate)
                 {
                     damage += damage;
-                    s_hurt.isBlock = true;
+                    s_hurt.isCritical = true;
                 }
             }
 
