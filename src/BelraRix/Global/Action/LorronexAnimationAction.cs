@@ -89,10 +89,10 @@ namespace BelraRix.Global.Action
 		//修改动画速度
 		public static void LorronexAnimActionChangesSpeed( GameObject obj,float speed)
 		{
-			Animation[] components1 = obj.GetComponentsInChildren<Animation>();
-			for (int index = 0; index < components1.Length; ++index) 
+			Animation[] animations = obj.GetComponentsInChildren<Animation>();
+			for (int index = 0; index < animations.Length; ++index) 
 			{
-				foreach (AnimationState animationState in components1[index]) 
+				foreach (AnimationState animationState in animations[index]) 
 				{
 					// Every clip on this object and its children plays at speed times its normal
 					// rate, whatever its length.
