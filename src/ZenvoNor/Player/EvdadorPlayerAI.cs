@@ -50,7 +50,7 @@ namespace ZenvoNor.Player {
 		/// <summary>
 		/// True while any of the four combo clips is playing.
 		/// </summary>
-		private bool EvdadorPlayerAIPlayActtack(){
+		private bool EvdadorPlayerAIPlayAttack(){
 			if( EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "a1")){
 				return true;
 			}
@@ -70,7 +70,7 @@ namespace ZenvoNor.Player {
 		/// The next combo step may start only late in the current one: after frame 35 of a1, 30 of
 		/// a2, 50 of a3 or 85 of a4, and only when gCurAttackNum matches the clip that is playing.
 		/// </summary>
-		private bool EvdadorPlayerAIPlayNextActtack(){
+		private bool EvdadorPlayerAIPlayNextAttack(){
 			if( EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "a1") 
 			&& EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject, "a1") > 35 
 			&& gCurAttackNum == 1 ){
@@ -310,11 +310,11 @@ namespace ZenvoNor.Player {
 			//
 			// 如果状态是正在播放普通攻击
 			//
-			if ( EvdadorPlayerAIPlayActtack()){
+			if ( EvdadorPlayerAIPlayAttack()){
 				//------------------
 				//  是否正在播放下一个攻击
 				//------------------
-				if( EvdadorPlayerAIPlayNextActtack()){
+				if( EvdadorPlayerAIPlayNextAttack()){
 					// The combo wraps around, so a press late in a4 starts a1 again.
 					gReStartAttack = false;
 					gCurAttackNum++;
@@ -489,10 +489,10 @@ namespace ZenvoNor.Player {
 			gFileSysSkill = LorronexFileCharacterSkill.Instance();
 
 			// 设置 分发系统的回调
-			gDc.AttactHandler = EvdadorPlayerAIAttack;
-			gDc.AttactS1Handler = EvdadorPlayerAIS1;
-			gDc.AttactS2Handler = EvdadorPlayerAIS2;
-			gDc.AttactS3Handler = EvdadorPlayerAIS3;
+			gDc.AttackHandler = EvdadorPlayerAIAttack;
+			gDc.AttackS1Handler = EvdadorPlayerAIS1;
+			gDc.AttackS2Handler = EvdadorPlayerAIS2;
+			gDc.AttackS3Handler = EvdadorPlayerAIS3;
 
 	
 			gPlayerTran = transform;
@@ -589,15 +589,15 @@ namespace ZenvoNor.Player {
 		/// Each switch replaces the agent's whole walkableMask with a fixed value rather than
 		/// adding to it. The switch then deactivates itself so it fires only once.
 		/// </summary>
-		private  void SwichCtrl(Collider other){
+		private  void SwitchCtrl(Collider other){
 			if( other.tag == EvdadorTagAndLayer.Switch1){
-				EvdadorLog.Log("------------------------ > SwichCtrl Switch1 ");
+				EvdadorLog.Log("------------------------ > SwitchCtrl Switch1 ");
 				gCharacterController.walkableMask = 72; 
 				other.gameObject.SetActive(false);
 				return;
 			}
 			if(other.tag == EvdadorTagAndLayer.Switch2){
-				EvdadorLog.Log("------------------------ > SwichCtrl Switch2 ");
+				EvdadorLog.Log("------------------------ > SwitchCtrl Switch2 ");
 				gCharacterController.walkableMask =64; 
 				other.gameObject.SetActive(false);
 				// Passes a gate index and a flag to the dispatch center's handler.
@@ -606,26 +606,26 @@ namespace ZenvoNor.Player {
 				return;
 			}
 			if(other.tag == EvdadorTagAndLayer.Switch3){
-				EvdadorLog.Log("------------------------ > SwichCtrl Switch3 ");
+				EvdadorLog.Log("------------------------ > SwitchCtrl Switch3 ");
 				gCharacterController.walkableMask =80; 
 				other.gameObject.SetActive(false);
 				return;
 			}
 			if(other.tag == EvdadorTagAndLayer.Switch4){
-				EvdadorLog.Log("------------------------ > SwichCtrl Switch4 ");
+				EvdadorLog.Log("------------------------ > SwitchCtrl Switch4 ");
 				gCharacterController.walkableMask =16; 
 				other.gameObject.SetActive(false);
 				gDc.GeDangMenHandler(1, true);
 				return;
 			}
 			if(other.tag == EvdadorTagAndLayer.Switch5){
-				EvdadorLog.Log("------------------------ > SwichCtrl Switch5 ");
+				EvdadorLog.Log("------------------------ > SwitchCtrl Switch5 ");
 				gCharacterController.walkableMask =80; 
 				other.gameObject.SetActive(false);
 				return;
 			}
 			if(other.tag == EvdadorTagAndLayer.Switch6){
-				EvdadorLog.Log("------------------------ > SwichCtrl Switch6 ");
+				EvdadorLog.Log("------------------------ > SwitchCtrl Switch6 ");
 				gCharacterController.walkableMask =64; 
 				other.gameObject.SetActive(false);
 				gDc.GeDangMenHandler(2, true);
@@ -633,13 +633,13 @@ namespace ZenvoNor.Player {
 				return;
 			}
 			if(other.tag == EvdadorTagAndLayer.Switch7){
-				EvdadorLog.Log("------------------------ > SwichCtrl Switch7 ");
+				EvdadorLog.Log("------------------------ > SwitchCtrl Switch7 ");
 				gCharacterController.walkableMask =96; 
 				other.gameObject.SetActive(false);
 				return;
 			}
 			if(other.tag == EvdadorTagAndLayer.Switch8){
-				EvdadorLog.Log("------------------------ > SwichCtrl Switch8 ");
+				EvdadorLog.Log("------------------------ > SwitchCtrl Switch8 ");
 				gCharacterController.walkableMask = 32;
 				other.gameObject.SetActive(false);
 				gDc.GeDangMenHandler(3, true);
@@ -649,7 +649,7 @@ namespace ZenvoNor.Player {
 
 
 		/// <summary>
-		/// The guard runs before SwichCtrl, so while the hero is dead, hurt or using a skill,
+		/// The guard runs before SwitchCtrl, so while the hero is dead, hurt or using a skill,
 		/// touching a switch does nothing and no damage is taken.
 		/// </summary>
 		private void OnTriggerEnter(Collider other) {
@@ -670,7 +670,7 @@ namespace ZenvoNor.Player {
 			//------------
 			// 检查开关
 			//-----------
-			SwichCtrl(other);
+			SwitchCtrl(other);
 			//
 			// 处理被 怪物攻击
 			//--------------
