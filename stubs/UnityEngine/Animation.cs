@@ -40,12 +40,6 @@ namespace UnityEngine
 		public float speed { get; set; } = 1f;
 		public float length { get { return clip.length; } }
 
-		public float normalizedSpeed
-		{
-			get { return speed / length; }
-			set { speed = value * length; }
-		}
-
 		/// <summary>Seconds into the clip; a clip played once stops and rewinds at its end.</summary>
 		public float time
 		{

@@ -1,6 +1,4 @@
 // Stand-in for Unity: components and the scripts' base class, MonoBehaviour, with Invoke by name.
-using System;
-
 namespace UnityEngine
 {
 	public class Component : Object
@@ -25,14 +23,8 @@ namespace UnityEngine
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 
-		public Component GetComponent(Type type) { return gameObjectValue.GetComponent(type); }
 		public T GetComponent<T>() where T : Component { return gameObjectValue.GetComponent<T>(); }
-		public Component GetComponent(string type) { return gameObjectValue.GetComponent(type); }
-		public T[] GetComponents<T>() where T : Component { return gameObjectValue.GetComponents<T>(); }
 		public T GetComponentInChildren<T>() where T : Component { return gameObjectValue.GetComponentInChildren<T>(); }
-		public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : Component { return gameObjectValue.GetComponentsInChildren<T>(includeInactive); }
-		public void SendMessage(string methodName) { gameObjectValue.SendMessage(methodName); }
-		public void SendMessage(string methodName, object value) { gameObjectValue.SendMessage(methodName, value); }
 	}
 
 	public class Behaviour : Component
@@ -72,16 +64,6 @@ namespace UnityEngine
 		public void InvokeRepeating(string methodName, float time, float repeatRate)
 		{
 			Engine.AddInvoke(this, methodName, time, repeatRate);
-		}
-
-		public void CancelInvoke()
-		{
-			Engine.CancelInvoke(this, null);
-		}
-
-		public void CancelInvoke(string methodName)
-		{
-			Engine.CancelInvoke(this, methodName);
 		}
 
 		public bool IsInvoking(string methodName)

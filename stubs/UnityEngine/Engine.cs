@@ -38,7 +38,6 @@ namespace UnityEngine
 			destroys.Clear();
 			levelToLoad = null;
 			Time.time = 0f;
-			Time.frameCount = 0;
 			Application.loadedLevelName = "";
 		}
 
@@ -78,7 +77,6 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			Time.time += Time.deltaTime;
-			Time.frameCount++;
 			foreach (MonoBehaviour mb in Behaviours())
 			{
 				if (Runs(mb) && !mb.started)
@@ -256,11 +254,6 @@ namespace UnityEngine
 		internal static void AddInvoke(MonoBehaviour target, string method, float time, float repeat)
 		{
 			invokes.Add(new Invocation { target = target, method = method, time = Time.time + time, repeat = repeat });
-		}
-
-		internal static void CancelInvoke(MonoBehaviour target, string method)
-		{
-			invokes.RemoveAll(i => i.target == (object)target && (method == null || i.method == method));
 		}
 
 		internal static bool IsInvoking(MonoBehaviour target, string method)

@@ -93,11 +93,6 @@ namespace UnityEngine
 			return (T)GetComponent(typeof(T));
 		}
 
-		public Component GetComponent(string type)
-		{
-			return components.FirstOrDefault(c => !c.destroyed && c.GetType().Name == type);
-		}
-
 		public T[] GetComponents<T>() where T : Component
 		{
 			return components.Where(c => !c.destroyed).OfType<T>().ToArray();

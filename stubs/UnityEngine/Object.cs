@@ -60,11 +60,6 @@ namespace UnityEngine
 			}
 		}
 
-		public static void DestroyObject(Object obj)
-		{
-			Destroy(obj);
-		}
-
 		public static void DestroyObject(Object obj, float t)
 		{
 			Destroy(obj, t);
@@ -87,11 +82,6 @@ namespace UnityEngine
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			return Engine.Clone(original, null, position, rotation);
-		}
-
-		public static T Instantiate<T>(T original) where T : Object
-		{
-			return (T)Engine.Clone(original, null, null, null);
 		}
 	}
 }

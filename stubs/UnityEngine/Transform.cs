@@ -52,19 +52,11 @@ namespace UnityEngine
 			set { localRotation = parentValue == null ? value : Quaternion.Inverse(parentValue.rotation) * value; }
 		}
 
-		public Vector3 eulerAngles
-		{
-			get { return rotation.eulerAngles; }
-			set { rotation = Quaternion.Euler(value); }
-		}
-
 		public Vector3 forward
 		{
 			get { return rotation * Vector3.forward; }
 			set { rotation = Quaternion.LookRotation(value); }
 		}
-		public Vector3 right { get { return rotation * Vector3.right; } }
-		public Vector3 up { get { return rotation * Vector3.up; } }
 
 		public Vector3 TransformPoint(Vector3 p)
 		{
@@ -94,11 +86,6 @@ namespace UnityEngine
 			position += rotation * translation;
 		}
 
-		public void LookAt(Transform target)
-		{
-			LookAt(target.position);
-		}
-
 		public void LookAt(Vector3 worldPosition)
 		{
 			Vector3 d = worldPosition - position;
@@ -121,11 +108,6 @@ namespace UnityEngine
 				}
 			}
 			return t;
-		}
-
-		public Transform Find(string name)
-		{
-			return FindChild(name);
 		}
 
 		internal IEnumerable<Transform> SelfAndDescendants()
