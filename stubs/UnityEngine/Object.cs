@@ -1,7 +1,5 @@
 // Stand-in for Unity: the base of every engine object, with Unity's null (a destroyed object
 // equals null), Destroy at the end of the frame and Instantiate.
-using System;
-
 namespace UnityEngine
 {
 	public class Object
