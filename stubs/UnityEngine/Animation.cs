@@ -72,7 +72,8 @@ namespace UnityEngine
 
 		internal bool IsPlaying()
 		{
-			float t = time;
+			// Reading the time stops a clip played once that has reached its end.
+			_ = time;
 			return playing;
 		}
 
