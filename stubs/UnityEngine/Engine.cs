@@ -117,7 +117,6 @@ namespace UnityEngine
 			}
 		}
 
-
 		static MonoBehaviour[] Behaviours()
 		{
 			return SceneObjects().SelectMany(o => o.components).OfType<MonoBehaviour>().ToArray();
