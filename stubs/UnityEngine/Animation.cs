@@ -40,12 +40,6 @@ namespace UnityEngine
 		public float speed { get; set; } = 1f;
 		public float length { get { return clip.length; } }
 
-		public float normalizedSpeed
-		{
-			get { return speed / length; }
-			set { speed = value * length; }
-		}
-
 		/// <summary>Seconds into the clip; a clip played once stops and rewinds at its end.</summary>
 		public float time
 		{
@@ -78,7 +72,8 @@ namespace UnityEngine
 
 		internal bool IsPlaying()
 		{
-			float t = time;
+			// Reading the time stops a clip played once that has reached its end.
+			_ = time;
 			return playing;
 		}
 

@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -91,11 +90,6 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : Component
 		{
 			return (T)GetComponent(typeof(T));
-		}
-
-		public Component GetComponent(string type)
-		{
-			return components.FirstOrDefault(c => !c.destroyed && c.GetType().Name == type);
 		}
 
 		public T[] GetComponents<T>() where T : Component

@@ -1,7 +1,5 @@
 // Stand-in for Unity: the base of every engine object, with Unity's null (a destroyed object
 // equals null), Destroy at the end of the frame and Instantiate.
-using System;
-
 namespace UnityEngine
 {
 	public class Object
@@ -60,11 +58,6 @@ namespace UnityEngine
 			}
 		}
 
-		public static void DestroyObject(Object obj)
-		{
-			Destroy(obj);
-		}
-
 		public static void DestroyObject(Object obj, float t)
 		{
 			Destroy(obj, t);
@@ -87,11 +80,6 @@ namespace UnityEngine
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			return Engine.Clone(original, null, position, rotation);
-		}
-
-		public static T Instantiate<T>(T original) where T : Object
-		{
-			return (T)Engine.Clone(original, null, null, null);
 		}
 	}
 }
