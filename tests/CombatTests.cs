@@ -154,9 +154,9 @@ public class CombatTests
         Assert.False(klft.IsInvoking("EvdadorKlAIAttackCd"));
         Game.Until(() => ws.gWuqi.gameObject.activeSelf);
         Assert.Equal("MonsterWeaponTagXewsWuli", ws.gWuqi.tag);
-        Assert.InRange(ZenvoNor.EvdadorAminationAction.EvdadorAnimActionCurFrame(ws.gameObject, "attact"), 56, 109);
+        Assert.InRange(ZenvoNor.EvdadorAnimationAction.EvdadorAnimActionCurFrame(ws.gameObject, "attact"), 56, 109);
         Game.Until(() => klft.gWuqi.tag == "MonsterWeaponTagKlftWuli");
-        Assert.InRange(ZenvoNor.EvdadorAminationAction.EvdadorAnimActionCurFrame(klft.gameObject, "attact"), 76, 84);
+        Assert.InRange(ZenvoNor.EvdadorAnimationAction.EvdadorAnimActionCurFrame(klft.gameObject, "attact"), 76, 84);
         Game.Until(() => ws.gState == EvdadorKlAI.E_Logic_State.Arounding);
         Assert.True(ws.IsInvoking("EvdadorKlAIAttackCd") && !ws.gWuqi.gameObject.activeSelf);
         Game.Until(() => ws.gState == EvdadorKlAI.E_Logic_State.Attacking);

@@ -51,16 +51,16 @@ namespace ZenvoNor.Player {
 		/// True while any of the four combo clips is playing.
 		/// </summary>
 		private bool EvdadorPlayerAIPlayAttack(){
-			if( EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "a1")){
+			if( EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "a1")){
 				return true;
 			}
-			if ( EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "a2")){
+			if ( EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "a2")){
 				return true; 
 			}
-			if ( EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "a3")){
+			if ( EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "a3")){
 				return true;
 			}
-			if( EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "a4")){
+			if( EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "a4")){
 				return true;
 			} 
 			return false;
@@ -71,23 +71,23 @@ namespace ZenvoNor.Player {
 		/// a2, 50 of a3 or 85 of a4, and only when gCurAttackNum matches the clip that is playing.
 		/// </summary>
 		private bool EvdadorPlayerAIPlayNextAttack(){
-			if( EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "a1") 
-			&& EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject, "a1") > 35 
+			if( EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "a1") 
+			&& EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject, "a1") > 35 
 			&& gCurAttackNum == 1 ){
 				return true;
 			}
-			if ( EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "a2")
-			     && EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject, "a2") > 30
+			if ( EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "a2")
+			     && EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject, "a2") > 30
 			     &&  gCurAttackNum == 2){
 				return true; 
 			}
-			if ( EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "a3")
-			     && EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject, "a3") > 50
+			if ( EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "a3")
+			     && EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject, "a3") > 50
 			     &&  gCurAttackNum == 3){
 				return true;
 			}
-			if( EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "a4")
-			   && EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject, "a4") > 85
+			if( EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "a4")
+			   && EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject, "a4") > 85
 			   && gCurAttackNum == 4){
 				return true;
 			} 
@@ -103,29 +103,29 @@ namespace ZenvoNor.Player {
 		/// </summary>
 		void EvdadorPlayerAIPlaySetTag()
 		{
-			if( EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "a1")  
-			   && EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject, "a1") > 15 
-			   && EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject, "a1") < 25 
+			if( EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "a1")  
+			   && EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject, "a1") > 15 
+			   && EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject, "a1") < 25 
 			   && gCurAttackNum == 1 ){
 			
 				gWuqi.tag = EvdadorTagAndLayer.PlayerWeaponTagA1;
 				gWuqiObj.SetActive(true);
-			}else if( EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "a2")
-			         && EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject, "a2") > 12
-			         && EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject, "a2") < 25
+			}else if( EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "a2")
+			         && EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject, "a2") > 12
+			         && EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject, "a2") < 25
 			         &&  gCurAttackNum == 2){
 
 				gWuqi.tag =  EvdadorTagAndLayer.PlayerWeaponTagA2;
 				gWuqiObj.SetActive(true);
-			}else if( EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "a3")
-			         && EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject, "a3") > 30
-			         && EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject, "a3") < 45
+			}else if( EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "a3")
+			         && EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject, "a3") > 30
+			         && EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject, "a3") < 45
 			         &&  gCurAttackNum == 3){
 				gWuqi.tag = EvdadorTagAndLayer.PlayerWeaponTagA3;
 				gWuqiObj.SetActive(true);
-			}else if( EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "a4")
-			         && EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject, "a4") > 30
-			         && EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject, "a4") < 45
+			}else if( EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "a4")
+			         && EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject, "a4") > 30
+			         && EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject, "a4") < 45
 			         && gCurAttackNum == 4){
 				gWuqi.tag = EvdadorTagAndLayer.PlayerWeaponTagA4;
 				gWuqiObj.SetActive(true);
@@ -174,7 +174,7 @@ namespace ZenvoNor.Player {
 			//--------------------
 			// 如果状态是正在播放技能
 			//--------------------
-			if ( EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "s1")){
+			if ( EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "s1")){
 				return;
 			}
 
@@ -190,14 +190,14 @@ namespace ZenvoNor.Player {
 			gS1Cube.SetActive(false);
 			gS1Cube.SetActive(true);
 			gWuqiObj.SetActive(true);
-			EvdadorAminationAction.AnimActionPlay(gameObject, "s1", false);
+			EvdadorAnimationAction.AnimActionPlay(gameObject, "s1", false);
 			gPlayer.State = LorronexPlayer.E_Player_State.S1ing;
 		}
 
 		private  void EvdadorPlayerAIS1ing(){
 		    // When the skill clip ends, the weapon that was shown for the cast is hidden again and
 		    // the hero returns to Stand.
-		    if( !EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "s1")){
+		    if( !EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "s1")){
 				gWuqiObj.SetActive(false);
 		    	gPlayer.State = LorronexPlayer.E_Player_State.Stand;
 		    }
@@ -211,7 +211,7 @@ namespace ZenvoNor.Player {
 			//--------------------
 			// 如果状态是正在播放技能
 			//--------------------
-			if ( EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "s2")){
+			if ( EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "s2")){
 				return;
 			}
 
@@ -222,12 +222,12 @@ namespace ZenvoNor.Player {
 			gS2Cube.SetActive(false);
 			gS2Cube.SetActive(true);
 			gWuqiObj.SetActive(true);
-			EvdadorAminationAction.AnimActionPlay(gameObject, "s2", false);
+			EvdadorAnimationAction.AnimActionPlay(gameObject, "s2", false);
 			gPlayer.State = LorronexPlayer.E_Player_State.S2ing;
 		}
 
 		private  void EvdadorPlayerAIS2ing(){
-		    if( !EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "s2")){
+		    if( !EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "s2")){
 				gWuqiObj.SetActive(false);
 		    	gPlayer.State = LorronexPlayer.E_Player_State.Stand;
 		    }
@@ -241,7 +241,7 @@ namespace ZenvoNor.Player {
 			//--------------------
 			// 如果状态是正在播放技能
 			//--------------------
-			if ( EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "s3")){
+			if ( EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "s3")){
 				return;
 			}
 			monitorAudio.LorronexMonitorAudioPlay(EvdadorSoundsRes.so_ch_s3+".assetbundle",1.0f, false );
@@ -250,21 +250,21 @@ namespace ZenvoNor.Player {
 			
 			gWuqiObj.SetActive(true);
 			
-			EvdadorAminationAction.AnimActionPlay(gameObject, "s3", false);
+			EvdadorAnimationAction.AnimActionPlay(gameObject, "s3", false);
 			gPlayer.State = LorronexPlayer.E_Player_State.S3ing;
 		}
 		private  void EvdadorPlayerAIS3ing(){
 			// The s3 tag is set only strictly between frames 10 and 145. The weapon object stays
 			// active for the whole skill, but outside that window it is untagged.
-			if( EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject, "s3") > 10
-			    && EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject, "s3") < 145){
+			if( EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject, "s3") > 10
+			    && EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject, "s3") < 145){
 				gWuqi.tag = EvdadorTagAndLayer.PlayerWeaponTagS3;
 				
 			}else{
 				gWuqi.tag = EvdadorTagAndLayer.Untagged;
 			}
 			
-			if( !EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "s3")){
+			if( !EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "s3")){
 				gWuqiObj.SetActive(false);
 		    	gPlayer.State = LorronexPlayer.E_Player_State.Stand;
 		    }
@@ -275,7 +275,7 @@ namespace ZenvoNor.Player {
 			monitorAudio.LorronexMonitorAudioPlay(EvdadorSoundsRes.so_ch_beaten+".assetbundle",1.0f, false );
 			// PlayIfNoPlay keeps a running hit clip from restarting. Hurt lasts only this one
 			// frame, so the sound plays once per hit. A swing cut short puts its weapon away.
-			EvdadorAminationAction.EvdadorAnimActionPlayIfNoPlay(gameObject, "beiji", false);
+			EvdadorAnimationAction.EvdadorAnimActionPlayIfNoPlay(gameObject, "beiji", false);
 			gWuqi.tag = EvdadorTagAndLayer.Untagged;
 			gWuqiObj.SetActive(false);
 			gPlayer.State = LorronexPlayer.E_Player_State.Hurting;
@@ -283,7 +283,7 @@ namespace ZenvoNor.Player {
 
 		private void EvdadorPlayerAIHurting(){
 			// The hero returns to Stand once the hit clip stops playing.
-			if( !EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "beiji")){
+			if( !EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "beiji")){
 				gPlayer.State = LorronexPlayer.E_Player_State.Stand;
 			}
 		}
@@ -350,28 +350,28 @@ namespace ZenvoNor.Player {
 					monitorAudio.LorronexMonitorAudioPlay(EvdadorSoundsRes.so_ch_a1+".assetbundle",1.0f, false );
 
 					// All four combo clips play once at 1.2 speed and are never looped.
-					EvdadorAminationAction.EvdadorAnimActionPlay(gameObject, "a1",false, 1.2f);
+					EvdadorAnimationAction.EvdadorAnimActionPlay(gameObject, "a1",false, 1.2f);
 			     }
 					break;
 				case 2:
 				{
 					monitorAudio.LorronexMonitorAudioPlay(EvdadorSoundsRes.so_ch_a2+".assetbundle",1.0f, false );
 
-					EvdadorAminationAction.EvdadorAnimActionPlay(gameObject, "a2", false, 1.2f);
+					EvdadorAnimationAction.EvdadorAnimActionPlay(gameObject, "a2", false, 1.2f);
 			    }
 				break;
 				case 3:
 				{
 					monitorAudio.LorronexMonitorAudioPlay(EvdadorSoundsRes.so_ch_a3+".assetbundle",1.0f, false );
 
-					EvdadorAminationAction.EvdadorAnimActionPlay(gameObject, "a3",false, 1.2f );
+					EvdadorAnimationAction.EvdadorAnimActionPlay(gameObject, "a3",false, 1.2f );
 			    }
 				break;
 				case 4:
 				{
 					monitorAudio.LorronexMonitorAudioPlay(EvdadorSoundsRes.so_ch_a4+".assetbundle",1.0f, false );
 
-					EvdadorAminationAction.EvdadorAnimActionPlay(gameObject, "a4", false, 1.2f);
+					EvdadorAnimationAction.EvdadorAnimActionPlay(gameObject, "a4", false, 1.2f);
 			     }
 					break;
 				default:
@@ -395,14 +395,14 @@ namespace ZenvoNor.Player {
 					
 					// When the clip finishes, the combo resets to step 1 and gAttackNumStop
 					// records which step it ended on.
-					if( !EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "a1")){
+					if( !EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "a1")){
 						gPlayer.State = LorronexPlayer.E_Player_State.Stand;
 						gCurAttackNum = 1;
 						gAttackNumStop = 1;
 					
 					}else{
-						if( EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject,"a1") >= 9
-						   && EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject,"a1") <= 14){
+						if( EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject,"a1") >= 9
+						   && EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject,"a1") <= 14){
 							moveSpeed = 4.0f;
 							gCharacterController.Move(moveDirection* Time.deltaTime * moveSpeed );
 						}
@@ -411,20 +411,20 @@ namespace ZenvoNor.Player {
 					break;
 					case 2:
 				{
-					if( !EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "a2")){
+					if( !EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "a2")){
 						gPlayer.State = LorronexPlayer.E_Player_State.Stand;
 						gCurAttackNum = 1;
 						gAttackNumStop = 2;
 					}else{
-						if( EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject,"a2") < 10){
+						if( EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject,"a2") < 10){
 							moveSpeed = 4.5f;
 							gCharacterController.Move(moveDirection* Time.deltaTime * moveSpeed );
 						}
 						//-----------
 						// 一刀劈砍 在空中移动
 						//----------------
-						else if( EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject,"a2") > 40 &&
-						   EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject,"a2") < 58){
+						else if( EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject,"a2") > 40 &&
+						   EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject,"a2") < 58){
 							moveSpeed = 2.3f;
 							gCharacterController.Move(moveDirection* Time.deltaTime * moveSpeed );
 						}
@@ -434,12 +434,12 @@ namespace ZenvoNor.Player {
 					break;
 					case 3:
 				{
-					if( !EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "a3")){
+					if( !EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "a3")){
 						gPlayer.State = LorronexPlayer.E_Player_State.Stand;
 						gCurAttackNum = 1;
 						gAttackNumStop = 3;
 					}else{
-						if( EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject,"a3") <= 15 ){
+						if( EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject,"a3") <= 15 ){
 							moveSpeed = 4.0f;
 							gCharacterController.Move(moveDirection* Time.deltaTime * moveSpeed );
 						}
@@ -449,19 +449,19 @@ namespace ZenvoNor.Player {
 					case 4:
 				{
 					
-					if( !EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "a4")){
+					if( !EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "a4")){
 						gPlayer.State = LorronexPlayer.E_Player_State.Stand;
 						gCurAttackNum = 1;
 						gAttackNumStop = 4;
 					}else{
-						if( EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject,"a4") < 10){
+						if( EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject,"a4") < 10){
 							moveSpeed = 4.0f;
 							gCharacterController.Move(moveDirection* Time.deltaTime * moveSpeed );
 						}
 						// This range does not overlap the frames below 10, so at most one forward
 						// step is applied per frame.
-						if( EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject,"a4") >= 15
-						   && EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject,"a4") <= 40){
+						if( EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject,"a4") >= 15
+						   && EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject,"a4") <= 40){
 							moveSpeed = 3.0f;
 							gCharacterController.Move(moveDirection* Time.deltaTime * moveSpeed );
 						}
@@ -512,16 +512,16 @@ namespace ZenvoNor.Player {
 		private void EvdadorPlayerAIPlayAnimWithState(){
 			switch( gPlayer.State){
 				case LorronexPlayer.E_Player_State.Stand:
-				    EvdadorAminationAction.EvdadorAnimActionPlayIfNoPlay(gameObject, "stand", true);
+				    EvdadorAnimationAction.EvdadorAnimActionPlayIfNoPlay(gameObject, "stand", true);
 					break;
 				case LorronexPlayer.E_Player_State.Stand1:
-				    EvdadorAminationAction.EvdadorAnimActionPlayIfNoPlay(gameObject, "stand1", true);
+				    EvdadorAnimationAction.EvdadorAnimActionPlayIfNoPlay(gameObject, "stand1", true);
 					break;
 				case LorronexPlayer.E_Player_State.Run:
-				    EvdadorAminationAction.EvdadorAnimActionPlay(gameObject, "run", true, 0.9f);
+				    EvdadorAnimationAction.EvdadorAnimActionPlay(gameObject, "run", true, 0.9f);
 					break;
 				case LorronexPlayer.E_Player_State.Win:
-					EvdadorAminationAction.EvdadorAnimActionPlay(gameObject, "shengli", false, 0.5f);
+					EvdadorAnimationAction.EvdadorAnimActionPlay(gameObject, "shengli", false, 0.5f);
 					break;
 				case LorronexPlayer.E_Player_State.Attack: 
 					EvdadorPlayerAIAttackDone();

@@ -93,7 +93,7 @@ namespace ZenvoNor.Monster.Kl
 
         protected void EvdadorKlAIStand()
         {
-            EvdadorAminationAction.EvdadorAnimActionPlayIfNoPlay(gameObject, "stand", true);
+            EvdadorAnimationAction.EvdadorAnimActionPlayIfNoPlay(gameObject, "stand", true);
             if (EvdadorKlAIDistance() < gSeeDistance)
             {
                 gState = E_Logic_State.Ready;
@@ -108,7 +108,7 @@ namespace ZenvoNor.Monster.Kl
 
         protected void EvdadorKlAIWalk()
         {
-            EvdadorAminationAction.AnimActionPlay(gameObject, "walk", true);
+            EvdadorAnimationAction.AnimActionPlay(gameObject, "walk", true);
             gState = E_Logic_State.Walking;
         }
 
@@ -129,7 +129,7 @@ namespace ZenvoNor.Monster.Kl
 
         protected void EvdadorKlAIRun()
         {
-            EvdadorAminationAction.AnimActionPlay(gameObject, "run", true);
+            EvdadorAnimationAction.AnimActionPlay(gameObject, "run", true);
             gState = E_Logic_State.Running;
         }
 
@@ -185,7 +185,7 @@ namespace ZenvoNor.Monster.Kl
         /// </summary>
         protected void EvdadorKlAIAround()
         {
-            EvdadorAminationAction.AnimActionPlay(gameObject, "walk", true);
+            EvdadorAnimationAction.AnimActionPlay(gameObject, "walk", true);
             gAroundDir = -gAroundDir;
             gAroundEndTime = Time.time + 1.0f;
             gState = E_Logic_State.Arounding;
@@ -203,7 +203,7 @@ namespace ZenvoNor.Monster.Kl
 
         protected void EvdadorKlAIAroundEnd()
         {
-            EvdadorAminationAction.AnimActionPlay(gameObject, "stand", true);
+            EvdadorAnimationAction.AnimActionPlay(gameObject, "stand", true);
             gState = E_Logic_State.AttackThink;
         }
 
@@ -229,13 +229,13 @@ namespace ZenvoNor.Monster.Kl
         {
             gWuqi.tag = EvdadorTagAndLayer.Untagged;
             gHurtClip = clip;
-            EvdadorAminationAction.AnimActionPlay(gameObject, clip, false);
+            EvdadorAnimationAction.AnimActionPlay(gameObject, clip, false);
             gState = E_Logic_State.Hurting;
         }
 
         protected void EvdadorKlAIHurting()
         {
-            if (!EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, gHurtClip))
+            if (!EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, gHurtClip))
             {
                 gState = E_Logic_State.AttackThink;
             }
@@ -243,13 +243,13 @@ namespace ZenvoNor.Monster.Kl
 
         protected void EvdadorAIFaDai()
         {
-            EvdadorAminationAction.EvdadorAnimActionPlayIfNoPlay(gameObject, "stand", true);
+            EvdadorAnimationAction.EvdadorAnimActionPlayIfNoPlay(gameObject, "stand", true);
         }
 
         protected void EvdadorAIDead()
         {
             gWuqi.tag = EvdadorTagAndLayer.Untagged;
-            EvdadorAminationAction.AnimActionPlay(gameObject, "dead", false);
+            EvdadorAnimationAction.AnimActionPlay(gameObject, "dead", false);
             gState = E_Logic_State.Deading;
         }
 
@@ -258,7 +258,7 @@ namespace ZenvoNor.Monster.Kl
         /// </summary>
         protected void EvdadorAIDeading()
         {
-            if (!EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "dead"))
+            if (!EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "dead"))
             {
                 Destroy(gameObject);
             }

@@ -48,7 +48,7 @@ namespace ZenvoNor.Monster.Kl
             }
             monitorAudio.LorronexMonitorAudioPlay(EvdadorSoundsRes.so_mo_ftattack+".assetbundle", 1f, false);
             gMonsterTran.LookAt(gPlayerTran.position);
-            EvdadorAminationAction.AnimActionPlay(gameObject, "attact", false);
+            EvdadorAnimationAction.AnimActionPlay(gameObject, "attact", false);
             gState = E_Logic_State.Attacking;
 
             // Cleared before scheduling the reset, so only the Invoke call below can allow the
@@ -66,7 +66,7 @@ namespace ZenvoNor.Monster.Kl
         {
             Global.EvdadorLog.FightLog("EvdadorKlAIJumpAttack");
             gMonsterTran.LookAt(gPlayerTran.position);
-            EvdadorAminationAction.AnimActionPlay(gameObject, "attact", false);
+            EvdadorAnimationAction.AnimActionPlay(gameObject, "attact", false);
             // Launch vector is in local space: 4 up and 1 forward, toward the player after LookAt.
             gMonsterTran.rigidbody.velocity = gMonsterTran.TransformDirection(new Vector3(0, 4, 1) * 1f);
             gState = E_Logic_State.Attacking;
@@ -79,7 +79,7 @@ namespace ZenvoNor.Monster.Kl
         /// </summary>
         protected void EvdadorKlAIAttacking()
         {
-            if (EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject, "attact") > 75 && EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject, "attact") < 85)
+            if (EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject, "attact") > 75 && EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject, "attact") < 85)
             {
                 gWuqi.tag = EvdadorTagAndLayer.MonsterWeaponTagKlftWuli;
             }
@@ -89,7 +89,7 @@ namespace ZenvoNor.Monster.Kl
             }
             // When the clip ends the tag is cleared again, so a hit zone never stays armed outside
             // the attack.
-            if (EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "attact") == false)
+            if (EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "attact") == false)
             {
                 gState = E_Logic_State.AttackThink;
                 gWuqi.tag = EvdadorTagAndLayer.Untagged;

@@ -42,7 +42,7 @@ namespace ZenvoNor.Monster.Kl
             gPenhuo.SetActive(false);//主要是给喷火兽用的  关闭 开启
             gPenhuo.SetActive(true);
             gMonsterTran.LookAt(gPlayerTran.position);
-            EvdadorAminationAction.AnimActionPlay(gameObject, "attact", false);
+            EvdadorAnimationAction.AnimActionPlay(gameObject, "attact", false);
             gState = E_Logic_State.Attacking;
 
 
@@ -57,7 +57,7 @@ namespace ZenvoNor.Monster.Kl
         /// </summary>
         protected void EvdadorKlAIAttacking()
         {
-            if (EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject, "attact") > 55 && EvdadorAminationAction.EvdadorAnimActionCurFrame(gameObject, "attact") < 110)
+            if (EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject, "attact") > 55 && EvdadorAnimationAction.EvdadorAnimActionCurFrame(gameObject, "attact") < 110)
             {
                 gWuqi.tag = EvdadorTagAndLayer.MonsterWeaponTagXewsWuli;
                 if (gWuqi.gameObject.activeSelf == false)
@@ -73,7 +73,7 @@ namespace ZenvoNor.Monster.Kl
             }
             // At clip end the weapon object is deactivated and untagged, so every attack starts
             // from an inactive weapon.
-            if (EvdadorAminationAction.EvdadorAnimActionPlaying(gameObject, "attact") == false)
+            if (EvdadorAnimationAction.EvdadorAnimActionPlaying(gameObject, "attact") == false)
             {
                 gWuqi.gameObject.SetActive(false);
                 gState = E_Logic_State.AttackThink;

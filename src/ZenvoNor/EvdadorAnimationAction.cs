@@ -6,7 +6,7 @@ namespace ZenvoNor
     /// <summary>
     /// The dungeon fight's animation calls, played as LorronexAnimationAction plays them.
     /// </summary>
-    public class EvdadorAminationAction
+    public class EvdadorAnimationAction
     {
         public static void AnimActionPlay(GameObject obj, string name, bool loop)
         {
