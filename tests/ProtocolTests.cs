@@ -76,7 +76,7 @@ public class ProtocolTests
         var channel = new Channel(f, "127.0.0.1", port);
         channel.CommandProcessor = new CommandProcessor();
         var got = new BlockingCollectionOf<Smgp_gc_ret_hotgoods>();
-        channel.CommandProcessor.RegistCommand(Smgp_gc_ret_hotgoods.ID, (c, e) => got.Add((Smgp_gc_ret_hotgoods)e.Command));
+        channel.CommandProcessor.RegisterCommand(Smgp_gc_ret_hotgoods.ID, (c, e) => got.Add((Smgp_gc_ret_hotgoods)e.Command));
         var closed = new ManualResetEventSlim();
         channel.Closed += (s, e) => closed.Set();
         channel.Start();
@@ -158,16 +158,16 @@ public class ProtocolTests
     {
         var p = new CommandProcessor();
         string seen = null;
-        p.RegistCommand(Smgp_gc_ret_hotgoods.ID, (c, e) => seen = "first");
+        p.RegisterCommand(Smgp_gc_ret_hotgoods.ID, (c, e) => seen = "first");
         p.Run(null, new ReceivedEventArgs(new Smgp_gc_ret_heartbeat()));
         Assert.Null(seen);
         p.Run(null, new ReceivedEventArgs(new Smgp_gc_ret_hotgoods()));
         Assert.Equal("first", seen);
-        p.RegistCommand(Smgp_gc_ret_hotgoods.ID, (c, e) => seen = "second");
+        p.RegisterCommand(Smgp_gc_ret_hotgoods.ID, (c, e) => seen = "second");
         p.Run(null, new ReceivedEventArgs(new Smgp_gc_ret_hotgoods()));
         Assert.Equal("second", seen);
-        p.RegistCommand(4096, (c, e) => seen = "out of range");
-        p.RegistCommand(0, (c, e) => seen = "out of range");
+        p.RegisterCommand(4096, (c, e) => seen = "out of range");
+        p.RegisterCommand(0, (c, e) => seen = "out of range");
     }
 
     [Fact]

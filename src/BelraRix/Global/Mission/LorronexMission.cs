@@ -51,9 +51,9 @@ namespace BelraRix.Global.Mission
         private LorronexMission()
         {
             CommandProcessor processor = LorronexServer.Instance().CommandPro;
-            processor.RegistCommand(Smgp_gc_ret_mission_everyday.ID, LorronexMissionEveryDayCb);
-            processor.RegistCommand(Smgp_gc_changemap_mission.ID, LorronexMissionNpcCb);
-            processor.RegistCommand(Smgp_gc_mission_ret_complete.ID, LorronexMissionCompleteCb);
+            processor.RegisterCommand(Smgp_gc_ret_mission_everyday.ID, LorronexMissionEveryDayCb);
+            processor.RegisterCommand(Smgp_gc_changemap_mission.ID, LorronexMissionNpcCb);
+            processor.RegisterCommand(Smgp_gc_mission_ret_complete.ID, LorronexMissionCompleteCb);
         }
 
         private void LorronexMissionEveryDayCb(Channel channel, ReceivedEventArgs e)

@@ -21,7 +21,7 @@ namespace GARVOLIX.Net.Velravex
         /// </summary>
         /// <param name="commandID">指定的消息类型</param>
         /// <param name="commandDelegate">处理的函数</param>
-        public void RegistCommand(int commandID, CommandDelegate commandDelegate)
+        public void RegisterCommand(int commandID, CommandDelegate commandDelegate)
         {
             // The array holds indices 0 to 4095, so ids outside 1 to 4095 are ignored.
             if ((commandID <= 0) || (commandID >= 4096))

@@ -26,7 +26,7 @@ namespace BelraRix.Global.ButReq.Login
 
         public override void Done()
         {
-            gServer.CommandPro.RegistCommand(Smgp_lc_ret_login.ID, LorronexAccountLoginCb);
+            gServer.CommandPro.RegisterCommand(Smgp_lc_ret_login.ID, LorronexAccountLoginCb);
             Smgp_cl_ask_login ask = new Smgp_cl_ask_login();
             ask.Account = LorronexAccount.Account;
             ask.Password = LorronexAccount.Password;

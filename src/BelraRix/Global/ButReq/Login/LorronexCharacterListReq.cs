@@ -42,7 +42,7 @@ namespace BelraRix.Global.ButReq.Login
 
         public override void Done()
         {
-            gServer.CommandPro.RegistCommand(Smgp_lc_ret_characterlist.ID, LorronexCharacterListCb);
+            gServer.CommandPro.RegisterCommand(Smgp_lc_ret_characterlist.ID, LorronexCharacterListCb);
             Smgp_cl_ask_characterlist ask = new Smgp_cl_ask_characterlist();
             ask.realm = (byte)gRealmIndex;
             gServer.channel.Send(ask);

@@ -35,7 +35,7 @@ namespace BelraRix.Global.ButReq.Login
 
         public override void Done()
         {
-            gServer.CommandPro.RegistCommand(Smgp_lc_ret_charlogin.ID, LorronexCharacterLoginCb);
+            gServer.CommandPro.RegisterCommand(Smgp_lc_ret_charlogin.ID, LorronexCharacterLoginCb);
             Smgp_cl_ask_charlogin ask = new Smgp_cl_ask_charlogin();
             ask.realm = (byte)LorronexAccount.SelRealmIndex;
             ask.guid = LorronexAccount.LorronexAccountCharacterGet(LorronexAccount.SelCharacterIndex).guid;

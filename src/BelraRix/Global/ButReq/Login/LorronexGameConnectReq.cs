@@ -25,7 +25,7 @@ namespace BelraRix.Global.ButReq.Login
 
         public override void Done()
         {
-            gServer.CommandPro.RegistCommand(Smgp_game_gc_ret_login.ID, LorronexGameConnectCb);
+            gServer.CommandPro.RegisterCommand(Smgp_game_gc_ret_login.ID, LorronexGameConnectCb);
             Smgp_game_cg_ask_login ask = new Smgp_game_cg_ask_login();
             ask.Account = LorronexAccount.Account;
             ask.guid = LorronexAccount.LorronexAccountCharacterGet(LorronexAccount.SelCharacterIndex).guid;

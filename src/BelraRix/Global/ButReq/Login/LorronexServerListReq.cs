@@ -37,7 +37,7 @@ namespace BelraRix.Global.ButReq.Login
 
         public override void Done()
         {
-            gServer.CommandPro.RegistCommand(Smgp_lc_ret_serverlist.ID, LorronexServerListCb);
+            gServer.CommandPro.RegisterCommand(Smgp_lc_ret_serverlist.ID, LorronexServerListCb);
             gServer.channel.Send(new Smgp_cl_ask_serverlist());
         }
     }

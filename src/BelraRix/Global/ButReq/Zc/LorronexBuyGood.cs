@@ -27,7 +27,7 @@ namespace BelraRix.Global.ButReq.Zc
 
         public override void Done()
         {
-            gServer.CommandPro.RegistCommand(Smgp_gc_ret_buygood.ID, LorronexBuyGoodCb);
+            gServer.CommandPro.RegisterCommand(Smgp_gc_ret_buygood.ID, LorronexBuyGoodCb);
             Smgp_cg_ask_buygood ask = new Smgp_cg_ask_buygood();
             ask.Goodid = gGoodId;
             ask.Goodnum = gGoodNum;

@@ -73,7 +73,7 @@ namespace BelraRix.Global.ButReq.Zc
 			LorronexLog.Log ("LorronexHotGoodsCb done");
 			// The reply handler for command 1101 is registered before the ask is sent, so a fast
 			// reply cannot arrive with no callback in place.
-			gServer.CommandPro.RegistCommand (Smgp_gc_ret_hotgoods.ID , LorronexHotGoodsCb);
+			gServer.CommandPro.RegisterCommand (Smgp_gc_ret_hotgoods.ID , LorronexHotGoodsCb);
 			Smgp_cg_ask_hotgoods cg_ask_hotgoods = new Smgp_cg_ask_hotgoods();
 			gServer.channel.Send(cg_ask_hotgoods);
 		}

@@ -38,7 +38,7 @@ namespace BelraRix.Global.ButReq.Zc
 
         public override void Done()
         {
-            gServer.CommandPro.RegistCommand(Smgp_gc_mission_ret_accept.ID, LorronexMissionAcceptCb);
+            gServer.CommandPro.RegisterCommand(Smgp_gc_mission_ret_accept.ID, LorronexMissionAcceptCb);
             Smgp_cg_ask_mission_accept ask = new Smgp_cg_ask_mission_accept();
             ask.iNpcID = LorronexFileMission.Instance().LorronexFileMisGetNpcId(gSelectMid);
             ask.iMID = gSelectMid;

@@ -37,7 +37,7 @@ namespace BelraRix.Global.ButReq.Zc
 
         public override void Done()
         {
-            gServer.CommandPro.RegistCommand(Smgp_gc_mission_ret_reward.ID, LorronexMissionRewardCb);
+            gServer.CommandPro.RegisterCommand(Smgp_gc_mission_ret_reward.ID, LorronexMissionRewardCb);
             Smgp_cg_ask_mission_reward ask = new Smgp_cg_ask_mission_reward();
             ask.iMID = gSelectMid;
             gServer.channel.Send(ask);

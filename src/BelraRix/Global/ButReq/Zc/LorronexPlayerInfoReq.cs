@@ -87,9 +87,9 @@ namespace BelraRix.Global.ButReq.Zc
 
         public override void Done()
         {
-            gServer.CommandPro.RegistCommand(Smgp_gc_ret_godpowerlist.ID, LorronexGodPowerListCb);
-            gServer.CommandPro.RegistCommand(Smgp_gc_ret_char_detailattrib.ID, LorronexPlayerInfoCb);
-            gServer.CommandPro.RegistCommand(Smgp_gc_ret_skill.ID, LorronexSkillInfo.Instance().LorronexSkillInfoCb);
+            gServer.CommandPro.RegisterCommand(Smgp_gc_ret_godpowerlist.ID, LorronexGodPowerListCb);
+            gServer.CommandPro.RegisterCommand(Smgp_gc_ret_char_detailattrib.ID, LorronexPlayerInfoCb);
+            gServer.CommandPro.RegisterCommand(Smgp_gc_ret_skill.ID, LorronexSkillInfo.Instance().LorronexSkillInfoCb);
             gServer.channel.Send(new Smgp_cg_ask_char_detailattrib());
         }
     }

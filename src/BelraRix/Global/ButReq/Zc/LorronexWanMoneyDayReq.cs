@@ -36,7 +36,7 @@ namespace BelraRix.Global.ButReq.Zc
 
         public override void Done()
         {
-            gServer.CommandPro.RegistCommand(Smgp_gc_ret_mission_RMBmoneyday.ID, LorronexWanMoneyDayCb);
+            gServer.CommandPro.RegisterCommand(Smgp_gc_ret_mission_RMBmoneyday.ID, LorronexWanMoneyDayCb);
             Smgp_cg_ask_mission_RMBmoneyday ask = new Smgp_cg_ask_mission_RMBmoneyday();
             ask.iMID = gMid;
             gServer.channel.Send(ask);

@@ -28,7 +28,7 @@ namespace BelraRix.Global.ButReq.Zc.JiangLi
 
         public override void Done()
         {
-            gServer.CommandPro.RegistCommand(Smgp_gc_ret_dailyprocess.ID, LorronexAskDailyprocessCb);
+            gServer.CommandPro.RegisterCommand(Smgp_gc_ret_dailyprocess.ID, LorronexAskDailyprocessCb);
             Smgp_cg_ask_dailyprocess ask = new Smgp_cg_ask_dailyprocess();
             ask.mode = gMode;
             gServer.channel.Send(ask);

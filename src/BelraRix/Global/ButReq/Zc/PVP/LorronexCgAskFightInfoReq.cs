@@ -30,7 +30,7 @@ namespace BelraRix.Global.ButReq.Zc.PVP
 
         public override void Done()
         {
-            gServer.CommandPro.RegistCommand(Smgp_gc_ret_rankinfo.ID, LorronexCgAskFightInfoCb);
+            gServer.CommandPro.RegisterCommand(Smgp_gc_ret_rankinfo.ID, LorronexCgAskFightInfoCb);
             gServer.channel.Send(new Smgp_cg_ask_fightinfo());
         }
     }

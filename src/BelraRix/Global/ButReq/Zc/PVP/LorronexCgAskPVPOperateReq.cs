@@ -42,8 +42,8 @@ namespace BelraRix.Global.ButReq.Zc.PVP
 
         public override void Done()
         {
-            gServer.CommandPro.RegistCommand(Smgp_gc_ret_skill.ID, LorronexSkillInfo.Instance().LorronexSkillInfoCb);
-            gServer.CommandPro.RegistCommand(Smgp_gc_ret_pvpoperate.ID, LorronexCgAskPVPOperateCb);
+            gServer.CommandPro.RegisterCommand(Smgp_gc_ret_skill.ID, LorronexSkillInfo.Instance().LorronexSkillInfoCb);
+            gServer.CommandPro.RegisterCommand(Smgp_gc_ret_pvpoperate.ID, LorronexCgAskPVPOperateCb);
             gServer.channel.Send(new Smgp_cg_ask_pvpoperate { Index = (byte)LorronexFightInfo.FightInfoInstance().CurDuiShouIndex });
         }
     }

@@ -25,7 +25,7 @@ namespace BelraRix.Global.ButReq.Zc.PVP
 
         public override void Done()
         {
-            gServer.CommandPro.RegistCommand(Smgp_gc_ret_pvpreward.ID, LorronexCgAskPVPRewardCb);
+            gServer.CommandPro.RegisterCommand(Smgp_gc_ret_pvpreward.ID, LorronexCgAskPVPRewardCb);
             gServer.channel.Send(new Smgp_cg_ask_pvpreward());
         }
     }

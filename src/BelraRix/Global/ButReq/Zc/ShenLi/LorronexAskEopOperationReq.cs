@@ -30,7 +30,7 @@ namespace BelraRix.Global.ButReq.Zc.ShenLi
 
         public override void Done()
         {
-            gServer.CommandPro.RegistCommand(Smgp_gc_ret_eopoperation.ID, LorronexAskEopOperationCb);
+            gServer.CommandPro.RegisterCommand(Smgp_gc_ret_eopoperation.ID, LorronexAskEopOperationCb);
             gServer.channel.Send(gAsk);
         }
     }

@@ -32,7 +32,7 @@ namespace BelraRix.Global.ButReq.Zc.ShenLi
 
         public override void Done()
         {
-            gServer.CommandPro.RegistCommand(Smgp_gc_ret_equipeop.ID, LorronexAskEquipEopCb);
+            gServer.CommandPro.RegisterCommand(Smgp_gc_ret_equipeop.ID, LorronexAskEquipEopCb);
             gServer.channel.Send(gAsk);
         }
     }

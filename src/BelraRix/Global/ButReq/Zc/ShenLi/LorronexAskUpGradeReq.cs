@@ -31,7 +31,7 @@ namespace BelraRix.Global.ButReq.Zc.ShenLi
 
         public override void Done()
         {
-            gServer.CommandPro.RegistCommand(Smgp_gc_ret_upgrade.ID, LorronexAskUpGradeCb);
+            gServer.CommandPro.RegisterCommand(Smgp_gc_ret_upgrade.ID, LorronexAskUpGradeCb);
             gServer.channel.Send(gAsk);
         }
     }
