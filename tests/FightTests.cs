@@ -9,7 +9,6 @@ using BelraRix.Effect;
 using BelraRix.GameLogic;
 using BelraRix.Global;
 using BelraRix.Global.Action;
-using BelraRix.Global.ButReq.Zc;
 using BelraRix.Global.ButReq.Zc.PVP;
 using BelraRix.Global.Equipment;
 using BelraRix.Global.File;

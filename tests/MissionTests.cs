@@ -1,7 +1,6 @@
 using System.Linq;
 using BelraRix.Character;
 using BelraRix.Global.Mission;
-using BelraRix.Global.Sys;
 using UnityEngine;
 using Xunit;
 using MissionState = GameServer.State.MissionState;

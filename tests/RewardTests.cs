@@ -1,6 +1,5 @@
 using System;
 using BelraRix.Global.ButReq.Zc.JiangLi;
-using UnityEngine;
 using Xunit;
 
 public class RewardTests
